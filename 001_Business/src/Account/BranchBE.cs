@@ -1,0 +1,43 @@
+namespace Business.Account
+{
+    using Data.DAO.Account;
+    using Common.DAO;
+    using Data.VO.Account;
+
+    public class BranchBE : AppBEBase
+    {
+        /// <summary>
+        /// No transaction is opened here, and the result of checkExistNumber does not stop the
+        /// save.
+        /// </summary>
+        public void Persist(BranchVO branch)
+        {
+            var daoBranch = SessionHolder.Create<BranchDAO>(Session);
+            if (branch.State == Common.VO.VOState.New)
+            {
+                if (daoBranch.checkExistNumber(branch.BNo,true))
+                {}
+
+            }
+            else if (branch.State != Common.VO.VOState.New || branch.State != Common.VO.VOState.Delete)
+            {
+                if (daoBranch.checkExistNumber(branch.BNo, false))
+                {}
+            }
+            Session.Clear();
+            daoBranch.Persist(branch);
+        }
+
+        /// <summary>
+        /// Returns an unsaved branch numbered by GetLastNumber.
+        /// </summary>
+        public BranchVO GetNew()
+        {
+            var daoBranch = SessionHolder.Create<BranchDAO>(Session);
+            var branch = new BranchVO();
+            branch.BNo = daoBranch.GetLastNumber();
+            return branch;
+        }
+    }
+
+}

@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+
+using Data.VO;
+using NHibernate;
+using NHibernate.Type;
+
+using Common.DAO;
+
+namespace Data.DAO
+{
+	/// <summary>
+	/// UnitDAO implementation
+	/// </summary>
+	public class UnitDAO : BaseDAO<UnitVO>
+	{
+		/// <summary>
+		/// The constructors are protected, so this type is not built with new from outside.
+		/// </summary>
+		protected UnitDAO(ISession session)
+			: base(session)
+		{
+		}
+		
+		protected UnitDAO()
+			: base()
+		{
+		}
+		
+		[ManagedSessionAttribute]
+		public virtual IList<UnitVO> GetAllUnits(string code)
+		{
+			// The term is matched in four columns; an empty code returns every unit.
+			IQuery query = CreateQuery(@"
+	FROM UnitVO as s
+	WHERE 
+	(
+	s.ANa LIKE :code
+	OR s.ENa LIKE :code
+	OR s.UNo LIKE :code
+	OR s.Note LIKE :code
+	)
+	",
+						new object[0]).SetParameter("code", "%" + code + "%");
+			IList<UnitVO> list = query.List<UnitVO>();
+
+			return list;
+		}
+		/// <summary>
+		/// Runs the same query as GetAllUnits.
+		/// </summary>
+		[ManagedSessionAttribute]
+		public virtual IList<UnitVO> GetBy(string code)
+		{
+			IQuery query = CreateQuery(@"
+	FROM UnitVO as s
+	WHERE 
+	(
+	s.ANa LIKE :code
+	OR s.ENa LIKE :code
+	OR s.UNo LIKE :code
+	OR s.Note LIKE :code
+	)
+	",
+						new object[0]).SetParameter("code", "%" + code + "%");
+			IList<UnitVO> list = query.List<UnitVO>();
+
+			return list;
+		}
+        [ManagedSessionAttribute]
+		public virtual bool CheckNumber(string number, bool isAdd)
+		{
+            IQuery query = CreateQuery(@"
+	FROM UnitVO as u
+	WHERE
+	u.UNo = :number
+	",
+                        new object[0]).SetParameter("number", number);
+            IList<UnitVO> list = query.List<UnitVO>();
+            // When adding, any existing row with this number gives true.
+            if (isAdd)
+            {
+                if (list.Count < 1)
+                    return false;
+                else
+                    return true;
+            }
+            else
+            {
+                // When editing, the record itself already holds the number, so only a second row
+                // gives true.
+                if (list.Count > 1)
+                    return true;
+                else
+                    return false;
+            }
+		}
+
+        [ManagedSessionAttribute]
+        public virtual string GetLastNumber()
+        {
+            IQuery query = CreateQuery(@"
+	FROM UnitVO as b
+	Order BY b.Id DESC
+	",
+                        new object[0]).SetMaxResults(1);
+            // Takes the unit with the highest Id; an empty table leaves rtn null and the reads
+            // below throw.
+            UnitVO rtn = query.UniqueResult<UnitVO>();
+            try
+            {
+                // A numeric UNo is raised by one, so "41" becomes "42".
+                int i = Convert.ToInt32(rtn.UNo);
+                i++;
+                return i.ToString();
+            }
+            catch (Exception)
+            {
+
+                // A UNo that is not a number falls back to UNo followed by Id, so "A" with Id 7
+                // becomes "A7".
+                return rtn.UNo+rtn.Id;
+            }
+        }
+	}
+}
