@@ -1,7 +1,7 @@
 using System;
 using NHibernate.Mapping.Attributes;
 using Validation;
-using Data.VO.Hardware; using Data.VO.Security; namespace Data.VO.Account
+namespace Data.VO.Account
 {
     /// <summary>
     /// جدول ریز اسناد مالی-VO

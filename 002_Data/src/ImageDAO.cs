@@ -3,7 +3,6 @@ using System.Text.RegularExpressions;
 using Common.DAO;
 using Common.VO;
 using NHibernate;
-using NHibernate.Expression;
 using NHibernate.Transform;
 namespace Data
 {

@@ -1,7 +1,7 @@
 using System;
 using NHibernate.Mapping.Attributes;
 using Validation;
-using Data.VO.Hardware; using Data.VO.Security; namespace Data.VO.Employee
+namespace Data.VO.Employee
 {
     /// <summary>
     /// خصوصیات ملياتی-VO

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using NHibernate.Mapping.Attributes;
 using Validation;
 using Data.VO.Account;
-using Data.VO.Hardware; using Data.VO.Security; namespace Data.VO.Employee
+namespace Data.VO.Employee
 {
     /// <summary>
     /// جدول مشخصات عمومی پرسنل-VO

@@ -1,4 +1,3 @@
-using Common.ComponentModel;
 
 namespace Data.VO
 {

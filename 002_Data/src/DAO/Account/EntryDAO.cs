@@ -8,13 +8,10 @@ using NHibernate.Transform;
 
 using Common.DAO;
 using Common.VO;
-using Common.Utilities;
 using Data.VO;
 using Data.VO.Account;
 using Data.VO.Trip;
 
-using Data.DAO.Finance;
-using Data.VO.Shared;
 
 
 namespace Data.DAO.Account

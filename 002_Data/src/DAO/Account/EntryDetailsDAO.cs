@@ -7,12 +7,9 @@ using NHibernate.Criterion;
 
 using Common.DAO;
 using Common.VO;
-using Common.Utilities;
 using Data.VO;
 using Data.VO.Account;
 
-using Data.DAO.Finance;
-using Data.VO.Shared;
 
 namespace Data.DAO.Account
 {

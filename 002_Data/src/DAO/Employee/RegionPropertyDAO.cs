@@ -3,7 +3,6 @@ using NHibernate;
 using Common.DAO;
 using Common.VO;
 using NHibernate.Criterion;
-using Common.Utilities;
 using Data.VO;
 using Data.VO.Employee;
 

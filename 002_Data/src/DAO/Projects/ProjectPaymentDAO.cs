@@ -7,11 +7,9 @@ using NHibernate;
 using Common.DAO;
 using Common.VO;
 using NHibernate.Criterion;
-using Common.Utilities;
 using Data.VO;
 using Data.VO.Projects;
 using Data.VO.Trip;
-using Data.DAO.Finance;
 using NHibernate.Transform;
 
 namespace Data.DAO.Projects

@@ -3,10 +3,8 @@ using NHibernate;
 using Common.DAO;
 using Common.VO;
 using NHibernate.Criterion;
-using Common.Utilities;
 using Data.VO;
 using Data.VO.Projects;
-using Data.DAO.Finance;
 using NHibernate.Transform;
 
 namespace Data.DAO.Projects

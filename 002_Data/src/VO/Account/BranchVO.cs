@@ -1,8 +1,6 @@
 using System;
 using NHibernate.Mapping.Attributes;
 using Validation;
-using Data.VO.Hardware;
-using Data.VO.Security;
 
 namespace Data.VO.Account
 {

@@ -4,13 +4,11 @@ using Common.VO;
 using NHibernate.Mapping.Attributes;
 using Validation;
 using Common;
-using Data.VO.Buy;
 using System.ComponentModel;
 using System.Resources;
 using Data.VO.Account;
 using Data.VO.Employee;
 using Data.VO.Resources;
-using Data.VO.Sale;
 
 namespace Data.VO.Trip
 {
