@@ -9,7 +9,7 @@ namespace Tests
     /// <summary>The local MariaDB database that setup.sh creates, with the schema updated once.</summary>
     public class Database
     {
-        public const string ConnectionString = "server = localhost; port = 3306; user id = backoffice; pooling = true; password=backoffice;database=backoffice";
+        public const string ConnectionString = "server = localhost; port = 3306; user id = backoffice; pooling = true; password=backoffice;database=backoffice;Old Guids=true";
 
         static Database()
         {

@@ -32,6 +32,8 @@ namespace Business
 		/// </summary>
 		public void DeletePropertyDetails(Data.VO.PropertyDetailsVO propertyDetails)
 		{
+			// Cleared first, so a deleted detail is not saved again through its loaded property.
+			Session.Clear();
 			PropertyDetailsDAO propertyDetailsDAO = Common.DAO.SessionHolder.Create<PropertyDetailsDAO>(Session);
 			propertyDetailsDAO.Persist(propertyDetails);
 		}

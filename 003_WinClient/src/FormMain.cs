@@ -11,7 +11,6 @@ using BSE.Windows.Forms;
 using Data.DAO;
 using Data.VO;
 using WinClient;
-using Common.AppCode;
 using Common.DAO;
 using XtremeCommandBars;
 using System.IO;
@@ -146,6 +145,7 @@ namespace WinClient
         private void UpdateConnectionsPanel()
         {
             int i = 0;
+            panelConnections.Controls.Clear();
             // Hidden placeholder so that Controls[Count - 1] exists before the first label is
             // placed, even when there are no connections.
             Button b1 = new Button();
@@ -590,6 +590,7 @@ namespace WinClient
         private void btnRemoveDataBase_Click_1(object sender, EventArgs e)
         {
             ShowFormDialog<frmRemoveExistingDatabase>();
+            UpdateConnectionsPanel();
         }
 
         protected override void Dispose(bool disposing)

@@ -17,7 +17,6 @@ using Common.VO;
 using Common.Forms;
 using XPControls;
 using log4net;
-using Data.VO.Purchase;
 using WinClient.BaseForm;
 
 namespace WinClient
@@ -160,7 +159,7 @@ namespace WinClient
 
                 // Invoiced trips are tinted pink so they stand apart from trips still open for
                 // invoicing.
-                if (row.IsPosted == TripVO.InvoicePostStatuses.Invoiced)
+                if (row.IsPosted == TripVO.InvoicePostStatuses.InvoicePosted)
                    dgTrips.Rows[i].DefaultCellStyle.BackColor = Color.Pink;
 
                 i++;
@@ -339,13 +338,13 @@ namespace WinClient
 
                     // Lines 299 to 301 narrow the _trips field itself, not a copy, so printing or
                     // WS after this uses the narrowed list until the next refresh.
-                    _trips = _trips.Where(o => o.IsPosted != TripVO.InvoicePostStatuses.Invoiced).ToList();
+                    _trips = _trips.Where(o => o.IsPosted != TripVO.InvoicePostStatuses.InvoicePosted).ToList();
                     // Keeps only trips whose MID matches the first remaining trip, so one invoice
                     // run covers a single customer. _trips[0] here is the list already filtered by
                     // line 299.
                     _trips = _trips.Where(o => o.MID == _trips[0].MID).ToList();
-                    // Only trips whose status is still Entry can be invoiced.
-                    _trips = _trips.Where(o => o.TripStatus == TripVO.TripStatuses.Entry).ToList();
+                    // Only trips whose status is still the entry status (Delivered) can be invoiced.
+                    _trips = _trips.Where(o => o.TripStatus == TripVO.TripStatuses.Delivered).ToList();
                     if (_trips.Count == 0)
                     {
                         MessageBox.Show("There is not valid Trip to do Invoice , Please check the Status !!");
@@ -354,10 +353,6 @@ namespace WinClient
                     // Set List Recordes
                     AppCode.Helper.Obj = _trips;
                     this.ShowFormDialog<frmTripInvoiceItem>();
-                    break;
-                case "btnTranslation":
-                    frmTranslat _translation = new frmTranslat(this);
-                    _translation.ShowDialog();
                     break;
                 case "tsEmployeeWS":
                     refreshGridEmployeeWS();

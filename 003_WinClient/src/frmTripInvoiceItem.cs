@@ -10,11 +10,9 @@ using Common.VO;
 using XPControls;
 using BSE.Windows.Forms;
 using System.Collections;
-using Data.VO.Inventory;
 using FormData.Trip;
 using Data.VO.Account;
 using WinClient.AppCode;
-using Data.VO.Enum;
 
 namespace WinClient
 {

@@ -21,7 +21,7 @@ namespace WinClient
     {
         // Variables to send from other Forms
         public static int _id = 0;
-        public static object _object=null;
+        public static object _object { get { return WinClient.AppCode.Helper.Obj; } set { WinClient.AppCode.Helper.Obj = value; } }
         
         // Local Variables
         Data.VO.Trip.TripVO _trip = null;
@@ -392,7 +392,7 @@ namespace WinClient
             
             if (_trip.ANa == string.Empty) return false;
             else if (_trip.MID == null && _trip.Account==null) return false;
-            else if (_trip.TripStatus != Data.VO.Trip.TripVO.TripStatuses.Finished) return true;
+            else if (_trip.TripStatus != Data.VO.Trip.TripVO.TripStatuses.Delivered) return true;
                 else if (_trip.Code.ToString() == string.Empty) return false;
             else if (_trip.Code.ToString() == string.Empty) return false;
             else if (_trip.UID == null) return false;
@@ -439,7 +439,7 @@ namespace WinClient
                     Close();
                     break;
                 case "btnSave":
-                    if (_trip.IsPosted == TripVO.InvoicePostStatuses.Posted)
+                    if (_trip.IsPosted == TripVO.InvoicePostStatuses.InvoicePosted)
                     {
                         PopItUp.Pop(this, PopItUpType.Reminder, "for Edit you have to unpost firstly", 3);
                         return;

@@ -52,7 +52,6 @@ namespace Common
         {
             CloseSession();
             _session = SessionFactory.OpenSession();
-            _session.FlushMode = FlushMode.Commit;
         }
 
         public void CloseSession()

@@ -32,8 +32,8 @@ namespace Business.Lists
             }
 
             Session.Clear();
-            // IsCat is set to Material on every save, whatever kind was passed to GetNew.
-            matCategory.IsCat = tblMatCategoryVO.Kinds.Material;
+            // IsCat is set to Sub on every save, whatever kind was passed to GetNew.
+            matCategory.IsCat = tblMatCategoryVO.Kinds.Sub;
             daoCategory.Persist(matCategory);
             Session.Transaction.Commit();
 

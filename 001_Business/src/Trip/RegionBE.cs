@@ -24,6 +24,8 @@ namespace Business.Trip
 
 		public void Persist(RegionPropertyVO property)
 		{
+            // Cleared first, so a deleted link is not saved again through its loaded region.
+            Session.Clear();
             RegionPropertyDAO RegionPropertyDAO = Common.DAO.SessionHolder.Create<RegionPropertyDAO>(Session);
             RegionPropertyDAO.Persist(property);
 		}

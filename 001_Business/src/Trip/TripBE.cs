@@ -34,7 +34,7 @@ namespace Business.Trip
             EntryDetailsVO entryDetail = new EntryDetailsVO();
             if (trip.State == VOState.New)
             {
-                trip.Number = TripDAO.CheckNumber(trip);
+                trip.Number = TripDAO.GetLastNumber();
                 // New trip: wage is added only when it is wage-based and a voucher is written.
                 if (trip.IsWSal & withVoucher)
                 {
@@ -170,7 +170,7 @@ namespace Business.Trip
             else
             {
                 // Deleting a trip: unlinks the voucher, deletes the trip, reverses its wage, then
-                // deletes voucher and lines.
+                // deletes the voucher's lines and the voucher.
                 if (trip.Entry != null && trip.State == VOState.Deleted)
                 {
                     Session.Clear();
@@ -187,8 +187,6 @@ namespace Business.Trip
                     }
                     EmployeeDAO.Persist(trip.EmpID);
                     //****save Employee****
-                    deletedVoucher.SetState(VOState.Deleted);
-                    EntryDAO.Persist(deletedVoucher);
 
                     IList<EntryDetailsVO> detailsList = EntryDetailsDAO.GetTripEntryDetails(deletedVoucher);
                     foreach (EntryDetailsVO detail in detailsList)
@@ -197,6 +195,8 @@ namespace Business.Trip
                         EntryDetailsDAO.Persist(detail);
                         detail.EID.SetState(VOState.Deleted);
                     }
+                    deletedVoucher.SetState(VOState.Deleted);
+                    EntryDAO.Persist(deletedVoucher);
                     Session.BeginTransaction().Commit();
                     return;
                 }
@@ -213,8 +213,6 @@ namespace Business.Trip
                     }
                     EmployeeDAO.Persist(trip.EmpID);
                     //****save Employee****
-                    deletedVoucher.SetState(VOState.Deleted);
-                    EntryDAO.Persist(deletedVoucher);
                     Session.BeginTransaction().Commit();
                     IList<EntryDetailsVO> detailsList = EntryDetailsDAO.GetTripEntryDetails(deletedVoucher);
                     foreach (EntryDetailsVO detail in detailsList)
@@ -223,6 +221,8 @@ namespace Business.Trip
                         EntryDetailsDAO.Persist(detail);
                         detail.EID.SetState(VOState.Deleted);
                     }
+                    deletedVoucher.SetState(VOState.Deleted);
+                    EntryDAO.Persist(deletedVoucher);
                     Session.BeginTransaction().Commit();
 
                     return;

@@ -10,7 +10,6 @@ using Data.DAO.Account;
 using Data.DAO.Projects;
 using Data.VO.Account;
 using Data.VO.Projects;
-using System.Data.SqlClient;
 
 
 
@@ -43,8 +42,8 @@ namespace Business.Trip
             {
 
 
-                // Deletion order: info row, stock movements, details with trip reset, then invoice
-                // and sale invoice.
+                // Deletion order: info row, stock movements, trip reset, then the invoice, whose
+                // cascade deletes its details and sale invoice.
                 infoInvoice = InfoinvoiceDAO.GetBy(tripInvoice.SaleInvoice);
                 if (infoInvoice != null)
                 {
@@ -61,12 +60,11 @@ namespace Business.Trip
                 foreach (TripInvoiceDetailsVO detail in tripInvoice.TripInvoiceDetails)
                 {
                     detail.SetState(VOState.Deleted);
-                    detail.Trip.IsPosted = TripVO.InvoicePostStatuses.No;
+                    detail.Trip.IsPosted = TripVO.InvoicePostStatuses.InvoiceUNPosted;
                     // Trips become available for invoicing again.
                     detail.Trip.InvoiceNumber = "";
                     tripList.Add(detail.Trip);
                 }
-                TripInvoiceDetailsDAO.Persist(tripInvoice.TripInvoiceDetails);
 
                 tripInvoice.SetState(VOState.Deleted);
                 tripInvoice.SaleInvoice.SetState(VOState.Deleted);
@@ -102,7 +100,7 @@ namespace Business.Trip
                     saleInvoice.Guid = System.Guid.NewGuid();
                     saleInvoice.IDate = tripInvoice.InvoiceDate;
                     saleInvoice.IDoc = "Sale";
-                    saleInvoice.HowBill = SaleInvoiceVO.HowBills.Trip;
+                    saleInvoice.HowBill = SaleInvoiceVO.HowBills.Transportation;
                     saleInvoice.AIDdebt = tripInvoice.Account.Id;
                     saleInvoice.AIDcredit = propInvoice.AIDsale;
                     saleInvoice.AIDdis = propInvoice.AIDdis;
@@ -139,23 +137,21 @@ namespace Business.Trip
                         infoInvoice.CSName = tripInvoice.TripInvoiceDetails[0].Trip.Account.Name;
                     }
                     infoInvoice.CostOrder = 0.0m;
-                    // The info row is inserted with raw SQL over BEHelper.Connection, outside the
-                    // session.
+                    // The info row is inserted with raw SQL on the session's own connection, in its
+                    // transaction when one is active.
                     int Infoid = InfoinvoiceDAO.GetID();
                     try
                     {
-                        var conn = new SqlConnection(BEHelper.Connection);
-                        conn.Open();
-                        var cmd = new SqlCommand();
+                        var cmd = Session.Connection.CreateCommand();
+                        if (Session.Transaction.IsActive) Session.Transaction.Enlist(cmd);
                         cmd.CommandText = "INSERT INTO tblInfoInvoice (IType,IID,CSName,CostOrder,CSAID) VALUES (@IType,@IID,@CSName,@CostOrder,@CSAID)";
-                        cmd.Parameters.AddWithValue("@IType", infoInvoice.IType);
-                        cmd.Parameters.AddWithValue("@IID", infoInvoice.IID);
-                        cmd.Parameters.AddWithValue("@CSName", infoInvoice.CSName ?? "");
-                        cmd.Parameters.AddWithValue("@CostOrder", infoInvoice.CostOrder);
-                        cmd.Parameters.AddWithValue("@CSAID", infoInvoice.CSAID);
-                        cmd.Connection = conn;
+                        void AddWithValue(string name, object value) { var p = cmd.CreateParameter(); p.ParameterName = name; p.Value = value; cmd.Parameters.Add(p); }
+                        AddWithValue("@IType", infoInvoice.IType);
+                        AddWithValue("@IID", infoInvoice.IID);
+                        AddWithValue("@CSName", infoInvoice.CSName ?? "");
+                        AddWithValue("@CostOrder", infoInvoice.CostOrder);
+                        AddWithValue("@CSAID", infoInvoice.CSAID);
                         cmd.ExecuteNonQuery();
-                        conn.Close();
 
                     }
                     catch (Exception e)
@@ -164,7 +160,7 @@ namespace Business.Trip
                     foreach (TripInvoiceDetailsVO detail in tripInvoice.TripInvoiceDetails)
                     {
                         // Each trip is marked invoiced with the sale invoice number.
-                        detail.Trip.IsPosted = TripVO.InvoicePostStatuses.Done;
+                        detail.Trip.IsPosted = TripVO.InvoicePostStatuses.InvoicePosted;
                         detail.Trip.InvoiceNumber = saleInvoice.INum;
                         tripList.Add(detail.Trip);
                         MatTotal += detail.Trip.Quantity;

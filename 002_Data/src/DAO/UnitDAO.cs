@@ -104,9 +104,9 @@ namespace Data.DAO
 	Order BY b.Id DESC
 	",
                         new object[0]).SetMaxResults(1);
-            // Takes the unit with the highest Id; an empty table leaves rtn null and the reads
-            // below throw.
+            // Takes the unit with the highest Id; an empty table starts the numbering at "1".
             UnitVO rtn = query.UniqueResult<UnitVO>();
+            if (rtn == null) return "1";
             try
             {
                 // A numeric UNo is raised by one, so "41" becomes "42".

@@ -152,7 +152,7 @@ namespace WinClient.AppCode
                         trans = new TranslationVO();
                         trans.ControlID = (control as DataGridView).Columns[i].Name;
                         trans.ANa = (control as DataGridView).Columns[i].HeaderText;
-                        trans.ANa = (control as DataGridView).Columns[i].HeaderText;
+                        trans.ENa = (control as DataGridView).Columns[i].HeaderText;
                         trans.IsGridColumn = true;
                         controls.Add(trans);
                     }
@@ -203,9 +203,9 @@ namespace WinClient.AppCode
                                 else if (control2 is ComboBox)
                                 {
                                     trans = new TranslationVO();
-                                    trans.ControlID = (control2 as XPControls.XpTextBox).Name;
-                                    trans.ANa = (control2 as XPControls.XpTextBox).LabelArabic;
-                                    trans.ENa = (control2 as XPControls.XpTextBox).Label;
+                                    trans.ControlID = (control2 as XPControls.XpComboBox).Name;
+                                    trans.ANa = (control2 as XPControls.XpComboBox).LabelArabic;
+                                    trans.ENa = (control2 as XPControls.XpComboBox).Label;
 
                                     controls.Add(trans);
                                 }
@@ -235,7 +235,12 @@ namespace WinClient.AppCode
                 // Searches child controls recursively; a name that matches no control or more than
                 // one control is skipped.
                 Control[] ctrl = controlCollection.Find(tra.ControlID, true);
-                if (ctrl.Length == 1)
+                if (ctrl.Length == 1 && ctrl[0] is XPControls.XpComboBox)
+                {
+                    (ctrl[0] as XPControls.XpComboBox).LabelArabic = tra.ANa;
+                    (ctrl[0] as XPControls.XpComboBox).Label = tra.ENa;
+                }
+                else if (ctrl.Length == 1)
                 {
                     (ctrl[0] as XPControls.XpTextBox).LabelArabic = tra.ANa;
                     (ctrl[0] as XPControls.XpTextBox).Label = tra.ENa;

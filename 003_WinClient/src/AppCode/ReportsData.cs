@@ -11,6 +11,39 @@ namespace WinClient.AppCode {
         ///</summary>
         public partial class ProjectVODataTable : global::System.Data.TypedTableBase<ProjectVORow> {
             
+            private global::System.Data.DataColumn columnId, columnCode, columnNumber, columnNote, columnAddress, columnPhone,
+                    columnRegistrationDate, columnName, columnENa, _columnCustomer_Code, _columnAccount_ANo, _columnAccount_Code,
+                    _columnAccount_Name, _columnCustomer_Name, _columnExpenses_ANo, _columnExpensest_Code, _columnExpenses_Name,
+                    _columnRevenues_ANo, _columnRevenues_Code, _columnRevenues_Name, _columnRetention_ANo, _columnRetention_Code,
+                    _columnRetention_Name, _columnPrepayments_ANo, _columnPrepayments_Code, _columnPrepayments_Name,
+                    _columnCustomerAccount_ANo, _columnCustomerAccount_Code, _columnCustomerAccount_Name, columnManagerName,
+                    columnManagerPhone, columnManagerMobile, columnManagerEmail, columnOwnerName, columnOwnerPhone, columnOwnerMobile,
+                    columnOwnerEmail, columnAssistantName, columnAssistantPhone, columnAssistantMobile, columnAssistantEmail,
+                    columnConsultantName, columnConsultantPhone, columnConsultantMobile, columnConsultantEmail, columnContractConditions,
+                    columnBudget, columnContractValue, columnAdvisoryDesignPercent, columnAdvisoryOverSeePercent, columnAdvancePercent,
+                    columnReservationMaintenance, columnWithAccounts, columnFax2, columnFax;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
+            public ProjectVODataTable() {
+                this.TableName = "ProjectVO";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+            
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
+            public event ProjectVORowChangeEventHandler ProjectVORowChanging;
+            
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
+            public event ProjectVORowChangeEventHandler ProjectVORowChanged;
+            
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
+            public event ProjectVORowChangeEventHandler ProjectVORowDeleting;
+            
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
+            public event ProjectVORowChangeEventHandler ProjectVORowDeleted;
+            
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
             public ProjectVORow AddProjectVORow(string Code, int Number, string Note, string Address, string Phone, System.DateTime RegistrationDate, string Name, string ENa, string _Customer_Code, string _Account_ANo, string _Account_Code, string _Account_Name, string _Customer_Name, string _Expenses_ANo, string _Expensest_Code, string _Expenses_Name, string _Revenues_ANo, string _Revenues_Code, string _Revenues_Name, string _Retention_ANo, string _Retention_Code, string _Retention_Name, string _Prepayments_ANo, string _Prepayments_Code, string _Prepayments_Name, string _CustomerAccount_ANo, string _CustomerAccount_Code, string _CustomerAccount_Name, string ManagerName, string ManagerPhone, string ManagerMobile, string ManagerEmail, string OwnerName, string OwnerPhone, string OwnerMobile, string OwnerEmail, string AssistantName, string AssistantPhone, string AssistantMobile, string AssistantEmail, string ConsultantName, string ConsultantPhone, string ConsultantMobile, string ConsultantEmail, string ContractConditions, string Budget, string ContractValue, string AdvisoryDesignPercent, string AdvisoryOverSeePercent, string AdvancePercent, string ReservationMaintenance, string WithAccounts, string Fax2, string Fax) {
@@ -481,6 +514,55 @@ namespace WinClient.AppCode {
                 this.Rows.Remove(row);
             }
         }
+        
+        /// <summary>
+        ///Represents strongly named DataRow class.
+        ///</summary>
+        public partial class ProjectVORow : global::System.Data.DataRow {
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
+            internal ProjectVORow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+            }
+        }
+        
+        /// <summary>
+        ///Row event argument class
+        ///</summary>
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
+        public class ProjectVORowChangeEvent : global::System.EventArgs {
+            
+            private ProjectVORow eventRow;
+            
+            private global::System.Data.DataRowAction eventAction;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
+            public ProjectVORowChangeEvent(ProjectVORow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
+            public ProjectVORow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+        
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
+        public delegate void ProjectVORowChangeEventHandler(object sender, ProjectVORowChangeEvent e);
     }
 }
 

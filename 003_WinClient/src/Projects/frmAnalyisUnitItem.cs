@@ -76,6 +76,8 @@ namespace WinClient.Projects
             // This has to be set before the dialog opens, because Load and BeginEdit read the
             // static field while the new form instance starts up.
             _project = project;
+            // A new unit: Load must not find one by an id left in Helper.Id (e.g. the project's).
+            Helper.Id = 0;
             this.ShowFormDialog<frmAnalyisUnitItem>();
         }
 

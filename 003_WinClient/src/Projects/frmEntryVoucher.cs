@@ -13,14 +13,15 @@ namespace WinClient.Projects
     public partial class frmEntryVoucher : AppFormBase
     {
         FormData.Account.EntryFDM _fdm = new FormData.Account.EntryFDM();
-        ProjectVO _project = new ProjectVO();
-        IList<EntryDetailsVO> _entryDetails = new List<EntryDetailsVO>();
         Data.VO.Account.EntryDetailsVO _entryDetailItem = new EntryDetailsVO();
         /// <summary>
-        /// Being static, this entry is shared by every instance of the form. The Show methods set
-        /// it before opening a dialog, and Load then reads it through beginEdit.
+        /// Being static, the entry, its project and its lines are shared by every instance of the
+        /// form. The Show methods set them before opening a new dialog instance, and Load then
+        /// reads them through beginEdit and refreshEntryGrid (null lines are loaded from storage).
         /// </summary>
         private static EntryVO _entry = new EntryVO();
+        private static ProjectVO _project = new ProjectVO();
+        private static IList<EntryDetailsVO> _entryDetails = new List<EntryDetailsVO>();
         public frmEntryVoucher()
         {
             InitializeComponent();
@@ -53,6 +54,7 @@ namespace WinClient.Projects
         {
             _entry = _fdm.GetNewEntry(project);
             _project = project;
+            _entryDetails = null;
             ShowFormDialog<frmEntryVoucher>();
         }
 
@@ -353,6 +355,10 @@ namespace WinClient.Projects
             Helper.Code = stbBranch.Text;
             frmSelect frm = new frmSelect(frmSelect.Kinds.Branch);
             frm.ShowDialog();
+            BranchVO branch = Helper.Obj as BranchVO;
+            if (branch == null) return;
+            _entry.BranchID = branch.Id;
+            stbBranch.Text = branch.Name;
         }
 
         private void dgEntry_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
@@ -418,6 +424,7 @@ namespace WinClient.Projects
         {
             // The loaded entry becomes the shared one that Load reads when the dialog opens.
             _entry = _fdm.GetEntryById(entryID);
+            _entryDetails = null;
             ShowFormDialog<frmEntryVoucher>();
         }
     }

@@ -9,7 +9,6 @@ using Data.VO.Trip;
 using WinClient.AppCode;
 using WinClient.Reports;
 using WinClient.BaseForm;
-using Business.Report;
 
 namespace WinClient.Trips
 {

@@ -20,7 +20,7 @@ namespace WinClient.Trips
         {
             _matCategory = _fdm.GetById(Helper.Id);
             if (_matCategory == null)
-                _matCategory = _fdm.GetNew(Data.VO.Trip.tblMatCategoryVO.Kinds.Item);
+                _matCategory = _fdm.GetNew(Data.VO.Trip.tblMatCategoryVO.Kinds.Sub);
             BeginEdit();
 
         }

@@ -87,7 +87,7 @@ namespace WinClient.Trips
             // The current text is passed through shared helper state, and the choice comes back in
             // Helper.Obj.
             AppCode.Helper.Code = stbParent.Text;
-            Trips.frmSelect frm = new frmSelect(frmSelect.Kinds.MatCategory);
+            frmSelect frm = new frmSelect(frmSelect.Kinds.MatCategory);
             frm.ShowDialog();
             // Assigned before the null check, so cancelling the picker clears the category while
             // the text box keeps the old name.
@@ -99,7 +99,7 @@ namespace WinClient.Trips
         private void stbUnit_SelectClick(object sender, EventArgs e)
         {
             AppCode.Helper.Code = stbUnit.Text;
-            Trips.frmSelect frm = new frmSelect(frmSelect.Kinds.Unit);
+            frmSelect frm = new frmSelect(frmSelect.Kinds.Unit);
             frm.ShowDialog();
             // Same pattern as the category: cancelling clears the unit, and then saving is refused
             // by validation.

@@ -79,8 +79,7 @@ namespace WinClient.Trips
         private void stbTripProperty_SelectClick(object sender, EventArgs e)
         {
             Helper.Code = stbTripProperty.Text;
-            WinClient.Trips.frmSelect f = new frmSelect(WinClient.Trips.frmSelect.Kinds.Property);
-            f.ShowDialog();
+            tsUsers_ItemClicked(tsUsers, new ToolStripItemClickedEventArgs(tsUsers.Items["btnAdd"]));
         }
 
         #endregion

@@ -53,8 +53,8 @@ namespace WinClient.frmProperties
             _property.StartedNumber = Convert.ToInt32(this.tbStartedNumber.Text);
             _property.ANa = this.tbLocalName.Text;
             _property.ENa = this.tbEnglishName.Text;
-            // Kind is always set to None on save, whatever value was loaded.
-            _property.Kind = PropertiesVO.Kinds.None;
+            // Kind is always set to Trip on save, whatever value was loaded.
+            _property.Kind = PropertiesVO.Kinds.Trip;
             _property.WithVoucher = chWithVoucher.Checked;
             _property.IsWSal = cbWSal.Checked;
             // The form closes only after Persist returns. If any validation fails, EndEdit returns
@@ -112,7 +112,7 @@ namespace WinClient.frmProperties
 
         private void stbAccountDebit_SelectClick(object sender, EventArgs e)
         {
-            var frmSelect = new frmSelect(AppCode.frmSelect.Kinds.Accounts);
+            var frmSelect = new frmSelect(WinClient.frmSelect.Kinds.Accounts);
             frmSelect.ShowDialog();
             // frmSelect hands back its choice through Helper.Obj. A null value means nothing was
             // picked, and the current value is kept.
@@ -126,7 +126,7 @@ namespace WinClient.frmProperties
 
         private void stbPropEntry_SelectClick(object sender, EventArgs e)
         {
-            var frmSelect = new frmSelect(AppCode.frmSelect.Kinds.PropEntry);
+            var frmSelect = new frmSelect(WinClient.frmSelect.Kinds.PropEntry);
             frmSelect.ShowDialog();
             if (Helper.Obj == null)
                 return;
@@ -137,7 +137,7 @@ namespace WinClient.frmProperties
         }
         void userAdd()
         {
-            var frmSelect = new frmSelect(AppCode.frmSelect.Kinds.Users);
+            var frmSelect = new frmSelect(WinClient.frmSelect.Kinds.Users);
             frmSelect.ShowDialog();
             if (Helper.Obj == null)
                 return;

@@ -93,7 +93,7 @@ namespace Data.DAO.Account
             {
                 if(bank!=null)
                 return bank.BNo + bank.Id.ToString();
-                return "";
+                return "1";
             }
         }
     }

@@ -89,10 +89,10 @@ namespace Data.DAO.Employee
             catch (Exception)
             {
                 // Falls back to Num followed by Id, e.g. "A7" with Id 12 gives "A712"; an empty
-                // table gives "".
+                // table gives "1".
                 if (bank != null)
                     return bank.Num+bank.Id.ToString();
-                return "";
+                return "1";
             }
         }
     }

@@ -136,7 +136,7 @@ namespace Data.DAO.Employee
             {
                 if (employee != null)
                     return employee.Num + employee.Id.ToString();
-                return "";
+                return "1";
             }
         }
     }

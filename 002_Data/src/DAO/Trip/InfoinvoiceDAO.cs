@@ -50,8 +50,7 @@ namespace Data.DAO.Trip
         {
             IQuery query = CreateQuery(@"
 	FROM InfoinvoiceVO as info
-	LEFT JOIN FETCH info.IID
-	WHERE info.IID.Id =:id
+	WHERE info.IID = :id
 	")
     .SetParameter("id", saleInvoice.Id);
 

@@ -128,7 +128,7 @@ namespace Data.DAO.Trip
 	AND (tr.TripStatus = :status OR 1=:Allstatus)
 
 	order By tr.TripDate " + orderBy + ", tr.Code asc")
-                .SetParameter("code", "%" + code + "%")
+                .SetParameter("code", "%" + code + "%", NHibernateUtil.String)
                 .SetParameter("customer", customer == null ? 0 : customer.Id)
                 .SetParameter("AllCustomers", customer == null ? 1 : 0)
                 .SetParameter("account", account == null ? 0 : account.Id)

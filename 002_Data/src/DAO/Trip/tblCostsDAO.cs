@@ -87,6 +87,7 @@ namespace Data.DAO.Trip
     .SetMaxResults(1);
 
             tblCostsVO vo = query.UniqueResult<tblCostsVO>();
+            if (vo == null) return "1";
 
             try
             {

@@ -109,6 +109,7 @@ namespace Data.DAO.Trip
     .SetParameter("kind", tblMatCategoryVO.Kinds.Sub);
 
             tblMatCategoryVO vo = query.UniqueResult<tblMatCategoryVO>();
+            if (vo == null) return "1";
 
             try
             {

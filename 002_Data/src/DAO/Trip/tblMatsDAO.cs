@@ -103,6 +103,7 @@ namespace Data.DAO.Trip
 	")
 	.SetMaxResults(1);
             tblMatsVO vouser = query.UniqueResult<tblMatsVO>();
+            if (vouser == null) return "1";
 
             try
             {

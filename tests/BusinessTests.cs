@@ -1,0 +1,386 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Common;
+using Common.BE;
+using Common.DAO;
+using Common.VO;
+using Data.DAO.Trip;
+using Data.VO;
+using Data.VO.Account;
+using Data.VO.Employee;
+using Data.VO.Projects;
+using Data.VO.Trip;
+using FormData;
+using FormData.Account;
+using FormData.Admin;
+using FormData.Employee;
+using FormData.Projects;
+using FormData.Trip;
+using NHibernate;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// The jobs through FDM → BE → DAO on the local MariaDB. Numbers and names are new on every
+	/// run; an association read after S.Clear() shows it arrived loaded.
+	/// </summary>
+	[Collection("db")]
+	public class BusinessTests
+	{
+		private static readonly Random Random = new Random();
+
+		public BusinessTests()
+		{
+			Database.Open();
+		}
+
+		private static ISession S
+		{
+			get { return AppServer.Current.GetSession(); }
+		}
+
+		private static string No()
+		{
+			return Random.Next(100000, 1000000000).ToString();
+		}
+
+		/// <summary>Saves a row that no FDM writes (accounts, customers, projects …).</summary>
+		private static T Row<T>(T vo) where T : BaseVO
+		{
+			S.Save(vo);
+			S.Flush();
+			vo.SetState(VOState.Unchanged);
+			return vo;
+		}
+
+		/// <summary>
+		/// Add, edit, find and delete-by-state of one list, as its index and item forms do;
+		/// loaded reads what the item form reads.
+		/// </summary>
+		private static void Crud<T>(T vo, Action<T> persist, Func<int, T> get, Func<TripFDM.Search, IList<T>> list, Action<T> loaded = null) where T : AppNameBaseVO
+		{
+			vo.ANa = "test " + No();
+			persist(vo);
+			T item = get(vo.Id);
+			item.ENa = "edited";
+			persist(item);
+			item = get(vo.Id);
+			S.Clear();
+			Assert.Equal("edited", item.ENa);
+			loaded?.Invoke(item);
+			Assert.Contains(list(new TripFDM.Search { Code = vo.ANa }), x => x.Id == vo.Id);
+			item = get(vo.Id);
+			item.SetState(VOState.Delete);
+			persist(item);
+			Assert.Null(get(vo.Id));
+		}
+
+		[Fact]
+		public void UnitsWithNumberRules()
+		{
+			var fdm = new UnitFDM();
+			UnitVO unit = fdm.GetNew();
+			unit.UNo = No();
+			Crud(unit, fdm.Persist, fdm.GetById, fdm.GetBy);
+			unit = new UnitVO { UNo = No() };
+			fdm.Persist(unit);
+			Assert.Equal((int.Parse(unit.UNo) + 1).ToString(), fdm.GetNew().UNo);
+			Assert.Throws<BEException>(() => fdm.Persist(new UnitVO { UNo = unit.UNo }));
+			var other = new UnitVO { UNo = No() };
+			fdm.Persist(other);
+			other = fdm.GetById(other.Id);
+			other.UNo = unit.UNo;
+			Assert.Throws<BEException>(() => fdm.Persist(other));
+			Assert.NotEqual(unit.UNo, fdm.GetById(other.Id).UNo);
+			Assert.Null(fdm.GetById(0));
+		}
+
+		[Fact]
+		public void UsersButNotTheMainUser()
+		{
+			var fdm = new UserFDM();
+			UserVO user = fdm.GetNew();
+			user.Code = No();
+			Crud(user, fdm.Persist, fdm.GetById, fdm.GetBy);
+			var main = new UserVO { IsMain = 1 };
+			main.SetState(VOState.Delete);
+			Assert.Equal("you can't delete Admin", Assert.Throws<BEException>(() => fdm.Persist(main)).Message);
+		}
+
+		[Fact]
+		public void Branches()
+		{
+			var fdm = new BranchFDM();
+			BranchVO branch = fdm.GetNew();
+			branch.BNo = No();
+			Crud(branch, fdm.Persist, fdm.GetById, fdm.GetBy);
+		}
+
+		[Fact]
+		public void RegionsWithTheirTripTypes()
+		{
+			var fdm = new RegionFDM();
+			var property = Row(new PropertiesVO { Code = No(), ENa = "trip type" });
+			var region = new RegionVO();
+			region.RegionProperties.Add(new RegionPropertyVO { Region = region, Property = property });
+			Crud(region, fdm.Persist, fdm.GetById, fdm.GetBy, r => Assert.Equal("trip type", r.RegionProperties.Single().Property.Name));
+			region = new RegionVO();
+			region.RegionProperties.Add(new RegionPropertyVO { Region = region, Property = property });
+			fdm.Persist(region);
+			RegionPropertyVO link = fdm.GetById(region.Id).RegionProperties.Single();
+			link.SetState(VOState.Delete);
+			fdm.Persist(link);
+			S.Clear();
+			Assert.Empty(fdm.GetById(region.Id).RegionProperties);
+		}
+
+		[Fact]
+		public void Departments()
+		{
+			var fdm = new EmployeePartFDM();
+			tblEmpPartsVO part = fdm.GetNew();
+			part.Num = No();
+			Crud(part, fdm.Persist, fdm.GetById, fdm.GetBy);
+		}
+
+		[Fact]
+		public void EmployeesOfADepartment()
+		{
+			var fdm = new tblEmployeeFDM();
+			var part = new tblEmpPartsVO { Num = No(), ENa = "department" };
+			fdm.Persist(part);
+			Assert.Contains(fdm.GetBy(new TripFDM.Search { Code = part.Num }), p => p.Id == part.Id);
+			tblEmployeeVO employee = fdm.GetNew();
+			employee.Num = No();
+			employee.Part = fdm.GetEmpoyeePartById(part.Id);
+			employee.Account = Row(new AccountVO { ANo = No(), ENa = "salary" });
+			Crud(employee, fdm.Persist, fdm.GetById, s => fdm.GetBy(s, part.Id),
+				e => Assert.Equal("department salary", e.Part.Name + " " + e.Account.Name));
+		}
+
+		[Fact]
+		public void ItemGroups()
+		{
+			var fdm = new MatCategoryFDM();
+			tblMatCategoryVO group = fdm.GetNew(tblMatCategoryVO.Kinds.Sub);
+			group.CATNum = No();
+			Crud(group, fdm.Persist, fdm.GetById, fdm.GetBy);
+		}
+
+		[Fact]
+		public void ItemsOfAGroup()
+		{
+			var fdm = new tblMatsFDM();
+			var group = new tblMatCategoryVO { CATNum = No(), ENa = "group" };
+			fdm.Persist(group);
+			Assert.Contains(fdm.GetBy(new TripFDM.Search { Code = group.CATNum }), g => g.Id == group.Id);
+			tblMatsVO item = fdm.GetNew();
+			item.MNo = No();
+			item.CATID = fdm.GetCategoryById(group.Id);
+			item.UID = Row(new UnitVO { UNo = No(), ENa = "ton" });
+			Crud(item, fdm.Persist, fdm.GetById, s => fdm.GetBy(s, group.Id), m => Assert.Equal("group ton", m.CATID.Name + " " + m.UID.Name));
+		}
+
+		[Fact]
+		public void CostCentresMainAndSub()
+		{
+			var fdm = new tblCostsFDM();
+			tblCostsVO main = fdm.GetNew(tblCostsVO.Kinds.Main);
+			main.CONo = No();
+			main.ENa = "main";
+			fdm.Persist(main);
+			Assert.Contains(fdm.GetBy(new TripFDM.Search { Code = main.CONo }, tblCostsVO.Kinds.Main), c => c.Id == main.Id);
+			tblCostsVO sub = fdm.GetNew(tblCostsVO.Kinds.Sub);
+			sub.CONo = No();
+			sub.COPID = main;
+			Crud(sub, fdm.Persist, fdm.GetById, s => fdm.GetBy(s, main.Id), c => Assert.Equal("main", c.COPID.Name));
+		}
+
+		[Fact]
+		public void TripTypesWithTheirUsers()
+		{
+			var fdm = new PropertiesFDM();
+			var property = new PropertiesVO { Code = No(), StartedNumber = 1 };
+			Crud(property, fdm.Persist, fdm.GetBy, fdm.GetBy, p => Assert.Equal(1, p.PropertyDetails.Single().User.IsMain));
+			property = new PropertiesVO { Code = No() };
+			fdm.Persist(property);
+			PropertyDetailsVO detail = fdm.GetBy(property.Id).PropertyDetails.Single();
+			detail.SetState(VOState.Delete);
+			fdm.Persist(detail);
+			S.Clear();
+			Assert.Empty(fdm.GetBy(property.Id).PropertyDetails);
+		}
+
+		[Fact]
+		public void ProjectAnalysisUnits()
+		{
+			var fdm = new ProjectAnalysFDM();
+			ProjectAnalysVO analys = fdm.GetNew();
+			analys.Code = No();
+			analys.Project = Row(new ProjectVO { Code = No(), Number = int.Parse(No()), ENa = "project" });
+			Crud(analys, fdm.Persist, fdm.GetById, fdm.GetBy, a => Assert.Equal("project", a.Project.Name));
+		}
+
+		/// <summary>A trip type and what the trip card picks for a trip.</summary>
+		private class Refs
+		{
+			public PropertiesVO Property;
+			public AccountVO Debit, Credit;
+			public tblCustSuppVO Customer;
+			public ProjectVO Project;
+			public tblEmployeeVO Driver;
+			public tblCostsVO Car;
+			public UnitVO Unit;
+			public tblMatsVO Item;
+			public RegionVO From, To;
+
+			public Refs()
+			{
+				string n = No();
+				Debit = Row(new AccountVO { ANo = n, ENa = "debit", AType = 1 });
+				Credit = Row(new AccountVO { ANo = n + "2", ENa = "credit", AType = 1 });
+				Customer = Row(new tblCustSuppVO { Code = n, ENa = "customer", AID = Debit, MType = tblCustSuppVO.MTypes.Customer });
+				Project = Row(new ProjectVO { Code = n, Number = int.Parse(n), ENa = "project" });
+				Property = Row(new PropertiesVO { Code = n, ENa = "trip type", StartedNumber = 7, WithVoucher = true, PropertyEntry = Row(new PropertyEntryVO { PRnum = n }) });
+				Driver = Row(new tblEmployeeVO { Num = n, ENa = "driver" });
+				Car = Row(new tblCostsVO { CONo = n, ENa = "car", IsCost = tblCostsVO.Kinds.Sub });
+				Unit = Row(new UnitVO { UNo = n, ENa = "ton" });
+				Item = Row(new tblMatsVO { MNo = n, ENa = "sand", UID = Unit });
+				From = Row(new RegionVO { Num = n, ENa = "from", Tp = 3 });
+				To = Row(new RegionVO { Num = n + "2", ENa = "to", Tp = 3 });
+				S.Clear();
+			}
+
+			/// <summary>A new trip as the trip card fills it.</summary>
+			public TripVO NewTrip(TripFDM fdm)
+			{
+				PropertiesVO property = fdm.GetPropertyBy(Property.Id);
+				TripVO trip = fdm.GetNewTrip(property);
+				trip.Property = property;
+				trip.MID = Customer;
+				trip.EmpID = Driver;
+				trip.COID = Car;
+				trip.UID = Unit;
+				trip.MaterialId = Item;
+				trip.Project = Project;
+				trip.RegionFrom = From;
+				trip.RegionTo = To;
+				trip.ANa = "trip";
+				trip.TripDate = DateTime.Today;
+				trip.DriverPrice = 50;
+				trip.TripPrice = trip.TotalBillPrice = 80;
+				trip.IsWSal = true;
+				return trip;
+			}
+
+			public TripFDM.Search Search()
+			{
+				var search = new TripFDM.Search { Customer = Customer };
+				search.PropertiesID.Add(Property.Id);
+				return search;
+			}
+		}
+
+		[Fact]
+		public void TripWithVoucherAndDriverPaySheet()
+		{
+			var r = new Refs();
+			var fdm = new TripFDM();
+			TripVO trip = r.NewTrip(fdm);
+			Assert.Equal(7, trip.Code);
+			fdm.Persist(trip, new EntryDetailsVO { AIDDebt = r.Debit.Id, AIDCredit = r.Credit.Id, Total = 50 }, true, 0, false);
+			S.Clear();
+			trip = Assert.Single(fdm.GetBy(r.Search()));
+			trip = fdm.GetTripById(trip.Id);
+			S.Clear();
+			Assert.Equal("customer debit sand ton project trip type from to", string.Join(" ", trip.MID.Name, trip.Account.Name,
+				trip.MaterialId.Name, trip.UID.Name, trip.Project.Name, trip.Property.Name, trip.RegionFrom.Name, trip.RegionTo.Name));
+			Assert.Equal(50, trip.EmpID.WSal);
+			Assert.Equal(new[] { r.Debit.Id, r.Credit.Id }, fdm.GetTripEntryDetails(trip.Entry).OrderBy(d => d.EDtype).Select(d => d.AIDDebt + d.AIDCredit));
+			Assert.Equal(8, fdm.GetNewTrip(trip.Property).Code);
+			Assert.Contains(fdm.GetTripProperties(), p => p.Id == r.Property.Id);
+			Assert.Equal(trip.Id, fdm.GetTripByCode("7", trip.Property).Id);
+
+			Row(new EmployeeMonAddDelVO { Employee = r.Driver, Kind = 1, Ord = 1 });
+			EmployeeMonAddDelVO sheet = fdm.GetEmployeeWS(r.Driver.Id);
+			sheet.Mon1 = 50;
+			sheet.SetState(VOState.Edit);
+			fdm.Persist(new List<EmployeeMonAddDelVO> { sheet });
+			S.Clear();
+			Assert.Equal(50, fdm.GetEmployeeWS(r.Driver.Id).Mon1);
+
+			trip = fdm.GetTripById(trip.Id);
+			EntryVO voucher = trip.Entry;
+			trip.SetState(VOState.Delete);
+			fdm.Persist(trip, null, false, trip.DriverPrice, trip.IsWSal);
+			S.Clear();
+			Assert.Null(fdm.GetTripById(trip.Id));
+			Assert.Empty(fdm.GetTripEntryDetails(voucher));
+			Assert.Equal(0, new tblEmployeeFDM().GetById(r.Driver.Id).WSal);
+		}
+
+		[Fact]
+		public void TripInvoiceSavedAndDeleted()
+		{
+			var r = new Refs();
+			var trips = new TripFDM();
+			var fdm = new TripInvoiceFDM();
+			trips.Persist(r.NewTrip(trips), new EntryDetailsVO(), false, 0, false);
+			IList<TripVO> listed = trips.GetBy(r.Search());
+			var invoice = new TripInvoiceVO { Account = listed[0].Account, Code = "", Note = "invoice " + fdm.GetLastNumber() };
+			foreach (TripVO t in listed)
+				invoice.TripInvoiceDetails.Add(new TripInvoiceDetailsVO { Trip = t, TripInvoice = invoice });
+			fdm.Persist(invoice, new PropInvoiceVO { ZPRID = int.Parse(No()), AIDsale = r.Credit.Id });
+			S.Clear();
+			TripVO trip = trips.GetTripById(listed[0].Id);
+			Assert.Equal(TripVO.InvoicePostStatuses.InvoicePosted, trip.IsPosted);
+			Assert.Equal("1", trip.InvoiceNumber);
+			Assert.Equal("1", trips.GetSaleInvoiceInum(trip));
+
+			invoice = fdm.GetById(invoice.Id);
+			S.Clear();
+			TripVO invoiced = invoice.TripInvoiceDetails.Single().Trip;
+			Assert.Equal("debit customer driver car ton sand", string.Join(" ", invoice.Account.Name, invoiced.MID.Name, invoiced.EmpID.Name,
+				invoiced.COID.Name, invoiced.UID.Name, invoiced.MaterialId.Name));
+			var info = SessionHolder.Create<InfoinvoiceDAO>(S);
+			Assert.Equal("customer", info.GetBy(invoice.SaleInvoice).CSName);
+
+			invoice = fdm.GetById(invoice.Id);
+			invoice.SetState(VOState.Delete);
+			fdm.Persist(invoice, null);
+			S.Clear();
+			Assert.Null(fdm.GetById(invoice.Id));
+			Assert.Null(info.GetBy(invoice.SaleInvoice));
+			Assert.Equal(TripVO.InvoicePostStatuses.InvoiceUNPosted, trips.GetTripById(trip.Id).IsPosted);
+		}
+
+		[Fact]
+		public void EntryVoucherAdvanceSavedAndEdited()
+		{
+			var r = new Refs();
+			var fdm = new EntryFDM();
+			tblCostsVO main = Row(new tblCostsVO { CONo = No(), IsCost = tblCostsVO.Kinds.Main });
+			Assert.False(fdm.EntryAdvanceisExist(r.Project));
+			EntryVO entry = fdm.GetNewEntry(r.Project);
+			entry.Kind = EntryVO.Kinds.Advance;
+			IList<EntryDetailsVO> lines = new List<EntryDetailsVO>
+			{
+				new EntryDetailsVO { EID = entry, EDtype = 1, Total = 10, AIDDebt = fdm.GetAccountByNumber(r.Debit.ANo), ProjID = fdm.GetCostCenterBy(main.CONo) },
+				new EntryDetailsVO { EID = entry, EDtype = 2, Total = 10, AIDCredit = fdm.GetAccountByNumber(r.Credit.ANo) }
+			};
+			fdm.Persist(entry, lines);
+			S.Clear();
+			Assert.True(fdm.EntryAdvanceisExist(r.Project));
+			entry = fdm.GetEntryById(entry.Id);
+			entry.Note = "edited";
+			fdm.Persist(entry, fdm.GetEntryDetailsBy(entry));
+			S.Clear();
+			Assert.Equal("edited project", fdm.GetEntryById(entry.Id).Note + " " + fdm.GetEntryById(entry.Id).Project.Name);
+			lines = fdm.GetEntryDetailsBy(entry);
+			Assert.Equal(main.Id, lines.Single(d => d.EDtype == 1).ProjID);
+			Assert.Equal("credit", fdm.GetAccountById(lines.Single(d => d.EDtype == 2).AIDCredit).Name);
+		}
+	}
+}
