@@ -1,6 +1,7 @@
--- First main user (IsMain = 1): nothing in the program creates one. The table is the one the
--- mapping makes (UserVO, tblUsers); the program's schema update adds every other table.
--- Log in as admin / admin.
+-- Seed data that nothing in the program creates: the first main user (IsMain = 1; log in as
+-- admin / admin), the settings row the trip form and lookups read, and the rows of the accounting
+-- tables the trip and invoice jobs pick from (accounts, a customer, an entry type, an invoice
+-- type). The tables are the ones the mapping makes; the program's schema update adds the rest.
 CREATE TABLE IF NOT EXISTS `tblUsers` (
   `UID` int(11) NOT NULL AUTO_INCREMENT,
   `CustomPropertyXml` text DEFAULT NULL,
@@ -15,3 +16,113 @@ CREATE TABLE IF NOT EXISTS `tblUsers` (
 INSERT INTO `tblUsers` (`ENa`, `ANa`, `ExpDate`, `IsMain`, `Password`, `Code`)
 SELECT 'admin', 'admin', DATE_ADD(NOW(), INTERVAL 1 YEAR), 1, 'admin', '1'
 WHERE NOT EXISTS (SELECT 1 FROM `tblUsers` WHERE `IsMain` = 1);
+CREATE TABLE IF NOT EXISTS `SettingVO` (
+  `Id` int(11) NOT NULL AUTO_INCREMENT,
+  `Fraction` int(11) DEFAULT NULL,
+  `AccountCode` varchar(255) DEFAULT NULL,
+  `MatCategoryCode` varchar(255) DEFAULT NULL,
+  `CostParentCode` varchar(255) DEFAULT NULL,
+  `EmployeeSectionCode` varchar(255) DEFAULT NULL,
+  PRIMARY KEY (`Id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+CREATE TABLE IF NOT EXISTS `tblAccounts` (
+  `AID` int(11) NOT NULL AUTO_INCREMENT,
+  `CustomPropertyXml` text DEFAULT NULL,
+  `ENa` varchar(150) DEFAULT NULL,
+  `ANa` varchar(150) DEFAULT NULL,
+  `PPAID` int(11) DEFAULT NULL,
+  `ActDate` varchar(255) DEFAULT NULL,
+  `Min` double DEFAULT NULL,
+  `Max` double DEFAULT NULL,
+  `BranchID` int(11) DEFAULT NULL,
+  `BudgetDis` double DEFAULT NULL,
+  `BudgetAdd` double DEFAULT NULL,
+  `Budget` double DEFAULT NULL,
+  `CashFlow` int(11) DEFAULT NULL,
+  `Tag` varchar(255) DEFAULT NULL,
+  `Note` varchar(255) DEFAULT NULL,
+  `Lic` int(11) DEFAULT NULL,
+  `IsFxd` int(11) DEFAULT NULL,
+  `BCredit` decimal(19,5) DEFAULT NULL,
+  `BDebt` decimal(19,5) DEFAULT NULL,
+  `MCredit` double DEFAULT NULL,
+  `MDebt` double DEFAULT NULL,
+  `LCredit` double DEFAULT NULL,
+  `LDebt` double DEFAULT NULL,
+  `Credit` decimal(19,5) DEFAULT NULL,
+  `Debt` decimal(19,5) DEFAULT NULL,
+  `FAID2` int(11) DEFAULT NULL,
+  `FAID1` int(11) DEFAULT NULL,
+  `CID` int(11) DEFAULT NULL,
+  `BCnt` int(11) DEFAULT NULL,
+  `AStyle` int(11) DEFAULT NULL,
+  `AType` int(11) DEFAULT NULL,
+  `Alvl` int(11) DEFAULT NULL,
+  `CAID` int(11) DEFAULT NULL,
+  `PAID` int(11) DEFAULT NULL,
+  `Code` varchar(255) DEFAULT NULL,
+  `ANo` varchar(255) DEFAULT NULL,
+  PRIMARY KEY (`AID`),
+  KEY `PPAID` (`PPAID`),
+  CONSTRAINT `FK_AccountVO_PPAID_AccountVO` FOREIGN KEY (`PPAID`) REFERENCES `tblAccounts` (`AID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+CREATE TABLE IF NOT EXISTS `tblCustSupp` (
+  `MID` int(11) NOT NULL AUTO_INCREMENT,
+  `CustomPropertyXml` text DEFAULT NULL,
+  `ENa` varchar(150) DEFAULT NULL,
+  `ANa` varchar(150) DEFAULT NULL,
+  `AID` int(11) DEFAULT NULL,
+  `MaxBalance` decimal(19,5) DEFAULT NULL,
+  `MType` int(11) DEFAULT NULL,
+  `Tawn` varchar(255) DEFAULT NULL,
+  `Site` varchar(255) DEFAULT NULL,
+  `Fax` varchar(255) DEFAULT NULL,
+  `Address` varchar(255) DEFAULT NULL,
+  `EMail` varchar(255) DEFAULT NULL,
+  `Phone` varchar(255) DEFAULT NULL,
+  `Code` varchar(255) DEFAULT NULL,
+  `MNo` varchar(255) DEFAULT NULL,
+  PRIMARY KEY (`MID`),
+  KEY `AID` (`AID`),
+  CONSTRAINT `FK_tblCustoomerVO_Account_AccountVO` FOREIGN KEY (`AID`) REFERENCES `tblAccounts` (`AID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+CREATE TABLE IF NOT EXISTS `tblPropEntry` (
+  `ZPRID` int(11) NOT NULL AUTO_INCREMENT,
+  `CustomPropertyXml` text DEFAULT NULL,
+  `ENa` varchar(150) DEFAULT NULL,
+  `ANa` varchar(150) DEFAULT NULL,
+  `TP` int(11) DEFAULT NULL,
+  `Book` varchar(255) DEFAULT NULL,
+  `PRnum` varchar(255) DEFAULT NULL,
+  PRIMARY KEY (`ZPRID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+CREATE TABLE IF NOT EXISTS `tblPropInvoice` (
+  `PRID` int(11) NOT NULL AUTO_INCREMENT,
+  `CustomPropertyXml` text DEFAULT NULL,
+  `ENa` varchar(150) DEFAULT NULL,
+  `ANa` varchar(150) DEFAULT NULL,
+  `Book` varchar(255) DEFAULT NULL,
+  `AIDdis` int(11) DEFAULT NULL,
+  `AIDsale` int(11) DEFAULT NULL,
+  `ZPRID` int(11) DEFAULT NULL,
+  `TP` int(11) DEFAULT NULL,
+  PRIMARY KEY (`PRID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+INSERT INTO `tblAccounts` (`ENa`, `ANa`, `Min`, `Max`, `BranchID`, `BudgetDis`, `BudgetAdd`, `Budget`, `CashFlow`, `Lic`, `IsFxd`, `BCredit`, `BDebt`, `MCredit`, `MDebt`, `LCredit`, `LDebt`, `Credit`, `Debt`, `FAID2`, `FAID1`, `CID`, `BCnt`, `AStyle`, `AType`, `Alvl`, `CAID`, `PAID`, `Code`, `ANo`)
+SELECT 'Customers', 'Customers', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 1, 0, 0, 0, '1101', '1101'
+WHERE NOT EXISTS (SELECT 1 FROM `tblAccounts` WHERE `ANo` = '1101');
+INSERT INTO `tblAccounts` (`ENa`, `ANa`, `Min`, `Max`, `BranchID`, `BudgetDis`, `BudgetAdd`, `Budget`, `CashFlow`, `Lic`, `IsFxd`, `BCredit`, `BDebt`, `MCredit`, `MDebt`, `LCredit`, `LDebt`, `Credit`, `Debt`, `FAID2`, `FAID1`, `CID`, `BCnt`, `AStyle`, `AType`, `Alvl`, `CAID`, `PAID`, `Code`, `ANo`)
+SELECT 'Transport revenue', 'Transport revenue', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 1, 0, 0, 0, '4101', '4101'
+WHERE NOT EXISTS (SELECT 1 FROM `tblAccounts` WHERE `ANo` = '4101');
+INSERT INTO `tblCustSupp` (`ENa`, `ANa`, `AID`, `MaxBalance`, `MType`, `Code`, `MNo`)
+SELECT 'First customer', 'First customer', (SELECT `AID` FROM `tblAccounts` WHERE `ANo` = '1101'), 0, 1, '1', '1'
+WHERE NOT EXISTS (SELECT 1 FROM `tblCustSupp`);
+INSERT INTO `tblPropEntry` (`ENa`, `ANa`, `TP`, `Book`, `PRnum`)
+SELECT 'Trip voucher', 'Trip voucher', 1, '1', '1'
+WHERE NOT EXISTS (SELECT 1 FROM `tblPropEntry`);
+INSERT INTO `tblPropInvoice` (`ENa`, `ANa`, `Book`, `AIDdis`, `AIDsale`, `ZPRID`, `TP`)
+SELECT 'Trip invoice', 'Trip invoice', '1', 0, (SELECT `AID` FROM `tblAccounts` WHERE `ANo` = '4101'), (SELECT MIN(`ZPRID`) FROM `tblPropEntry`), 22
+WHERE NOT EXISTS (SELECT 1 FROM `tblPropInvoice`);
+INSERT INTO `SettingVO` (`Fraction`, `AccountCode`, `MatCategoryCode`, `CostParentCode`, `EmployeeSectionCode`)
+SELECT 2, '1101', '1', '1', '1'
+WHERE NOT EXISTS (SELECT 1 FROM `SettingVO`);

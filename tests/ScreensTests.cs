@@ -73,7 +73,8 @@ namespace Tests
             Database.Open();
             string code = Unique();
             int type = UniqueInt();
-            SaleInvoiceVO sale = new SaleInvoiceVO { INum = code, IDate = DateTime.Now, Guid = Guid.NewGuid(), PropID = type, Total = 150 };
+            // INum "99" is inside the default number range only when compared as a number, not as text.
+            SaleInvoiceVO sale = new SaleInvoiceVO { INum = "99", IDate = DateTime.Now, Guid = Guid.NewGuid(), PropID = type, Total = 150 };
             TripVO trip = new TripVO { Number = UniqueInt(), TripDate = DateTime.Now, IsPosted = TripVO.InvoicePostStatuses.InvoicePosted };
             TripInvoiceVO invoice = new TripInvoiceVO { Code = code, Number = UniqueInt(), InvoiceDate = DateTime.Now, SaleInvoice = sale };
             SessionHolder.Create<SaleInvoiceDAO>().Persist(sale);
@@ -81,12 +82,13 @@ namespace Tests
             SessionHolder.Create<TripInvoiceDAO>().Persist(invoice);
             SessionHolder.Create<TripInvoiceDetailsDAO>().Persist(new TripInvoiceDetailsVO { Trip = trip, TripInvoice = invoice });
 
-            // As frmTripInvoiceIndex searches (code, this year, the checked invoice types) and deletes.
-            Func<IList<TripInvoiceVO>> search = () => SessionHolder.Create<TripInvoiceDAO>().GetBy(code, null, null, null, null,
+            // As frmTripInvoiceIndex lists (empty search box, this year, the checked invoice types) and deletes.
+            Func<IList<TripInvoiceVO>> search = () => SessionHolder.Create<TripInvoiceDAO>().GetBy("", null, null, null, null,
                 new DateTime(DateTime.Today.Year, 1, 1), DateTime.Today.AddDays(1), new List<int> { type }, 0, 0);
             Database.Open();
             TripInvoiceFDM fdm = new TripInvoiceFDM();
             TripInvoiceVO found = fdm.GetById(Assert.Single(search()).Id);
+            Assert.Equal(code, found.Code);
             found.SetState(VOState.Deleted);
             fdm.Persist(found, null);
 
@@ -109,6 +111,7 @@ namespace Tests
             new ProjectBE().Persist(project);
 
             Database.Open();
+            Assert.Equal(project.Id, Assert.Single(SessionHolder.Create<ProjectDAO>().GetBy(project.Code)).Id);
             ProjectVO saved = SessionHolder.Create<ProjectDAO>().GetBy(project.Id);
             AccountVO[] accounts = { saved.Expenses, saved.Revenues, saved.Retention, saved.Prepayments, saved.CustomerAccount };
             Assert.All(accounts, a => Assert.Equal(parent.Id, a.PAID));
@@ -147,9 +150,9 @@ namespace Tests
             analysFdm.Persist(unit);
             Assert.Equal(unit.Id, Assert.Single(SessionHolder.Create<ProjectAnalysDAO>().GetBy("", project)).Id);
 
-            tblCostsVO cost = new tblCostsVO { ANa = "Cost", ENa = "Cost", CONo = Unique(), Code = Unique() };
+            tblCostsVO cost = new tblCostsVO { ANa = "Cost", ENa = "Cost", CONo = UniqueInt().ToString(), Code = Unique() };
             SessionHolder.Create<tblCostsDAO>().Persist(cost);
-            tblMatsVO material = new tblMatsVO { ANa = "Mat", ENa = "Mat", MNo = Unique(), Code = Unique() };
+            tblMatsVO material = new tblMatsVO { ANa = "Mat", ENa = "Mat", MNo = UniqueInt().ToString(), Code = Unique() };
             SessionHolder.Create<tblMatsDAO>().Persist(material);
             new AnalysCostBE().Persist(unit, cost);
 

@@ -95,6 +95,7 @@ namespace WinClient.Projects
                 case "btnPrint":
                     AppCode.ReportsData reportsData = new AppCode.ReportsData();
                     AppCode.ReporterBase.SetData(_list, reportsData.ProjectVO);
+                    this.ShowPrintDialog<WinClient.Reports.frmReportSelect>(reportsData);
                     break;
                 case "btnRefresh":
                     refreshGrid();

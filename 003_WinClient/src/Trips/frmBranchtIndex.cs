@@ -105,6 +105,7 @@ namespace WinClient.Trips
                 ReportsData data = new ReportsData();
                 // Printing uses the list from the last refresh, so it matches what the grid shows.
                 ReporterBase.SetData(_list, data.ProjectVO);
+                this.ShowPrintDialog<Reports.frmReportSelect>(data);
             }
             else if (name == "btnRefresh")
             {

@@ -101,6 +101,7 @@ namespace WinClient.Trips
                 case "btnPrint":
                     AppCode.ReportsData rData = new AppCode.ReportsData();
                     AppCode.ReporterBase.SetData(_list , rData.ProjectVO);
+                    this.ShowPrintDialog<Reports.frmReportSelect>(rData);
                     break;
                 case "btnRefresh":
                     this.refreshGrid();

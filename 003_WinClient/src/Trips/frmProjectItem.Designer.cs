@@ -315,7 +315,7 @@ namespace WinClient.Trips
             this.dgAnalys.ShowIndexColumn = true;
             this.dgAnalys.ShowStateColumn = false;
             this.dgAnalys.Size = new System.Drawing.Size(656, 110);
-            this.dgAnalys.SelectionChanged += new System.EventHandler(this.dgAnalys_SelectionChanged);
+            this.dgAnalys.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgAnalys_CellClick);
             // 
             // tsCosts
             // 

@@ -253,7 +253,7 @@ namespace WinClient.Trips
             }
         }
 
-        private void dgAnalys_SelectionChanged(object sender, EventArgs e)
+        private void dgAnalys_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             refreshCosts();
         }

@@ -106,6 +106,7 @@ namespace WinClient.Trips
                 case "btnPrint":
                     ReportsData  r=new ReportsData ();
                     ReporterBase .SetData(_list , r.ProjectVO);
+                    this.ShowPrintDialog<Reports.frmReportSelect>(r);
                     break;
                 case "btnRefresh":
                     refreshGrid();

@@ -99,6 +99,7 @@ namespace WinClient.Trips
                 case "btnPrint":
                     AppCode.ReportsData _projectData = new ReportsData();
                     AppCode.ReporterBase.SetData(_list, _projectData.ProjectVO);
+                    this.ShowPrintDialog<Reports.frmReportSelect>(_projectData);
                     break;
                 case "btnRefresh":
                     refreshGrid();

@@ -112,7 +112,7 @@ namespace Data.DAO.Trip
 	.SetMaxResults(200)
 	.SetParameter("user", user.IsMain !=1 ? user.Id : 0)
 	.SetParameter("AllUser", user.IsMain ==1 ? 1 : 0)
-	.SetParameter("code", "%" + code + "%");
+	.SetParameter("code", "%" + code + "%", NHibernateUtil.String);
 
 
             IList<ProjectVO> list = query.List<ProjectVO>();
@@ -134,7 +134,7 @@ namespace Data.DAO.Trip
 	OR pro.Phone LIKE :code
 	")
 	.SetMaxResults(200)
-	.SetParameter("code", "%" + code + "%");
+	.SetParameter("code", "%" + code + "%", NHibernateUtil.String);
 
 
             IList<ProjectVO> list = query.List<ProjectVO>();

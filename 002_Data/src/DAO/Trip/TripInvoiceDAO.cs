@@ -84,8 +84,8 @@ namespace Data.DAO.Trip
                 .SetParameter("from", from)
                 .SetParameter("to", to)
                 .SetParameterList("propertiesIds", propertiesIds)
-                .SetParameter("fromCode", fromCode != 0 ? fromCode : int.MinValue)
-                .SetParameter("toCode", toCode != 0 ? toCode : int.MaxValue)
+                .SetParameter("fromCode", fromCode != 0 ? fromCode : int.MinValue, NHibernateUtil.Int32)
+                .SetParameter("toCode", toCode != 0 ? toCode : int.MaxValue, NHibernateUtil.Int32)
                 .SetResultTransformer(new NHibernate.Transform.DistinctRootEntityResultTransformer());
 
 
