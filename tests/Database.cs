@@ -1,24 +1,26 @@
 using Common;
-using Data.VO;
-using NHibernate.Cfg;
-using NHibernate.Mapping.Attributes;
+using Hospital;
+using WinClient.AppCode;
 using Xunit;
 
 namespace Tests
 {
-    /// <summary>The local MariaDB database that setup.sh creates, with the schema updated once.</summary>
+    /// <summary>
+    /// The local MariaDB database that setup.sh creates, started as the program starts a chosen
+    /// connection, with the schema updated once.
+    /// </summary>
     public class Database
     {
         public const string ConnectionString = "server = localhost; port = 3306; user id = backoffice; pooling = true; password=backoffice;database=backoffice;Old Guids=true";
 
         static Database()
         {
-            var cfg = new Configuration();
-            cfg.SetProperty(Environment.Dialect, "NHibernate.Dialect.MySQL5Dialect");
-            cfg.SetProperty(Environment.ConnectionDriver, "NHibernate.Driver.MySqlDataDriver");
-            cfg.SetProperty(Environment.ConnectionString, ConnectionString);
-            cfg.AddXml(MappingSerializer.Serialize(typeof(UnitVO).Assembly));
-            AppServer.Current = new AppServer(cfg);
+            new HospitalApplication().Application_Start(new Connection
+            {
+                Dialect = "NHibernate.Dialect.MySQL5Dialect",
+                Driver = "NHibernate.Driver.MySqlDataDriver",
+                ConnectionString = ConnectionString
+            }, null);
             AppServer.Current.DoSchemaUpdate();
         }
 

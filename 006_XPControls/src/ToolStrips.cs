@@ -39,6 +39,8 @@ namespace XPControls
             new ItemClickRelay(this, OnItemClicked);
             ToolStripTextBox search = new ToolStripTextBox();
             search.Name = "tbSearch";
+            // Mono lays an auto-sized ToolStripTextBox out at width 0; the minimum keeps it usable.
+            search.TextBox.MinimumSize = new System.Drawing.Size(100, 0);
             Items.AddRange(new ToolStripItem[]
             {
                 ItemClickRelay.Button("btnAdd", "Add"), ItemClickRelay.Button("btnEdit", "Edit"),

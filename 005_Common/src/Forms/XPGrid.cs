@@ -66,6 +66,13 @@ namespace Common.Forms
 
         public object ButtonInsert { get; set; }
 
+        /// <summary>A read-only grid shows no row for new records.</summary>
+        protected override void OnReadOnlyChanged(EventArgs e)
+        {
+            AllowUserToAddRows = !ReadOnly;
+            base.OnReadOnlyChanged(e);
+        }
+
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
             // Columns.Clear removes the built-in columns for good.
