@@ -1,7 +1,4 @@
 using Common;
-using Common.DAO;
-using Data.DAO;
-using Data.VO;
 using NHibernate.Tool.hbm2ddl;
 using Xunit;
 
@@ -11,12 +8,11 @@ namespace Tests
     public class MappingTests
     {
         [Fact]
-        public void SchemaUpdateCreatesEveryTable()
+        public void SchemaUpdateRunsCleanOnTheMappedSchema()
         {
             Database.Open();
             var update = new SchemaUpdate(AppServer.Current.NhiberanteCfg);
-            update.Execute(s => System.Console.WriteLine(s), true);
-            foreach (var e in update.Exceptions) System.Console.WriteLine("EXC " + e);
+            update.Execute(false, true);
             Assert.Empty(update.Exceptions);
         }
     }
