@@ -1,7 +1,8 @@
 -- Seed data that nothing in the program creates: the first main user (IsMain = 1; log in as
 -- admin / admin), the settings row the trip form and lookups read, and the rows of the accounting
 -- tables the trip and invoice jobs pick from (accounts, a customer, an entry type, an invoice
--- type). The tables are the ones the mapping makes; the program's schema update adds the rest.
+-- type), and a driver in department 1 with the pay-sheet row (Kind 1, Ord 1) that the driver
+-- pay sheet reads and only the payroll fills. The tables are the ones the mapping makes; the program's schema update adds the rest.
 CREATE TABLE IF NOT EXISTS `tblUsers` (
   `UID` int(11) NOT NULL AUTO_INCREMENT,
   `CustomPropertyXml` text DEFAULT NULL,
@@ -126,3 +127,76 @@ WHERE NOT EXISTS (SELECT 1 FROM `tblPropInvoice`);
 INSERT INTO `SettingVO` (`Fraction`, `AccountCode`, `MatCategoryCode`, `CostParentCode`, `EmployeeSectionCode`)
 SELECT 2, '1101', '1', '1', '1'
 WHERE NOT EXISTS (SELECT 1 FROM `SettingVO`);
+CREATE TABLE IF NOT EXISTS `tblEmpParts` (
+  `PrID` int(11) NOT NULL AUTO_INCREMENT,
+  `CustomPropertyXml` text DEFAULT NULL,
+  `ENa` varchar(150) DEFAULT NULL,
+  `ANa` varchar(150) DEFAULT NULL,
+  `Tag` varchar(255) DEFAULT NULL,
+  `Note` varchar(255) DEFAULT NULL,
+  `Lic` int(11) DEFAULT NULL,
+  `lvl` int(11) DEFAULT NULL,
+  `IsPart` int(11) DEFAULT NULL,
+  `PrCnt` int(11) DEFAULT NULL,
+  `Man2` varchar(255) DEFAULT NULL,
+  `Man` varchar(255) DEFAULT NULL,
+  `Cnt` int(11) DEFAULT NULL,
+  `Num` varchar(255) DEFAULT NULL,
+  PRIMARY KEY (`PrID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+CREATE TABLE IF NOT EXISTS `tblEmployee` (
+  `EmpID` int(11) NOT NULL AUTO_INCREMENT,
+  `CustomPropertyXml` text DEFAULT NULL,
+  `ENa` varchar(150) DEFAULT NULL,
+  `ANa` varchar(150) DEFAULT NULL,
+  `AID` int(11) DEFAULT NULL,
+  `Part` int(11) DEFAULT NULL,
+  `NatID` int(11) DEFAULT NULL,
+  `CalID` int(11) DEFAULT NULL,
+  `HNames` varchar(255) DEFAULT NULL,
+  `WSal` decimal(19,5) DEFAULT NULL,
+  `Num` varchar(255) DEFAULT NULL,
+  PRIMARY KEY (`EmpID`),
+  KEY `AID` (`AID`),
+  KEY `Part` (`Part`),
+  CONSTRAINT `FK_tblEmployeeVO_Account_AccountVO` FOREIGN KEY (`AID`) REFERENCES `tblAccounts` (`AID`),
+  CONSTRAINT `FK_tblEmployeeVO_Part_tblEmpPartsVO` FOREIGN KEY (`Part`) REFERENCES `tblEmpParts` (`PrID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+CREATE TABLE IF NOT EXISTS `tblEmpMonAddDel` (
+  `Id` int(11) NOT NULL AUTO_INCREMENT,
+  `CustomPropertyXml` text DEFAULT NULL,
+  `EID` int(11) DEFAULT NULL,
+  `Tag` varchar(255) DEFAULT NULL,
+  `Note` varchar(255) DEFAULT NULL,
+  `Lic` int(11) DEFAULT NULL,
+  `Ord` int(11) DEFAULT NULL,
+  `Mon12` decimal(19,5) DEFAULT NULL,
+  `Mon11` decimal(19,5) DEFAULT NULL,
+  `Mon10` decimal(19,5) DEFAULT NULL,
+  `Mon9` decimal(19,5) DEFAULT NULL,
+  `Mon8` decimal(19,5) DEFAULT NULL,
+  `Mon7` decimal(19,5) DEFAULT NULL,
+  `Mon6` decimal(19,5) DEFAULT NULL,
+  `Mon5` decimal(19,5) DEFAULT NULL,
+  `Mon4` decimal(19,5) DEFAULT NULL,
+  `Mon3` decimal(19,5) DEFAULT NULL,
+  `Mon2` decimal(19,5) DEFAULT NULL,
+  `Mon1` decimal(19,5) DEFAULT NULL,
+  `Ana` varchar(255) DEFAULT NULL,
+  `Kind` int(11) DEFAULT NULL,
+  PRIMARY KEY (`Id`),
+  KEY `EID` (`EID`),
+  CONSTRAINT `FK_EmployeeMonAddDelVO_EID_tblEmployeeVO` FOREIGN KEY (`EID`) REFERENCES `tblEmployee` (`EmpID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+INSERT INTO `tblAccounts` (`ENa`, `ANa`, `Min`, `Max`, `BranchID`, `BudgetDis`, `BudgetAdd`, `Budget`, `CashFlow`, `Lic`, `IsFxd`, `BCredit`, `BDebt`, `MCredit`, `MDebt`, `LCredit`, `LDebt`, `Credit`, `Debt`, `FAID2`, `FAID1`, `CID`, `BCnt`, `AStyle`, `AType`, `Alvl`, `CAID`, `PAID`, `Code`, `ANo`)
+SELECT 'First driver', 'First driver', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 1, 0, 0, 0, '2101', '2101'
+WHERE NOT EXISTS (SELECT 1 FROM `tblAccounts` WHERE `ANo` = '2101');
+INSERT INTO `tblEmpParts` (`ENa`, `ANa`, `Lic`, `lvl`, `IsPart`, `PrCnt`, `Cnt`, `Num`)
+SELECT 'Drivers', 'Drivers', 0, 0, 0, 0, 0, '1'
+WHERE NOT EXISTS (SELECT 1 FROM `tblEmpParts`);
+INSERT INTO `tblEmployee` (`ENa`, `ANa`, `AID`, `Part`, `NatID`, `CalID`, `WSal`, `Num`)
+SELECT 'First driver', 'First driver', (SELECT `AID` FROM `tblAccounts` WHERE `ANo` = '2101'), (SELECT MIN(`PrID`) FROM `tblEmpParts`), 0, 0, 0, '1'
+WHERE NOT EXISTS (SELECT 1 FROM `tblEmployee`);
+INSERT INTO `tblEmpMonAddDel` (`EID`, `Lic`, `Ord`, `Mon12`, `Mon11`, `Mon10`, `Mon9`, `Mon8`, `Mon7`, `Mon6`, `Mon5`, `Mon4`, `Mon3`, `Mon2`, `Mon1`, `Kind`)
+SELECT (SELECT MIN(`EmpID`) FROM `tblEmployee`), 0, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 1
+WHERE NOT EXISTS (SELECT 1 FROM `tblEmpMonAddDel`);
