@@ -382,5 +382,27 @@ namespace Tests
 			Assert.Equal(main.Id, lines.Single(d => d.EDtype == 1).ProjID);
 			Assert.Equal("credit", fdm.GetAccountById(lines.Single(d => d.EDtype == 2).AIDCredit).Name);
 		}
+
+		[Fact]
+		public void TripOfACustomersProjectSavedAfterTheProjectCard()
+		{
+			var r = new Refs();
+			// The project card picks the customer and saves the project.
+			var lookup = SessionHolder.Create<tblCustSuppDAO>();
+			r.Project.Customer = lookup.GetAllCustomers(r.Customer.Code).Single();
+			new Business.Trip.ProjectBE().Persist(r.Project);
+			// The trip card picks the customer, then a project of that customer.
+			var fdm = new TripFDM();
+			for (int i = 0; i < 2; i++)
+			{
+				TripVO trip = r.NewTrip(fdm);
+				trip.MID = lookup.GetAllCustomers(r.Customer.Code).Single();
+				trip.Project = SessionHolder.Create<ProjectDAO>().GetBy(r.Project.Code, new UserVO { IsMain = 1 }).Single();
+				trip.MID = trip.Project.Customer;
+				fdm.Persist(trip, new EntryDetailsVO { AIDDebt = r.Debit.Id, AIDCredit = r.Credit.Id, Total = 50 }, true, 0, false);
+			}
+			S.Clear();
+			Assert.Equal(2, fdm.GetBy(r.Search()).Count(t => t.Project.Id == r.Project.Id && t.Entry != null));
+		}
 	}
 }

@@ -23,6 +23,7 @@ namespace Common
             {
                 new NHibernate.Event.Default.DefaultPostLoadEventListener(), new LoadedStateListener()
             };
+            configuration.EventListeners.SaveOrUpdateEventListeners = new ISaveOrUpdateEventListener[] { new CascadeReattachListener() };
         }
 
         public static AppServer Current { get; set; }
@@ -78,6 +79,26 @@ namespace Common
             {
                 var vo = @event.Entity as BaseVO;
                 if (vo != null) vo.SetState(VOState.Unchanged);
+            }
+        }
+
+        /// <summary>
+        /// A detached object that a save-update cascade reaches while the session already holds
+        /// another instance with its id (one loaded again after a BE cleared the session) is merged
+        /// into that instance, as BaseDAO.Persist does for the object it saves.
+        /// </summary>
+        private class CascadeReattachListener : NHibernate.Event.Default.DefaultSaveOrUpdateEventListener
+        {
+            protected override void EntityIsDetached(SaveOrUpdateEvent @event)
+            {
+                try
+                {
+                    base.EntityIsDetached(@event);
+                }
+                catch (NonUniqueObjectException)
+                {
+                    @event.Session.Merge(@event.EntityName, @event.Entity);
+                }
             }
         }
     }
