@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -5,6 +6,7 @@ using Common;
 using FormData;
 using WinClient.AppCode;
 using WinClient.BaseForm;
+using XPControls;
 using Xunit;
 
 namespace Tests
@@ -15,6 +17,21 @@ namespace Tests
         static T Field<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>Runs the body, then puts config.xml back as it was.</summary>
+        static void KeepingConfig(Action body)
+        {
+            string file = Application.StartupPath + "/config.xml";
+            string saved = File.Exists(file) ? File.ReadAllText(file) : null;
+            try
+            {
+                body();
+            }
+            finally
+            {
+                if (saved == null) File.Delete(file); else File.WriteAllText(file, saved);
+            }
         }
 
         static void Login(string user, string password)
@@ -40,11 +57,27 @@ namespace Tests
         }
 
         [Fact]
+        public void CheckedMySqlConnectionIsAddedToConfig()
+        {
+            KeepingConfig(() =>
+            {
+                Config.Save(new Config());
+                frmConnection._create = true;
+                var form = new frmConnection();
+                form.Show();
+                Field<XpComboBox>(form, "cbDBType").SelectedIndex = 4;
+                Field<XpTextBox>(form, "MyServer").Text = "localhost";
+                Field<XpTextBox>(form, "MyDB").Text = Field<XpTextBox>(form, "MyUser").Text = Field<XpTextBox>(form, "MyPassword").Text = "backoffice";
+                Field<Button>(form, "btnSave").PerformClick();
+
+                Assert.Equal(Database.ConnectionString, Assert.Single(Config.GetConnections()).ConnectionString);
+            });
+        }
+
+        [Fact]
         public void RemovingASavedConnectionRewritesConfig()
         {
-            string file = Application.StartupPath + "/config.xml";
-            string saved = File.Exists(file) ? File.ReadAllText(file) : null;
-            try
+            KeepingConfig(() =>
             {
                 Config.Save(new Config { Connections = { new Connection { Server = "a", DataBaseName = "one" }, new Connection { Server = "b", DataBaseName = "two" } } });
                 var remove = new frmRemoveExistingDatabase();
@@ -53,11 +86,7 @@ namespace Tests
                 Field<Button>(remove, "btnRemove").PerformClick();
 
                 Assert.Equal(new[] { "b:two" }, Config.GetConnections().ConvertAll(c => c.ToString()));
-            }
-            finally
-            {
-                if (saved == null) File.Delete(file); else File.WriteAllText(file, saved);
-            }
+            });
         }
     }
 }

@@ -556,6 +556,9 @@ namespace WinClient
                 case 86:
                     ShowForm<WinClient.Trips.frmEmployeeIndex>();
                     break;
+                case 40:
+                    MessageBox.Show(Application.ProductName + " " + Application.ProductVersion);
+                    break;
                 default:
                     // Every button Id not matched above is taken as a trip property Id from the
                     // Trips popup. It is stored in Helper.PropertyId and opened in frmTripItem. A

@@ -1,6 +1,7 @@
 // Stand-in for the outside ActiveX ribbon control, built from plain controls (no ActiveX under Mono).
 using System.ComponentModel;
 using System.Drawing;
+using System.Threading;
 using System.Windows.Forms;
 using XtremeCommandBars;
 
@@ -67,13 +68,18 @@ namespace AxXtremeCommandBars
             return _ribbon;
         }
 
-        /// <summary>Raises Execute once the click, and any menu it closes, is done.</summary>
+        /// <summary>
+        /// Raises Execute on the UI thread once the click, and any menu it closes, is done. The
+        /// call does not carry the caller's execution context, so a culture the handler sets stays
+        /// (Mono restores the thread's culture after a callback that runs in a captured context).
+        /// </summary>
         internal void Raise(CommandBarControl control)
         {
-            BeginInvoke((MethodInvoker)delegate
-            {
-                if (Execute != null) Execute(this, new _DCommandBarsEvents_ExecuteEvent(control));
-            });
+            using (ExecutionContext.SuppressFlow())
+                BeginInvoke((MethodInvoker)delegate
+                {
+                    if (Execute != null) Execute(this, new _DCommandBarsEvents_ExecuteEvent(control));
+                });
         }
 
         /// <summary>Puts the loaded icons on the ribbon's buttons.</summary>

@@ -311,8 +311,9 @@ namespace WinClient.BaseForm
                                                     String.Format(
                                                         "server = {0}; port = 3306; user id = {1}; pooling = true; password={2}",
                                                         con.Server, con.User, con.Password);
+            // Old Guids lets the driver read and write the dialect's binary(16) Guid columns.
             _connection.ConnectionString = _connection.ConnectionStringWithoutDB +
-                                           String.Format(";database={0}", con.DataBaseName);
+                                           String.Format(";database={0};Old Guids=true", con.DataBaseName);
 
             var sqlConnection =
                 new MySqlConnection(_create ? _connection.ConnectionStringWithoutDB : _connection.ConnectionString);
@@ -320,6 +321,9 @@ namespace WinClient.BaseForm
             {
                 sqlConnection.Open();
                 sqlConnection.Close();
+                var config = new Config {Connections = Config.GetConnections()};
+                config.Connections.Add(_connection);
+                Config.Save(config);
             }
             catch (Exception ex)
             {
@@ -333,8 +337,8 @@ namespace WinClient.BaseForm
         }
 
         /// <summary>
-        /// This is the only builder that reads the integrated-security box and the only one that
-        /// stores the result in the application's configuration.
+        /// This is the only builder that reads the integrated-security box. It and the MySQL one
+        /// are the builders that store the result in the application's configuration.
         /// </summary>
         private void SQlServerConfig()
         {
