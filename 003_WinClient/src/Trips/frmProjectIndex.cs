@@ -78,6 +78,9 @@ namespace WinClient.Trips
                 case "btnRefresh":
                     refreshGrid();
                     break;
+                case "tsAnalysisUnits":
+                    ShowFormDialog<WinClient.Projects.frmAnalyisUnitIndex>();
+                    break;
             }
         }
 
@@ -91,6 +94,10 @@ namespace WinClient.Trips
 
         private void frmProjectIndex_Load(object sender, EventArgs e)
         {
+            ToolStripButton tool = new ToolStripButton();
+            tool.Name = "tsAnalysisUnits";
+            tool.Text = Helper.RightToLeft ? "وحدات التحليل" : "Analysis Units";
+            tsProjects.Items.Insert(6, tool);
             refreshGrid();
         }
 

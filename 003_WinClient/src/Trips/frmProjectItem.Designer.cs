@@ -316,6 +316,7 @@ namespace WinClient.Trips
             this.dgAnalys.ShowStateColumn = false;
             this.dgAnalys.Size = new System.Drawing.Size(656, 110);
             this.dgAnalys.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgAnalys_CellClick);
+            this.dgAnalys.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgAnalys_CellDoubleClick);
             // 
             // tsCosts
             // 

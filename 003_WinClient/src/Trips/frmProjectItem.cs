@@ -11,6 +11,7 @@ using Data.DAO.Trip;
 using Data.VO.Account;
 using Data.VO.Projects;
 using Data.VO.Trip;
+using FormData.Projects;
 using WinClient.AppCode;
 using WinClient.BaseForm;
 using WinClient.Projects;
@@ -23,6 +24,7 @@ namespace WinClient.Trips
         ProjectVO _project = new ProjectVO();
         IList<ProjectAnalysVO> _analysis = new List<ProjectAnalysVO>();
         IList<AnalysCostVO> _costs = new List<AnalysCostVO>();
+        ProjectAnalysFDM _analysFdm = new ProjectAnalysFDM();
 
         public frmProjectItem()
         {
@@ -247,15 +249,42 @@ namespace WinClient.Trips
                     new frmAnalyisUnitItem().ShowProjectDialog(_project);
                     refreshAnalysis();
                     break;
+                case "btnEdit":
+                    analysEdit();
+                    break;
+                case "btnDelete":
+                    // As the analysis-unit list deletes one.
+                    ProjectAnalysVO deleted = currentAnalys();
+                    if (deleted == null) break;
+                    if (DialogResult.No == MessageBox.Show("هل انت متاكد من حذف الرحلة", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Warning)) break;
+                    deleted.SetState(Common.VO.VOState.Delete);
+                    _analysFdm.Persist(deleted);
+                    refreshAnalysis();
+                    break;
                 case "btnRefresh":
                     refreshAnalysis();
                     break;
             }
         }
 
+        /// <summary>Opens the selected unit as the analysis-unit list does.</summary>
+        private void analysEdit()
+        {
+            ProjectAnalysVO analys = currentAnalys();
+            if (analys == null) return;
+            Helper.Id = analys.Id;
+            ShowFormDialog<frmAnalyisUnitItem>();
+            refreshAnalysis();
+        }
+
         private void dgAnalys_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             refreshCosts();
+        }
+
+        private void dgAnalys_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            analysEdit();
         }
 
         private void tsCosts_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
