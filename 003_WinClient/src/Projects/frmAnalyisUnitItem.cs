@@ -46,6 +46,7 @@ namespace WinClient.Projects
                     break;
                 case "btnPrint":
                     AppCode.ReportsData reports = new AppCode.ReportsData();
+                    AppCode.ReporterBase.SetData(_analys, reports.ProjectVO);
                     this.ShowPrintDialog<WinClient.Reports.frmReportSelect>(reports);
                     break;
             }

@@ -333,7 +333,8 @@ namespace WinClient.Projects
                     break;
                 case "btnPrint":
                     AppCode.ReportsData CO = new AppCode.ReportsData();
-                    
+                    AppCode.ReporterBase.SetData(_entry, CO.ProjectVO);
+                    ShowPrintDialog<Reports.frmReportSelect>(CO);
                     break;
                 case "btnRefresh": refreshEntryGrid(); break;
 

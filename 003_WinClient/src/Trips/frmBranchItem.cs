@@ -46,6 +46,7 @@ namespace WinClient.Trips
             else if (name == "btnPrint")
             {
                 ReportsData data = new ReportsData();
+                ReporterBase.SetData(_branch, data.ProjectVO);
                 ShowPrintDialog<frmReportSelect>(data);
             }
            

@@ -139,6 +139,7 @@ namespace WinClient.Trips
                 case "btnPrint":
 
                     ReportsData rpt = new AppCode.ReportsData();
+                    ReporterBase.SetData(_list, rpt.ProjectVO);
                     ShowPrintDialog<frmReportSelect>(rpt);
                     break;
                 case "btnRefresh":
@@ -265,7 +266,8 @@ namespace WinClient.Trips
                 case "btnPrint":
 
                     ReportsData rpt = new AppCode.ReportsData();
-
+                    ReporterBase.SetData(_listParent, rpt.ProjectVO);
+                    ShowPrintDialog<frmReportSelect>(rpt);
                     break;
                 case "btnRefresh":
                     // Search text must be copied into _search before reloading, since

@@ -79,6 +79,7 @@ namespace WinClient.Trips
                     break;
                 case "btnPrint":
                     ReportsData rpt = new AppCode.ReportsData();
+                    ReporterBase.SetData(_cost, rpt.ProjectVO);
                     ShowPrintDialog<frmReportSelect>(rpt);
                     break;
                 default:

@@ -52,6 +52,7 @@ namespace WinClient.Trips
             {
              
                 ReportsData data = new ReportsData();
+                ReporterBase.SetData(_costMaterial, data.ProjectVO);
                 ShowPrintDialog<frmReportSelect>(data);
             }
         }

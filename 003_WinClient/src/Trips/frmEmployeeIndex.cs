@@ -114,6 +114,7 @@ namespace WinClient.Trips
                     break;
                 case "btnPrint":
                     ReportsData rData = new ReportsData();
+                    ReporterBase.SetData(_list, rData.ProjectVO);
                     ShowPrintDialog<frmReportSelect>(rData);
                     break;
                 case "btnRefresh":
@@ -223,6 +224,8 @@ namespace WinClient.Trips
                     break;
                 case "btnPrint":
                     ReportsData rData = new ReportsData();
+                    ReporterBase.SetData(_listParent, rData.ProjectVO);
+                    ShowPrintDialog<frmReportSelect>(rData);
                     break;
                 case "btnRefresh":
                     // The left toolbar's search text is taken only on Refresh, so

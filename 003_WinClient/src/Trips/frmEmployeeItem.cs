@@ -58,6 +58,7 @@ namespace WinClient.Trips
                     break;
                 case "btnPrint":
                     ReportsData rData = new ReportsData();
+                    ReporterBase.SetData(_employee, rData.ProjectVO);
                     ShowPrintDialog<frmReportSelect>(rData);
                     break;
             }

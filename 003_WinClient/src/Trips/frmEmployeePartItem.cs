@@ -41,6 +41,7 @@ namespace WinClient.Trips
                     break;
                 case "btnPrint":
                     AppCode.ReportsData rData = new AppCode.ReportsData();
+                    AppCode.ReporterBase.SetData(_part, rData.ProjectVO);
                     this.ShowPrintDialog<Reports.frmReportSelect>(rData);
                     break;
             }

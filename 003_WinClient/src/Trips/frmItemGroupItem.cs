@@ -39,6 +39,7 @@ namespace WinClient.Trips
                     break;
                 case "btnPrint":
                     AppCode.ReportsData _projectData = new ReportsData();
+                    AppCode.ReporterBase.SetData(_matCategory, _projectData.ProjectVO);
                     this.ShowPrintDialog<Reports.frmReportSelect>(_projectData);
                     break;
             }

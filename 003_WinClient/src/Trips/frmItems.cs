@@ -42,6 +42,7 @@ namespace WinClient.Trips
                     break;
                 case "btnPrint":
                     AppCode.ReportsData rData = new AppCode.ReportsData();
+                    AppCode.ReporterBase.SetData(_mat, rData.ProjectVO);
                     this.ShowPrintDialog<Reports.frmReportSelect>(rData);
                     break;
 

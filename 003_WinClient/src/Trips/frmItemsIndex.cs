@@ -129,6 +129,7 @@ namespace WinClient.Trips
                     break;
                 case "btnPrint":
                     WinClient.AppCode.ReportsData obj = new AppCode.ReportsData();
+                    AppCode.ReporterBase.SetData(_list, obj.ProjectVO);
                     this.ShowPrintDialog<Reports.frmReportSelect>(obj);
                     break;
 
@@ -254,6 +255,8 @@ namespace WinClient.Trips
                     break;
                 case "btnPrint":
                     WinClient.AppCode.ReportsData obj = new AppCode.ReportsData();
+                    AppCode.ReporterBase.SetData(_listParent, obj.ProjectVO);
+                    this.ShowPrintDialog<Reports.frmReportSelect>(obj);
                     break;
 
                 case "btnRefresh":

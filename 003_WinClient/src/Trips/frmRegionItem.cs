@@ -48,6 +48,7 @@ namespace WinClient.Trips
                     break;
                 case "btnPrint":
                     ReportsData data= new ReportsData();
+                    ReporterBase.SetData(_region, data.ProjectVO);
                     ShowPrintDialog<Reports.frmReportSelect>(data);
                     break;
             }
@@ -128,6 +129,8 @@ namespace WinClient.Trips
                         break;
                     case "btnPrint":
                     ReportsData data=new ReportsData();
+                    ReporterBase.SetData(_region.RegionProperties.Select(o => o.Property), data.ProjectVO);
+                    ShowPrintDialog<Reports.frmReportSelect>(data);
                     break;
                 case "btnRefresh":
                         refreshUserGrid();

@@ -47,6 +47,7 @@ namespace WinClient.Trips
                     break;
                 case "btnPrint":
                     ReportsData  r=new ReportsData ();
+                    ReporterBase.SetData(_unit, r.ProjectVO);
                     this.ShowPrintDialog<Reports.frmReportSelect>(r);
                     break;
             }

@@ -32,6 +32,9 @@ namespace WinClient.frmProperties
                     this.EndEdit();
                     break;
                 case "btnPrint":
+                    var data = new ReportsData();
+                    ReporterBase.SetData(_property, data.ProjectVO);
+                    ShowPrintDialog<Reports.frmReportSelect>(data);
                     break;
             }
         }
@@ -171,6 +174,8 @@ namespace WinClient.frmProperties
 
                 case "btnPrint":
                     var rep = new ReportsData();
+                    ReporterBase.SetData(_property.PropertyDetails.Select(d => d.User), rep.ProjectVO);
+                    ShowPrintDialog<Reports.frmReportSelect>(rep);
                     break;
                 case "btnRefresh":
                     this.refreshUserGrid();
