@@ -22,7 +22,7 @@ namespace WinClient
     /// </summary>
     public partial class frmSelect : WinClient.BaseForm.AppFormBase
     {
-        public enum Kinds { Mat, Employee, Customer, Car, AllProject, AllRegion, Property, Unit, PropEntry, Project, Accounts, Region, PropInvoice, Users, Branch, MatCategory, CostParent }
+        public enum Kinds { Mat, Employee, Customer, Car, AllProject, AllRegion, Property, Unit, PropEntry, Project, Accounts, Region, PropInvoice, Users, Branch, MatCategory, CostParent, EmployeePart }
         public enum WhatShow { CustomerSupplierAccount }
 
         Kinds _kind;
@@ -77,6 +77,7 @@ namespace WinClient
                 case Kinds.Users: return SessionHolder.Create<UserDAO>().GetBy(code);
                 case Kinds.Branch: return SessionHolder.Create<BranchDAO>().GetBy(code);
                 case Kinds.MatCategory: return SessionHolder.Create<tblMatCategoryDAO>().GetBy(code);
+                case Kinds.EmployeePart: return SessionHolder.Create<EmployeePartDAO>().GetBy(code);
                 default: return SessionHolder.Create<tblCostsDAO>().GetCostParent(code);
             }
         }
@@ -103,6 +104,7 @@ namespace WinClient
                 case UserVO m: return m.Code;
                 case BranchVO m: return m.BNo;
                 case tblMatCategoryVO m: return m.CATNum;
+                case tblEmpPartsVO m: return m.Num;
                 default: return "";
             }
         }

@@ -169,6 +169,21 @@ namespace WinClient.Trips
             refreshGrid(Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
         }
 
+        /// <summary>
+        /// Opens the selected main cost centre, as CostEdit opens a sub one, through
+        /// AppCode.Helper.Id.
+        /// </summary>
+        private void mainEdit()
+        {
+            if (dgParent.CurrentRow == null || dgParent.CurrentRow.Cells["id"].Value == null) return;
+            AppCode.Helper.Id = Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value);
+
+            frmCostCenterItem item = new frmCostCenterItem(tblCostsVO.Kinds.Main, null);
+            item.StartPosition = FormStartPosition.CenterScreen;
+            item.ShowDialog();
+            refreshParentGrid();
+        }
+
         private void frmCostIndex_Load(object sender, EventArgs e)
         {
             refreshParentGrid();
@@ -232,8 +247,8 @@ namespace WinClient.Trips
         }
 
         /// <summary>
-        /// Main toolbar: add creates a Main kind with no parent, while edit and delete act on the
-        /// selected row of the sub grid, not the main one.
+        /// Main toolbar: add creates a Main kind with no parent; edit and delete act on the selected
+        /// row of the main grid.
         /// </summary>
         private void tsMain_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
@@ -249,18 +264,18 @@ namespace WinClient.Trips
                     refreshParentGrid();
                     break;
                 case "btnEdit":
-                    CostEdit();
+                    mainEdit();
                     break;
                 case "btnDelete":
-                    if (dgCosts.CurrentRow == null || dgCosts.CurrentRow.Cells["id"].Value == null) return;
+                    if (dgParent.CurrentRow == null || dgParent.CurrentRow.Cells["id"].Value == null) return;
                     if (DialogResult.No == MessageBox.Show("هل انت متاكد من حذف الرحلة", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Warning)) return;
-                    int id = Convert.ToInt32(dgCosts.CurrentRow.Cells["id"].Value);
+                    int id = Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value);
                     _cost = _fdm.GetById(id);
                     if (_cost == null) return;
                     _cost.SetState(Common.VO.VOState.Deleted);
                     _fdm.Persist(_cost);
-                    // Only the main grid is reloaded, so the sub grid still shows the deleted row
-                    // until it is refreshed.
+                    // Only the main grid is reloaded; the sub grid keeps its rows until it is
+                    // refreshed.
                     refreshParentGrid();
                     break;
                 case "btnPrint":

@@ -91,10 +91,10 @@ namespace WinClient.Trips
             // The current box text is passed to the selection dialog through Helper.Code, and the
             // pick comes back through Helper.Obj.
             Helper.Code = stbParent.Text;
-            frmSelect frm = new frmSelect(frmSelect.Kinds.MatCategory);
+            frmSelect frm = new frmSelect(frmSelect.Kinds.EmployeePart);
             frm.ShowDialog();
-            // Cancelling or picking an object of another type sets Part to null, not the old
-            // value, and the box text is then left stale.
+            // Cancelling sets Part to null, not the old value, and the box text is then left
+            // stale.
             _employee.Part = Helper.Obj as tblEmpPartsVO;
             if (_employee.Part == null)
                 return;
