@@ -165,6 +165,13 @@ namespace Tests
 
             Database.Open();
             Assert.Equal(3, Assert.Single(SessionHolder.Create<ProjectCostMaterialDAO>().GetProjectCostMaterialBy(project, cost.Id)).Quantity);
+
+            // The project card lists the cost row's materials; a double-click edits one in place.
+            ProjectCostMaterialVO listed = Assert.Single(SessionHolder.Create<ProjectCostMaterialDAO>().GetProjectCostMaterialBy(project, analysCost));
+            listed.Quantity = 5;
+            new ProjectFDM().PersistCostMaterial(listed);
+            Database.Open();
+            Assert.Equal(5, Assert.Single(SessionHolder.Create<ProjectCostMaterialDAO>().GetProjectCostMaterialBy(project, cost.Id)).Quantity);
         }
     }
 }

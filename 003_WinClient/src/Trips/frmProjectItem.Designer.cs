@@ -43,6 +43,7 @@ namespace WinClient.Trips
             this.dgVouchers = new Common.Forms.XPGrid();
             this.dgAnalys = new Common.Forms.XPGrid();
             this.dgCosts = new Common.Forms.XPGrid();
+            this.dgMaterials = new Common.Forms.XPGrid();
             ((System.ComponentModel.ISupportInitialize)(this.xpTabStrip1)).BeginInit();
             this.xpTabStrip1.SuspendLayout();
             this.tabInfo.SuspendLayout();
@@ -52,6 +53,7 @@ namespace WinClient.Trips
             ((System.ComponentModel.ISupportInitialize)(this.dgVouchers)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgAnalys)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgCosts)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgMaterials)).BeginInit();
             this.SuspendLayout();
             // 
             // tbProjectItem
@@ -96,6 +98,7 @@ namespace WinClient.Trips
             // tabAnalysis
             // 
             this.tabAnalysis.Controls.Add(this.dgCosts);
+            this.tabAnalysis.Controls.Add(this.dgMaterials);
             this.tabAnalysis.Controls.Add(this.tsCosts);
             this.tabAnalysis.Controls.Add(this.dgAnalys);
             this.tabAnalysis.Controls.Add(this.tsAnalys);
@@ -340,6 +343,19 @@ namespace WinClient.Trips
             this.dgCosts.SelectedRowColor = System.Drawing.Color.LightYellow;
             this.dgCosts.ShowIndexColumn = true;
             this.dgCosts.ShowStateColumn = false;
+            this.dgCosts.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgCosts_CellClick);
+            // 
+            // dgMaterials
+            // 
+            this.dgMaterials.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgMaterials.Dock = System.Windows.Forms.DockStyle.Right;
+            this.dgMaterials.Name = "dgMaterials";
+            this.dgMaterials.ReadOnly = true;
+            this.dgMaterials.SelectedRowColor = System.Drawing.Color.LightYellow;
+            this.dgMaterials.ShowIndexColumn = true;
+            this.dgMaterials.ShowStateColumn = false;
+            this.dgMaterials.Size = new System.Drawing.Size(420, 110);
+            this.dgMaterials.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgMaterials_CellDoubleClick);
             // 
             // frmProjectItem
             // 
@@ -354,6 +370,7 @@ namespace WinClient.Trips
             ((System.ComponentModel.ISupportInitialize)(this.dgVouchers)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgAnalys)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgCosts)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgMaterials)).EndInit();
             this.xpGrouper1.ResumeLayout(false);
             this.xpGrouper1.PerformLayout();
             this.tabInfo.ResumeLayout(false);
@@ -395,5 +412,6 @@ namespace WinClient.Trips
         private Common.Forms.XPGrid dgVouchers;
         private Common.Forms.XPGrid dgAnalys;
         private Common.Forms.XPGrid dgCosts;
+        private Common.Forms.XPGrid dgMaterials;
     }
 }

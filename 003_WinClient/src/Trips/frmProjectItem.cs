@@ -24,6 +24,7 @@ namespace WinClient.Trips
         ProjectVO _project = new ProjectVO();
         IList<ProjectAnalysVO> _analysis = new List<ProjectAnalysVO>();
         IList<AnalysCostVO> _costs = new List<AnalysCostVO>();
+        IList<ProjectCostMaterialVO> _materials = new List<ProjectCostMaterialVO>();
         ProjectAnalysFDM _analysFdm = new ProjectAnalysFDM();
 
         public frmProjectItem()
@@ -236,6 +237,37 @@ namespace WinClient.Trips
                 dgCosts.Rows[i].Cells["CostCenter"].Value = cost.CostCenter.Name;
                 i++;
             }
+            refreshMaterials();
+        }
+
+        /// <summary>Lists the materials of the cost centre selected in the lower grid.</summary>
+        void refreshMaterials()
+        {
+            AnalysCostVO analysCost = null;
+            if (dgCosts.CurrentRow != null && dgCosts.CurrentRow.Cells["id"].Value != null)
+                analysCost = _costs.FirstOrDefault(c => c.Id == Convert.ToInt32(dgCosts.CurrentRow.Cells["id"].Value));
+            _materials = analysCost == null ? new List<ProjectCostMaterialVO>() : SessionHolder.Create<ProjectCostMaterialDAO>().GetProjectCostMaterialBy(_project, analysCost);
+            if (dgMaterials.Columns.Count <= 2)
+            {
+                dgMaterials.Columns.Add("id", "id");
+                dgMaterials.Columns["id"].Visible = false;
+                dgMaterials.Columns.Add("Material", Helper.RightToLeft ? "المادة" : "Material");
+                dgMaterials.Columns.Add("Quantity", Helper.RightToLeft ? "الكمية" : "Quantity");
+                dgMaterials.Columns.Add("EstimatedCost", Helper.RightToLeft ? "الكلفة التقديرية" : "Estimated Cost");
+                dgMaterials.Columns.Add("CompletionCost", Helper.RightToLeft ? "كلفة الانجاز" : "Completion Cost");
+            }
+            dgMaterials.Rows.Clear();
+            int i = 0;
+            foreach (ProjectCostMaterialVO material in _materials)
+            {
+                dgMaterials.Rows.Add();
+                dgMaterials.Rows[i].Cells["id"].Value = material.Id;
+                dgMaterials.Rows[i].Cells["Material"].Value = material.Material?.Name;
+                dgMaterials.Rows[i].Cells["Quantity"].Value = decimal.Round(material.Quantity, 2);
+                dgMaterials.Rows[i].Cells["EstimatedCost"].Value = decimal.Round(material.EstimatedCost, 2);
+                dgMaterials.Rows[i].Cells["CompletionCost"].Value = decimal.Round(material.CompletionCost, 2);
+                i++;
+            }
         }
 
         private void tsAnalys_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
@@ -308,11 +340,25 @@ namespace WinClient.Trips
                     if (dgCosts.CurrentRow == null || dgCosts.CurrentRow.Cells["id"].Value == null) break;
                     int id = Convert.ToInt32(dgCosts.CurrentRow.Cells["id"].Value);
                     new frmCostCenterMaterialItem().ShowDialogNew(_costs.First(c => c.Id == id), _project);
+                    refreshMaterials();
                     break;
                 case "btnRefresh":
                     refreshCosts();
                     break;
             }
+        }
+
+        private void dgCosts_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            refreshMaterials();
+        }
+
+        private void dgMaterials_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (dgMaterials.CurrentRow == null || dgMaterials.CurrentRow.Cells["id"].Value == null) return;
+            int id = Convert.ToInt32(dgMaterials.CurrentRow.Cells["id"].Value);
+            new frmCostCenterMaterialItem().ShowDialogEdit(_materials.First(m => m.Id == id));
+            refreshMaterials();
         }
         #endregion
     }

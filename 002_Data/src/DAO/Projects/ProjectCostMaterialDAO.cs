@@ -70,8 +70,7 @@ namespace Data.DAO.Projects
         }
 
         /// <summary>
-        /// The costCenter parameter is bound to the cost centre object rather than its Id, unlike
-        /// the other parameters here.
+        /// Reads the cost centre from the analysis link.
         /// </summary>
         [ManagedSession()]
         public virtual IList<ProjectCostMaterialVO> GetProjectCostMaterialBy(ProjectVO project, AnalysCostVO analysCost)
@@ -86,7 +85,7 @@ namespace Data.DAO.Projects
 	AND pro.AnalysCost.Id = :analysCost
 	")
         .SetParameter("project", project.Id)
-        .SetParameter("costCenter", analysCost.CostCenter)
+        .SetParameter("costCenter", analysCost.CostCenter.Id)
         .SetParameter("analysCost", analysCost.Id);
 
             //Execute query
