@@ -240,12 +240,17 @@ namespace WinClient.Trips
             refreshMaterials();
         }
 
+        AnalysCostVO currentCost()
+        {
+            if (dgCosts.CurrentRow == null || dgCosts.CurrentRow.Cells["id"].Value == null) return null;
+            int id = Convert.ToInt32(dgCosts.CurrentRow.Cells["id"].Value);
+            return _costs.FirstOrDefault(c => c.Id == id);
+        }
+
         /// <summary>Lists the materials of the cost centre selected in the lower grid.</summary>
         void refreshMaterials()
         {
-            AnalysCostVO analysCost = null;
-            if (dgCosts.CurrentRow != null && dgCosts.CurrentRow.Cells["id"].Value != null)
-                analysCost = _costs.FirstOrDefault(c => c.Id == Convert.ToInt32(dgCosts.CurrentRow.Cells["id"].Value));
+            AnalysCostVO analysCost = currentCost();
             _materials = analysCost == null ? new List<ProjectCostMaterialVO>() : SessionHolder.Create<ProjectCostMaterialDAO>().GetProjectCostMaterialBy(_project, analysCost);
             if (dgMaterials.Columns.Count <= 2)
             {
@@ -337,9 +342,9 @@ namespace WinClient.Trips
                     refreshCosts();
                     break;
                 case "tsMaterials":
-                    if (dgCosts.CurrentRow == null || dgCosts.CurrentRow.Cells["id"].Value == null) break;
-                    int id = Convert.ToInt32(dgCosts.CurrentRow.Cells["id"].Value);
-                    new frmCostCenterMaterialItem().ShowDialogNew(_costs.First(c => c.Id == id), _project);
+                    AnalysCostVO analysCost = currentCost();
+                    if (analysCost == null) break;
+                    new frmCostCenterMaterialItem().ShowDialogNew(analysCost, _project);
                     refreshMaterials();
                     break;
                 case "btnRefresh":
