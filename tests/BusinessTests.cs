@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using Common;
 using Common.BE;
 using Common.DAO;
@@ -77,6 +78,23 @@ namespace Tests
 			Assert.Null(get(vo.Id));
 		}
 
+		/// <summary>
+		/// A number that another record holds is refused for a new record and for an edit, also
+		/// when the edited record is detached, as after a failed save.
+		/// </summary>
+		private static void TakenNumberRefused<T>(Func<string, T> make, Action<T, string> number, Action<T> persist, Func<int, T> get) where T : BaseVO
+		{
+			string taken = No();
+			persist(make(taken));
+			Assert.Throws<BEException>(() => persist(make(taken)));
+			T other = make(No());
+			persist(other);
+			other = get(other.Id);
+			S.Clear();
+			number(other, taken);
+			Assert.Throws<BEException>(() => persist(other));
+		}
+
 		[Fact]
 		public void UnitsWithNumberRules()
 		{
@@ -93,6 +111,8 @@ namespace Tests
 			other = fdm.GetById(other.Id);
 			other.UNo = unit.UNo;
 			Assert.Throws<BEException>(() => fdm.Persist(other));
+			// The failed save cleared the session; saving the same edit again is refused too.
+			Assert.Throws<BEException>(() => fdm.Persist(other));
 			Assert.NotEqual(unit.UNo, fdm.GetById(other.Id).UNo);
 			Assert.Null(fdm.GetById(0));
 		}
@@ -104,6 +124,7 @@ namespace Tests
 			UserVO user = fdm.GetNew();
 			user.Code = No();
 			Crud(user, fdm.Persist, fdm.GetById, fdm.GetBy);
+			TakenNumberRefused(n => new UserVO { Code = n }, (u, n) => u.Code = n, fdm.Persist, fdm.GetById);
 			var main = new UserVO { IsMain = 1 };
 			main.SetState(VOState.Delete);
 			Assert.Equal("you can't delete Admin", Assert.Throws<BEException>(() => fdm.Persist(main)).Message);
@@ -116,6 +137,7 @@ namespace Tests
 			BranchVO branch = fdm.GetNew();
 			branch.BNo = No();
 			Crud(branch, fdm.Persist, fdm.GetById, fdm.GetBy);
+			TakenNumberRefused(n => new BranchVO { BNo = n }, (b, n) => b.BNo = n, fdm.Persist, fdm.GetById);
 		}
 
 		[Fact]
@@ -143,6 +165,7 @@ namespace Tests
 			tblEmpPartsVO part = fdm.GetNew();
 			part.Num = No();
 			Crud(part, fdm.Persist, fdm.GetById, fdm.GetBy);
+			TakenNumberRefused(n => new tblEmpPartsVO { Num = n }, (p, n) => p.Num = n, fdm.Persist, fdm.GetById);
 		}
 
 		[Fact]
@@ -158,6 +181,7 @@ namespace Tests
 			employee.Account = Row(new AccountVO { ANo = No(), ENa = "salary" });
 			Crud(employee, fdm.Persist, fdm.GetById, s => fdm.GetBy(s, part.Id),
 				e => Assert.Equal("department salary", e.Part.Name + " " + e.Account.Name));
+			TakenNumberRefused(n => new tblEmployeeVO { Num = n }, (e, n) => e.Num = n, fdm.Persist, fdm.GetById);
 		}
 
 		[Fact]
@@ -167,13 +191,20 @@ namespace Tests
 			tblMatCategoryVO group = fdm.GetNew(tblMatCategoryVO.Kinds.Sub);
 			group.CATNum = No();
 			Crud(group, fdm.Persist, fdm.GetById, fdm.GetBy);
+			TakenNumberRefused(n => new tblMatCategoryVO { CATNum = n }, (g, n) => g.CATNum = n, fdm.Persist, fdm.GetById);
+			// A main group keeps its kind and is numbered after the last main group.
+			tblMatCategoryVO main = fdm.GetNew(tblMatCategoryVO.Kinds.Main);
+			main.CATNum = No();
+			fdm.Persist(main);
+			Assert.Equal(tblMatCategoryVO.Kinds.Main, fdm.GetById(main.Id).IsCat);
+			Assert.Equal((int.Parse(main.CATNum) + 1).ToString(), fdm.GetNew(tblMatCategoryVO.Kinds.Main).CATNum);
 		}
 
 		[Fact]
 		public void ItemsOfAGroup()
 		{
 			var fdm = new tblMatsFDM();
-			var group = new tblMatCategoryVO { CATNum = No(), ENa = "group" };
+			var group = new tblMatCategoryVO { CATNum = No(), ENa = "group", IsCat = tblMatCategoryVO.Kinds.Sub };
 			fdm.Persist(group);
 			Assert.Contains(fdm.GetBy(new TripFDM.Search { Code = group.CATNum }), g => g.Id == group.Id);
 			tblMatsVO item = fdm.GetNew();
@@ -181,6 +212,7 @@ namespace Tests
 			item.CATID = fdm.GetCategoryById(group.Id);
 			item.UID = Row(new UnitVO { UNo = No(), ENa = "ton" });
 			Crud(item, fdm.Persist, fdm.GetById, s => fdm.GetBy(s, group.Id), m => Assert.Equal("group ton", m.CATID.Name + " " + m.UID.Name));
+			TakenNumberRefused(n => new tblMatsVO { MNo = n }, (m, n) => m.MNo = n, fdm.Persist, fdm.GetById);
 		}
 
 		[Fact]
@@ -196,6 +228,7 @@ namespace Tests
 			sub.CONo = No();
 			sub.COPID = main;
 			Crud(sub, fdm.Persist, fdm.GetById, s => fdm.GetBy(s, main.Id), c => Assert.Equal("main", c.COPID.Name));
+			TakenNumberRefused(n => new tblCostsVO { CONo = n }, (c, n) => c.CONo = n, fdm.Persist, fdm.GetById);
 		}
 
 		[Fact]
@@ -306,10 +339,24 @@ namespace Tests
 			Row(new EmployeeMonAddDelVO { Employee = r.Driver, Kind = 1, Ord = 1 });
 			EmployeeMonAddDelVO sheet = fdm.GetEmployeeWS(r.Driver.Id);
 			sheet.Mon1 = 50;
+			int month = DateTime.Today.Month, other = month == 2 ? 3 : 2;
+			typeof(EmployeeMonAddDelVO).GetProperty("Mon" + other).SetValue(sheet, 40m);
 			sheet.SetState(VOState.Edit);
 			fdm.Persist(new List<EmployeeMonAddDelVO> { sheet });
 			S.Clear();
 			Assert.Equal(50, fdm.GetEmployeeWS(r.Driver.Id).Mon1);
+
+			// WS on the register recomputes the loaded month and keeps the other stored months.
+			var register = new WinClient.frmTrip();
+			Func<string, FieldInfo> field = name => typeof(WinClient.frmTrip).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+			var search = (TripFDM.Search)field("_search").GetValue(register);
+			search.From = search.To = DateTime.Today;
+			field("_trips").SetValue(register, fdm.GetBy(r.Search()));
+			typeof(WinClient.frmTrip).GetMethod("refreshGridEmployeeWS", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(register, null);
+			EmployeeMonAddDelVO ws = Assert.Single((IList<EmployeeMonAddDelVO>)field("_employeesWS").GetValue(register));
+			Func<int, object> mon = m => typeof(EmployeeMonAddDelVO).GetProperty("Mon" + m).GetValue(ws);
+			Assert.Equal(new object[] { 50m, 40m }, new[] { mon(month), mon(other) });
+			S.Clear();
 
 			trip = fdm.GetTripById(trip.Id);
 			EntryVO voucher = trip.Entry;
@@ -322,17 +369,67 @@ namespace Tests
 		}
 
 		[Fact]
+		public void TripCodeWageAndDeleteRules()
+		{
+			var r = new Refs();
+			var fdm = new TripFDM();
+			TripVO first = r.NewTrip(fdm);
+			fdm.Persist(first, new EntryDetailsVO { AIDDebt = r.Debit.Id, AIDCredit = r.Credit.Id, Total = 50 }, true, 0, false);
+			TripVO second = r.NewTrip(fdm);
+			fdm.Persist(second, new EntryDetailsVO(), false, 0, false);
+			// Another trip's code is refused on edit, also for the detached trip.
+			second = fdm.GetTripById(second.Id);
+			S.Clear();
+			second.Code = first.Code;
+			Assert.Throws<Exception>(() => fdm.Persist(second, new EntryDetailsVO(), false, second.DriverPrice, second.IsWSal));
+
+			// No longer wage-based at a new price: the old price (50) leaves the wage.
+			first = fdm.GetTripById(first.Id);
+			first.IsWSal = false;
+			first.DriverPrice = 70;
+			fdm.Persist(first, new EntryDetailsVO { AIDDebt = r.Debit.Id, AIDCredit = r.Credit.Id, Total = 70 }, true, 50, true);
+			S.Clear();
+			Assert.Equal(0, new tblEmployeeFDM().GetById(r.Driver.Id).WSal);
+
+			// Deleting a trip without a voucher makes none.
+			long vouchers = S.CreateQuery("select count(*) from EntryVO").UniqueResult<long>();
+			second = fdm.GetTripById(second.Id);
+			second.SetState(VOState.Delete);
+			fdm.Persist(second, new EntryDetailsVO { AIDDebt = r.Debit.Id, AIDCredit = r.Credit.Id, Total = 50 }, true, second.DriverPrice, second.IsWSal);
+			S.Clear();
+			Assert.Null(fdm.GetTripById(second.Id));
+			Assert.Equal(vouchers, S.CreateQuery("select count(*) from EntryVO").UniqueResult<long>());
+		}
+
+		[Fact]
 		public void TripInvoiceSavedAndDeleted()
 		{
 			var r = new Refs();
 			var trips = new TripFDM();
 			var fdm = new TripInvoiceFDM();
-			trips.Persist(r.NewTrip(trips), new EntryDetailsVO(), false, 0, false);
-			IList<TripVO> listed = trips.GetBy(r.Search());
+			TripVO first = r.NewTrip(trips);
+			first.Quantity = 3;
+			trips.Persist(first, new EntryDetailsVO(), false, 0, false);
+			TripVO second = r.NewTrip(trips);
+			second.Quantity = 2;
+			second.EmpID = Row(new tblEmployeeVO { Num = No(), ENa = "second driver" });
+			trips.Persist(second, new EntryDetailsVO(), false, 0, false);
+			IList<TripVO> listed = trips.GetBy(r.Search()).OrderBy(t => t.Code).ToList();
 			var invoice = new TripInvoiceVO { Account = listed[0].Account, Code = "", Note = "invoice " + fdm.GetLastNumber() };
 			foreach (TripVO t in listed)
 				invoice.TripInvoiceDetails.Add(new TripInvoiceDetailsVO { Trip = t, TripInvoice = invoice });
-			fdm.Persist(invoice, new PropInvoiceVO { ZPRID = int.Parse(No()), AIDsale = r.Credit.Id });
+			int type = int.Parse(No());
+			fdm.Persist(invoice, new PropInvoiceVO { ZPRID = type, AIDsale = r.Credit.Id });
+			Assert.Equal(5, invoice.SaleInvoice.MatTotal);
+			IList<TripInvoiceDetailsVO> details = invoice.TripInvoiceDetails;
+			Assert.Equal(160, invoice.TripPriceSum);
+			Assert.Same(details, invoice.TripInvoiceDetails);
+			S.Clear();
+			// Found by one driver, the invoice still holds both its lines.
+			TripInvoiceVO found = Assert.Single(SessionHolder.Create<TripInvoiceDAO>(S).GetBy("", null, null, r.Driver, null,
+				DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1), new List<int> { type }, 0, 0));
+			Assert.Equal(2, found.TripInvoiceDetails.Count);
+			Assert.Contains(SessionHolder.Create<TripInvoiceDetailsDAO>(S).GetPostedTrips(), t => t.Id == second.Id);
 			S.Clear();
 			TripVO trip = trips.GetTripById(listed[0].Id);
 			Assert.Equal(TripVO.InvoicePostStatuses.InvoicePosted, trip.IsPosted);
@@ -341,7 +438,7 @@ namespace Tests
 
 			invoice = fdm.GetById(invoice.Id);
 			S.Clear();
-			TripVO invoiced = invoice.TripInvoiceDetails.Single().Trip;
+			TripVO invoiced = invoice.TripInvoiceDetails.Single(d => d.Trip.Id == listed[0].Id).Trip;
 			Assert.Equal("debit customer driver car ton sand", string.Join(" ", invoice.Account.Name, invoiced.MID.Name, invoiced.EmpID.Name,
 				invoiced.COID.Name, invoiced.UID.Name, invoiced.MaterialId.Name));
 			var info = SessionHolder.Create<InfoinvoiceDAO>(S);
@@ -381,6 +478,21 @@ namespace Tests
 			lines = fdm.GetEntryDetailsBy(entry);
 			Assert.Equal(main.Id, lines.Single(d => d.EDtype == 1).ProjID);
 			Assert.Equal("credit", fdm.GetAccountById(lines.Single(d => d.EDtype == 2).AIDCredit).Name);
+		}
+
+		/// <summary>A user's project list (the trip card's lookup) holds each project once, with all its users.</summary>
+		[Fact]
+		public void ProjectListedOnceWithAllItsUsers()
+		{
+			var project = Row(new ProjectVO { Code = No(), Number = int.Parse(No()), ENa = "project" });
+			var user = Row(new UserVO { Code = No(), ENa = "user" });
+			Row(new ProjectUsersVO { Project = project, User = user });
+			Row(new ProjectUsersVO { Project = project, User = Row(new UserVO { Code = No(), ENa = "other" }) });
+			S.Clear();
+			var dao = SessionHolder.Create<ProjectDAO>(S);
+			Assert.Equal(2, Assert.Single(dao.GetBy(project.Code, user)).ProjectUsers.Count);
+			S.Clear();
+			Assert.Single(dao.GetBy(project.Code, new UserVO { IsMain = 1 }));
 		}
 
 		[Fact]

@@ -27,7 +27,7 @@ namespace Business
 			}
 			else if (user.State != VOState.New && user.State != VOState.Deleted)
 			{
-				if (userDAO.CheckNumber(user.Code, false))
+				if (userDAO.CheckNumber(user.Code, false, user.Id))
 					throw new BEException("user Number is Exist ! Please input another Number");
 			}
 			// Clearing the session before Persist detaches anything loaded by the checks, so the

@@ -407,10 +407,11 @@ namespace WinClient
                 // Stored only after login and the ribbon build succeed.
                 Business.BEHelper.Connection = cons.ConnectionString;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                Common.AppServer.Current.DoSchemaUpdate();
-                MessageBox.Show("Updated");
+                // The failure is shown; the schema update stays on the system menu's DataBase
+                // Refresh.
+                MessageBox.Show(ex.GetBaseException().Message);
             }
         }
 
@@ -492,8 +493,7 @@ namespace WinClient
                     break;
 
                 case 69:
-                    // Runs the schema update on the current connection, as the failure path of
-                    // lbtnConnection_Click does.
+                    // Runs the schema update on the current connection.
                     Common.AppServer.Current.DoSchemaUpdate();
                     MessageBox.Show("Updated");
                     break;
@@ -558,6 +558,11 @@ namespace WinClient
                     break;
                 case 40:
                     MessageBox.Show(Application.ProductName + " " + Application.ProductVersion);
+                    break;
+                case 48:
+                case 49:
+                case 54:
+                    // New, Open and Print Setup of the system menu have no action yet.
                     break;
                 default:
                     // Every button Id not matched above is taken as a trip property Id from the

@@ -208,6 +208,10 @@ namespace WinClient
             }
             if (tbEmployee.Text.Length==0)
                 _search.Employee = null;
+            if (tbProject.Text.Length==0)
+                _search.Project = null;
+            if (stbProperty.Text.Length==0)
+                _search.Property = null;
             // An empty code box is sent as 0.
             if (tbFromCode.Text != string.Empty)
                 _search.FromCode = Convert.ToInt32(tbFromCode.Text);
@@ -229,8 +233,8 @@ namespace WinClient
         private void tripEdit()
         {
             // The guard returns when the trip columns are absent, for example while the WS columns
-            // are shown.
-            if (dgTrips.Columns["ID"] == null) return;
+            // are shown, or when no row is current.
+            if (dgTrips.Columns["ID"] == null || dgTrips.CurrentRow == null) return;
             
             Helper.IsEdit = false;
             int id = Convert.ToInt32(dgTrips.CurrentRow.Cells["ID"].Value);
@@ -265,7 +269,8 @@ namespace WinClient
                     tripEdit();
                     break;
                 case "btnDelete":
-                    if (dgTrips.CurrentRow.Cells["ID"].Value == null) return;
+                    // Nothing to delete while the WS columns are shown or no trip row is current.
+                    if (dgTrips.Columns["ID"] == null || dgTrips.CurrentRow == null || dgTrips.CurrentRow.Cells["ID"].Value == null) return;
                     if (DialogResult.No == MessageBox.Show ("هل انت متاكد من حذف الرحلة" ,"Confirm",
                         MessageBoxButtons.YesNo,MessageBoxIcon.Warning)) return;
                     var tripId= Convert.ToInt32(dgTrips.CurrentRow.Cells["ID"].Value);
@@ -412,26 +417,29 @@ namespace WinClient
             var _last = _trips.OrderBy(a => a.TripDate).ToList().GroupBy(o => o.EmpID.Id);
             EmployeeMonAddDelVO _empWS = new EmployeeMonAddDelVO();
             _employeesWS =new List<EmployeeMonAddDelVO>();
+            // The months of the loaded date range; only these are replaced.
+            var months = new HashSet<int>();
+            for (DateTime d = new DateTime(_search.From.Year, _search.From.Month, 1); d <= _search.To && months.Count < 12; d = d.AddMonths(1)) months.Add(d.Month);
             foreach (var item in _last)
             {
                 // A driver with no existing WS record gets no row and is skipped.
                 _empWS = _fdm.GetEmployeeWS(item.Key);
                 if (_empWS == null)
                     continue;
-                // All twelve months are zeroed before summing, so each save replaces the stored
-                // monthly values rather than adding to them.
-                _empWS.Mon1 = Decimal.Zero;
-                _empWS.Mon2 = Decimal.Zero;
-                _empWS.Mon3 = Decimal.Zero;
-                _empWS.Mon4 = Decimal.Zero;
-                _empWS.Mon5 = Decimal.Zero;
-                _empWS.Mon6 = Decimal.Zero;
-                _empWS.Mon7 = Decimal.Zero;
-                _empWS.Mon8 = Decimal.Zero;
-                _empWS.Mon9 = Decimal.Zero;
-                _empWS.Mon10 = Decimal.Zero;
-                _empWS.Mon11 = Decimal.Zero;
-                _empWS.Mon12 = Decimal.Zero;
+                // The loaded months are zeroed before summing, so each save replaces their stored
+                // values rather than adding to them; the other months keep theirs.
+                if (months.Contains(1)) _empWS.Mon1 = Decimal.Zero;
+                if (months.Contains(2)) _empWS.Mon2 = Decimal.Zero;
+                if (months.Contains(3)) _empWS.Mon3 = Decimal.Zero;
+                if (months.Contains(4)) _empWS.Mon4 = Decimal.Zero;
+                if (months.Contains(5)) _empWS.Mon5 = Decimal.Zero;
+                if (months.Contains(6)) _empWS.Mon6 = Decimal.Zero;
+                if (months.Contains(7)) _empWS.Mon7 = Decimal.Zero;
+                if (months.Contains(8)) _empWS.Mon8 = Decimal.Zero;
+                if (months.Contains(9)) _empWS.Mon9 = Decimal.Zero;
+                if (months.Contains(10)) _empWS.Mon10 = Decimal.Zero;
+                if (months.Contains(11)) _empWS.Mon11 = Decimal.Zero;
+                if (months.Contains(12)) _empWS.Mon12 = Decimal.Zero;
                 foreach (var tr in item)
                 {
                     // Only the month is used, not the year. For example, a January 2023 trip at
@@ -543,8 +551,8 @@ namespace WinClient
             AppCode.Helper.Code = tbTrip.Text;
             frmSelect frm = new frmSelect(frmSelect.Kinds.Mat);
             frm.ShowDialog();
-            // frmSelect returns its choice through Helper.Obj. A cast that does not match leaves
-            // the filter null and the text unchanged.
+            // frmSelect returns its choice through Helper.Obj; a cancelled pick keeps the filter.
+            if (AppCode.Helper.Obj == null) return;
             _search.Trip = AppCode.Helper.Obj as tblMatsVO;
             if (_search.Trip == null) return;
             tbTrip.Text = _search.Trip.Name;
@@ -554,6 +562,7 @@ namespace WinClient
             AppCode.Helper.Code = tbEmployee.Text;
             frmSelect frm = new frmSelect(frmSelect.Kinds.Employee);
             frm.ShowDialog();
+            if (AppCode.Helper.Obj == null) return;
             _search.Employee = AppCode.Helper.Obj as tblEmployeeVO;
             if (_search.Employee == null) return;
             tbEmployee.Text = _search.Employee.Name;
@@ -565,6 +574,7 @@ namespace WinClient
             frmSelect frm = new frmSelect(frmSelect.Kinds.Customer);
             frm.Show = frmSelect.WhatShow.CustomerSupplierAccount;
             frm.ShowDialog();
+            if (AppCode.Helper.Obj == null) return;
             // This selector can return a customer or an account. Only one of Customer and Account
             // ends up set from the result.
             _search.Customer = AppCode.Helper.Obj as tblCustSuppVO;
@@ -577,7 +587,8 @@ namespace WinClient
             else if (_search.Customer != null)
             {
                 tbCustomer.Text = _search.Customer.Name;
-                // _trip.Account is given _search.Account here.
+                // A customer replaces an account chosen before; _trip.Account follows it.
+                _search.Account = null;
                 _trip.Account = _search.Account;
             }
         }
@@ -586,6 +597,7 @@ namespace WinClient
             AppCode.Helper.Code = tbCar.Text;
             frmSelect frm = new frmSelect(frmSelect.Kinds.Car);
             frm.ShowDialog();
+            if (AppCode.Helper.Obj == null) return;
             _search.Car = AppCode.Helper.Obj as tblCostsVO;
             if (_search.Car == null) return;
             tbCar.Text = _search.Car.Name;
@@ -595,6 +607,7 @@ namespace WinClient
             AppCode.Helper.Code = tbProject.Text;
             frmSelect frm = new frmSelect(frmSelect.Kinds.AllProject);
             frm.ShowDialog();
+            if (AppCode.Helper.Obj == null) return;
             _search.Project = AppCode.Helper.Obj as ProjectVO;
             if (_search.Project == null) return;
             tbProject.Text = _search.Project.Name;
@@ -604,6 +617,7 @@ namespace WinClient
             AppCode.Helper.Code = tbLoadFrom.Text;
             frmSelect frm = new frmSelect(frmSelect.Kinds.AllRegion);
             frm.ShowDialog();
+            if (AppCode.Helper.Obj == null) return;
             _search.RegionFrom = AppCode.Helper.Obj as RegionVO;
             if (_search.RegionFrom == null) return;
             tbLoadFrom.Text = _search.RegionFrom.Name;
@@ -613,6 +627,7 @@ namespace WinClient
             AppCode.Helper.Code = tbLoadTo.Text;
             frmSelect frm = new frmSelect(frmSelect.Kinds.AllRegion);
             frm.ShowDialog();
+            if (AppCode.Helper.Obj == null) return;
             _search.RegionTo = AppCode.Helper.Obj as RegionVO;
             if (_search.RegionTo == null) return;
             tbLoadTo.Text = _search.RegionTo.Name;
@@ -635,6 +650,7 @@ namespace WinClient
             AppCode.Helper.Code = stbProperty.Text;
             frmSelect frm = new frmSelect(frmSelect.Kinds.Property);
             frm.ShowDialog();
+            if (AppCode.Helper.Obj == null) return;
             _search.Property = AppCode.Helper.Obj as PropertiesVO;
             if (_search.Property == null) return;
             stbProperty.Text = _search.Property.Name;

@@ -35,6 +35,8 @@ namespace WinClient
                     break;
                 case "btnSave":
                     endEdit();
+                    // A new invoice still New was not saved (the pro-forma choice was cancelled).
+                    if (_tripInvoice.State == VOState.New) return;
                     // The customer name falls back to Customer when Account is null.
                     PopItUp.Pop(this, PopItUpType.Information, "InvoiceCode  : " + _tripInvoice.Code + "\n Customer : " + (_tripInvoice.Account != null ? _tripInvoice.Account.Name : _tripInvoice.Customer.Name) + "\n  is Saved", 3);
                     Close();
@@ -58,7 +60,7 @@ namespace WinClient
                 frmSelect frm = new frmSelect(frmSelect.Kinds.PropInvoice);
                 frm.ShowDialog();
                 // If the selection dialog leaves Helper.Obj null, nothing is written and Persist
-                // is skipped. The save handler still shows the saved message and closes the form.
+                // is skipped; the save handler then keeps the form open.
                 if (Helper.Obj == null) return;
                 _propInv = Helper.Obj as PropInvoiceVO;
             }
@@ -100,7 +102,7 @@ namespace WinClient
                     tbCustomer.Text = _tripInvoice.Customer.Code + " : " + _tripInvoice.Customer.Name;
                 // The details note comes from the first detail's trip only. The save path writes
                 // the same note back to every trip, so they are kept equal.
-                tbMatMovesNote.Text = _tripInvoice.TripInvoiceDetails[0].Trip.MatMovesNote;
+                if (_tripInvoice.TripInvoiceDetails.Count > 0) tbMatMovesNote.Text = _tripInvoice.TripInvoiceDetails[0].Trip.MatMovesNote;
                 dtInvoiceDate.Value = _tripInvoice.InvoiceDate;
                 Text = "INVOICE :  Customer : " + (_tripInvoice.Account != null ? _tripInvoice.Account.Name : _tripInvoice.Customer.Name)
                 + " No: " + (_tripInvoice.Account != null ? _tripInvoice.Account.ANo : _tripInvoice.Customer.Code);

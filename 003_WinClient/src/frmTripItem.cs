@@ -46,6 +46,7 @@ namespace WinClient
 
             frmSelect frm = new frmSelect(frmSelect.Kinds.Car);
             frm.ShowDialog();
+            if (_object == null) return;
             _trip.COID = _object as Data.VO.Trip.tblCostsVO;
             if (_trip.COID == null) return;
             this.tbCar.Text = _trip.COID.Name;
@@ -58,7 +59,7 @@ namespace WinClient
 
             frmSelect frm = new frmSelect(frmSelect.Kinds.Employee);
             frm.ShowDialog();
-
+            if (_object == null) return;
 
             try
             {
@@ -86,6 +87,7 @@ namespace WinClient
 
             frmSelect frm = new frmSelect(frmSelect.Kinds.Unit);
             frm.ShowDialog();
+            if (_object == null) return;
             _trip.UID = _object as Data.VO.UnitVO;
             if (_trip.UID == null) return;
             this.tbUnits.Text = _trip.UID.Name;
@@ -99,6 +101,7 @@ namespace WinClient
             frmSelect frm = new frmSelect(frmSelect.Kinds.Customer);
             frm.Show = frmSelect.WhatShow.CustomerSupplierAccount;
             frm.ShowDialog();
+            if (_object == null) return;
             _trip.MID = _object as Data.VO.Trip.tblCustSuppVO;
 
 
@@ -124,6 +127,7 @@ namespace WinClient
 
             frmSelect frm = new frmSelect(frmSelect.Kinds.Mat);
             frm.ShowDialog();
+            if (_object == null) return;
             _trip.MaterialId = _object as Data.VO.Trip.tblMatsVO;
             if (_trip.MaterialId == null) return;
             this.tbTrip.Text = _trip.MaterialId.Name;
@@ -187,7 +191,8 @@ namespace WinClient
             }
             if (_trip.Entry == null)
             {
-                if (accDebit == null) accDebit = _property.AccountDebit;
+                // Each new trip starts from its own trip type's debit account, else the setting's.
+                accDebit = _property.AccountDebit;
                 if (accDebit == null) accDebit = _fdm.GetAccountDebit();
                 if (accDebit != null)
                 {
@@ -213,6 +218,7 @@ namespace WinClient
                 if (_trip.Entry == null) cbWithVoucher.Checked = false;
             }
             _oldDriverPrice = _trip.DriverPrice;
+            _oldIsWS = _trip.IsWSal;
             // Associate Objects
             if (_trip.COID != null) this.tbCar.Text = _trip.COID.Name.ToString();
             if (_trip.EmpID != null) this.tbEmployee.Text = _trip.EmpID.Name.ToString();
@@ -348,7 +354,7 @@ namespace WinClient
             _trip.ANa = tbLocalName.Text;
             _trip.IsWSal = cbWSal.Checked;
             _trip.TripStatus=(TripVO.TripStatuses)cbTripStatus.SelectedValue;
-            _entryDetails.Total = Convert.ToDecimal(tbDebit.Text);
+            if (tbDebit.Text != string.Empty) _entryDetails.Total = Convert.ToDecimal(tbDebit.Text);
             _trip.Property = _property;
             if (_trip.Property.PropertyEntry == null)
             {
@@ -466,6 +472,7 @@ namespace WinClient
             frmSelect frm = new frmSelect(frmSelect.Kinds.Project);
             frm.User = WinClient.AppCode.Helper.CurrentUser;
             frm.ShowDialog();
+            if (_object == null) return;
             _trip.Project = _object as Data.VO.Trip.ProjectVO;
             if (_trip.Project == null) return;
             this.tbProject.Text = _trip.Project.Name;
@@ -533,6 +540,7 @@ namespace WinClient
             frmSelect frm = new frmSelect(frmSelect.Kinds.Region);
             frm.Propery = _property;
             frm.ShowDialog();
+            if (WinClient.AppCode.Helper.Obj == null) return;
             _trip.RegionFrom = WinClient.AppCode.Helper.Obj as RegionVO;
             if (_trip.RegionFrom == null) return;
             stbRegionFrom.Text = _trip.RegionFrom.Name + " : " + _trip.RegionFrom.Num;
@@ -544,6 +552,7 @@ namespace WinClient
             frmSelect frm = new frmSelect(frmSelect.Kinds.Region);
             frm.Propery = _property;
             frm.ShowDialog();
+            if (WinClient.AppCode.Helper.Obj == null) return;
             _trip.RegionTo = WinClient.AppCode.Helper.Obj as RegionVO;
             if (_trip.RegionTo == null) return;
             stbRegionTo.Text = _trip.RegionTo.Name + " : " + _trip.RegionTo.Num;

@@ -240,8 +240,7 @@ namespace Validation
             }
             set
             {
-                // Every assignment stores 0, so the getter always returns 0.
-                _defaultValueIfEmpty = 0;
+                _defaultValueIfEmpty = Convert.ToDecimal(value);
             }
         }
     }

@@ -135,7 +135,7 @@ namespace Validation
         private static Dictionary<Type, String> _typeConversionErrors;
 
         /// <summary>
-        /// DateTime and DateTime? share one message; long, short and string have no entry.
+        /// DateTime and DateTime? share one message; a type with no entry gets "Некорректные данные".
         /// </summary>
         static Validator()
         {
@@ -198,7 +198,7 @@ namespace Validation
             }
             catch (Exception)
             {
-                validationResult.AddMessage(_typeConversionErrors[pi.PropertyType]);
+                validationResult.AddMessage(_typeConversionErrors.ContainsKey(pi.PropertyType) ? _typeConversionErrors[pi.PropertyType] : "Некорректные данные");
                 return validationResult;
             }
 

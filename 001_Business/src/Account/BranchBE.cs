@@ -7,8 +7,8 @@ namespace Business.Account
     public class BranchBE : AppBEBase
     {
         /// <summary>
-        /// No transaction is opened here, and the result of checkExistNumber does not stop the
-        /// save.
+        /// No transaction is opened here; a taken BNo throws BEException before anything is
+        /// written.
         /// </summary>
         public void Persist(BranchVO branch)
         {
@@ -16,13 +16,17 @@ namespace Business.Account
             if (branch.State == Common.VO.VOState.New)
             {
                 if (daoBranch.checkExistNumber(branch.BNo,true))
-                {}
+                {
+                    throw new Common.BE.BEException("branch Number is Exist ! Please input another Number");
+                }
 
             }
             else if (branch.State != Common.VO.VOState.New || branch.State != Common.VO.VOState.Delete)
             {
-                if (daoBranch.checkExistNumber(branch.BNo, false))
-                {}
+                if (daoBranch.checkExistNumber(branch.BNo, false, branch.Id))
+                {
+                    throw new Common.BE.BEException("branch Number is Exist ! Please input another Number");
+                }
             }
             Session.Clear();
             daoBranch.Persist(branch);

@@ -23,7 +23,7 @@ namespace Business.Lists
             }
             else if (cost.State != VOState.New || cost.State != VOState.Delete)
             {
-                if (daoCost.CheckNumber(cost.CONo, false))
+                if (daoCost.CheckNumber(cost.CONo, false, cost.Id))
                 {
                     throw new BEException("Cost Number is Exist ! Please input another Number");
                 }

@@ -37,7 +37,7 @@ namespace Business.Lists
             }
             else if (employee.State != VOState.New || employee.State != VOState.Delete)
             {
-                if (daoEmployee.CheckNumber(employee.Num, false))
+                if (daoEmployee.CheckNumber(employee.Num, false, employee.Id))
                 {
                     throw new BEException("mat Number is Exist ! Please input another Number");
                 }

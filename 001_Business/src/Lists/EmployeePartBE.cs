@@ -25,7 +25,7 @@ namespace Business.Lists
             }
             else if (part.State != VOState.New || part.State != VOState.Delete)
             {
-                if (daoPart.CheckNumber(part.Num, false))
+                if (daoPart.CheckNumber(part.Num, false, part.Id))
                 {
                     throw new BEException("mat Number is Exist ! Please input another Number");
                 }

@@ -19,7 +19,7 @@ namespace Business.Lists {
 				}
 			}
 			else if (mat.State != Common.VO.VOState.New || mat.State != Common.VO.VOState.Delete) {
-				if (daoMat.CheckNumber(mat.MNo, false)) {
+				if (daoMat.CheckNumber(mat.MNo, false, mat.Id)) {
 					throw new BEException("mat Number is Exist ! Please input another Number");
 				}
 			}

@@ -25,30 +25,28 @@ namespace Business.Lists
             }
             else if (matCategory.State != VOState.New || matCategory.State != VOState.Delete)
             {
-                if (daoCategory.CheckNumber(matCategory.CATNum,false))
+                if (daoCategory.CheckNumber(matCategory.CATNum,false, matCategory.Id))
                 {
                     throw new BEException("matCategory Number is Exist ! Please input another Number");
                 }
             }
 
             Session.Clear();
-            // IsCat is set to Sub on every save, whatever kind was passed to GetNew.
-            matCategory.IsCat = tblMatCategoryVO.Kinds.Sub;
             daoCategory.Persist(matCategory);
             Session.Transaction.Commit();
 
         }
 
         /// <summary>
-        /// CATNum is based on the last number for the given kind, but IsCat is not set here;
-        /// Persist sets it when the category is saved.
+        /// CATNum is based on the last number for the given kind, which IsCat keeps.
         /// </summary>
         public tblMatCategoryVO GetNew(tblMatCategoryVO.Kinds kind)
         {
             var daoMatCategory = SessionHolder.Create<tblMatCategoryDAO>(Session);
             var matCategory = new tblMatCategoryVO
                 {
-                    CATNum =  daoMatCategory.GetlastNumber(kind)
+                    CATNum =  daoMatCategory.GetlastNumber(kind),
+                    IsCat = kind
                 };
             return matCategory;
         }

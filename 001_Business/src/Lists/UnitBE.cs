@@ -25,7 +25,7 @@ namespace Business.Lists
             }
             else if (unit.State != VOState.New || unit.State != VOState.Delete)
             {
-	            if (daoUnit.CheckNumber(unit.UNo, false))
+	            if (daoUnit.CheckNumber(unit.UNo, false, unit.Id))
 	            {
 		            throw new BEException("unit Number is Exist ! Please input another Number");
 	            }

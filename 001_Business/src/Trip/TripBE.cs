@@ -53,8 +53,8 @@ namespace Business.Trip
                 }
                 else if (!trip.IsWSal & oldIsWs && trip.EmpID != null)
                 {
-                    // No longer wage-based: subtracts the current DriverPrice, not oldPrice.
-                    trip.EmpID.WSal -= trip.DriverPrice;
+                    // No longer wage-based: the old price that was added is subtracted.
+                    trip.EmpID.WSal -= oldPrice;
                 }
                 else if (trip.IsWSal && !oldIsWs)
                 {
@@ -69,9 +69,9 @@ namespace Business.Trip
                     throw new Exception("code : " + trip.Code + " is Exist");
                 }
             }
-            else if (trip.State != VOState.New || trip.State != VOState.Deleted)
+            else if (trip.State != VOState.New && trip.State != VOState.Deleted)
             {
-                if (TripDAO.isExistCode(trip.Code, trip.Property, false))
+                if (TripDAO.isExistCode(trip.Code, trip.Property, false, trip.Id))
                 {
                     throw new Exception("code : " + trip.Code + " is Exist");
                 }
@@ -83,7 +83,7 @@ namespace Business.Trip
                 // Defaults the trip account to the account of MID.
                 trip.Account = trip.MID.AID;
             }
-            if (trip.Entry == null & withVoucher)
+            if (trip.Entry == null & withVoucher && trip.State != VOState.Deleted)
             {
                 // Voucher property comes from the trip property's entry setting, otherwise the
                 // fixed id 71.
@@ -229,8 +229,8 @@ namespace Business.Trip
                 }
             }
 
-            // Reached only by the paths that keep the trip; the employee is saved with the
-            // adjusted WSal.
+            // Reached by the paths that keep the trip and by deleting a trip without a voucher,
+            // which has no wage to reverse; the employee is saved with the adjusted WSal.
             TripDAO.Persist(trip);
             //*****save Employee***
             EmployeeDAO.Persist(trip.EmpID);

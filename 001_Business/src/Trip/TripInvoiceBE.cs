@@ -75,9 +75,10 @@ namespace Business.Trip
             }
             else
             {
-                // MatTotal is still 0 when assigned to the sale invoice; quantities are summed
-                // only later in the loop.
+                // Quantities and prices are summed before they are assigned to the sale invoice.
+                // One transaction holds the whole save, so a failure leaves nothing written.
                 decimal MatTotal, MatTotalprice; MatTotal = 0; MatTotalprice = 0;
+                Session.Transaction.Begin();
                 if (tripInvoice.State == VOState.New)
                 {
                     tripInvoice.Number = TripInvoiceDAO.GetLastNumber();
@@ -85,6 +86,7 @@ namespace Business.Trip
                     foreach (TripInvoiceDetailsVO detail in tripInvoice.TripInvoiceDetails)
                     {
                         MatTotalprice += detail.Trip.TotalBillPrice;
+                        MatTotal += detail.Trip.Quantity;
                     }
                     saleInvoice = new SaleInvoiceVO();
                     // The typed code is used when non-empty and not already taken for this
@@ -138,7 +140,7 @@ namespace Business.Trip
                     }
                     infoInvoice.CostOrder = 0.0m;
                     // The info row is inserted with raw SQL on the session's own connection, in its
-                    // transaction when one is active.
+                    // transaction; a failure is rethrown, so the caller rolls the save back.
                     int Infoid = InfoinvoiceDAO.GetID();
                     try
                     {
@@ -155,7 +157,7 @@ namespace Business.Trip
 
                     }
                     catch (Exception e)
-                    { return; }
+                    { throw; }
                     int i = 1;
                     foreach (TripInvoiceDetailsVO detail in tripInvoice.TripInvoiceDetails)
                     {
@@ -163,7 +165,6 @@ namespace Business.Trip
                         detail.Trip.IsPosted = TripVO.InvoicePostStatuses.InvoicePosted;
                         detail.Trip.InvoiceNumber = saleInvoice.INum;
                         tripList.Add(detail.Trip);
-                        MatTotal += detail.Trip.Quantity;
 
                         MatMov = new MatmovesVO();
                         MatMov.IID = saleInvoice;
@@ -196,7 +197,7 @@ namespace Business.Trip
                 TripInvoiceDAO.Persist(tripInvoice);
                 TripInvoiceDetailsDAO.Persist(tripInvoice.TripInvoiceDetails);
                 TripDAO.Persist(tripList);
-
+                Session.Transaction.Commit();
             }
         }
     }

@@ -68,7 +68,7 @@ namespace Data.DAO
 			return list;
 		}
         [ManagedSessionAttribute]
-		public virtual bool CheckNumber(string number, bool isAdd)
+		public virtual bool CheckNumber(string number, bool isAdd, int id = 0)
 		{
             IQuery query = CreateQuery(@"
 	FROM UnitVO as u
@@ -87,9 +87,8 @@ namespace Data.DAO
             }
             else
             {
-                // When editing, the record itself already holds the number, so only a second row
-                // gives true.
-                if (list.Count > 1)
+                // When editing, a row other than the record's own (id) gives true.
+                if (list.Count > 1 || (list.Count == 1 && list[0].Id != id))
                     return true;
                 else
                     return false;

@@ -53,7 +53,7 @@ namespace Data.DAO
         }
 
         [ManagedSession]
-        public virtual bool CheckNumber(string number, bool isAdd)
+        public virtual bool CheckNumber(string number, bool isAdd, int id = 0)
         {
             IQuery query = CreateQuery(@"
 	FROM UserVO as u
@@ -70,7 +70,7 @@ namespace Data.DAO
                 if (list.Count >= 1) return true; else return false;
             }
             else {
-                if (list.Count > 1) return true; else return false;
+                if (list.Count > 1 || (list.Count == 1 && list[0].Id != id)) return true; else return false;
             }
 
 

@@ -220,7 +220,8 @@ namespace WinClient.BaseForm
                 }
                 else if (e.Control && e.KeyCode == Keys.F11)
                 {
-                    if (!((ToolStrip)ts).Items.ContainsKey("btnTranslation")) return;
+                    // A translation button hidden from the user (IsMain 0) keeps the editor closed.
+                    if (!((ToolStrip)ts).Items.ContainsKey("btnTranslation") || !((ToolStrip)ts).Items["btnTranslation"].Available) return;
                     frmTranslat frmTranslat = new frmTranslat(this);
                     frmTranslat.StartPosition = FormStartPosition.CenterScreen;
                     frmTranslat.ShowDialog();

@@ -23,7 +23,7 @@ namespace WinClient.BaseForm
 
         /// <summary>
         /// This is null until Save has been clicked with a type selected. Every save replaces it
-        /// with a new instance, even when the connection check failed.
+        /// with a new instance, and a failed connection check leaves it null.
         /// </summary>
         public Connection Connection
         {
@@ -69,8 +69,9 @@ namespace WinClient.BaseForm
                     break;
             }
 
-            // The builder methods report a failed check only through a message box and return
-            // nothing, so this line is reached after both a failed and a passed check.
+            // A failed check has shown its message and left _connection null; the dialog stays
+            // open for other parameters.
+            if (_connection == null) return;
             DialogResult = DialogResult.OK;
             Close();
         }
@@ -90,6 +91,12 @@ namespace WinClient.BaseForm
             con.DataBaseName = ACFile.Text;
             con.DataBaseFile = ACFile.Text;
             con.DataBaseKind = Connection.DataBaseKinds.Access;
+            if (ACFile.Text.Length == 0)
+            {
+                MessageBox.Show("Please, check your connection parameters.");
+                _connection = null;
+                return;
+            }
             _connection.Dialect = "NHibernate.JetDriver.JetDialect,NHibernate.JetDriver";
             _connection.Driver = "NHibernate.JetDriver.JetDriver,NHibernate.JetDriver";
             // The file name is resolved against the startup folder. With StartupPath "C:\App" and
@@ -116,6 +123,7 @@ namespace WinClient.BaseForm
                 catch (Exception ex)
                 {
                     MessageBox.Show("Please, check your connection parameters.\r\n\r\n" + ex.Message);
+                    _connection = null;
                     return;
                 }
                 finally
@@ -147,18 +155,19 @@ namespace WinClient.BaseForm
             _connection.Driver = "NHibernate.Driver.OdbcDriver";
             // The server part is appended to whatever ConnectionStringWithoutDB already holds on a
             // new Connection. The database name is added only to ConnectionString, so the _create
-            // check can run against the server alone.
+            // check can run against the server alone. Both are for the ODBC driver of DB2.
             _connection.ConnectionStringWithoutDB = _connection.ConnectionStringWithoutDB +
                                                     String.Format(
-                                                        "server = {0}; port = 3306; user id = {1}; pooling = true; password={2}",
+                                                        "Driver={{IBM DB2 ODBC DRIVER}};Hostname={0};Port=50000;Protocol=TCPIP;Uid={1};Pwd={2}",
                                                         con.Server, con.User, con.Password);
-            // Example: server "h", user "u", password "p", database "d" adds "server = h; port =
-            // 3306; user id = u; pooling = true; password=p" and then ";database=d".
+            // Example: server "h", user "u", password "p", database "d" adds
+            // "Driver={IBM DB2 ODBC DRIVER};Hostname=h;Port=50000;Protocol=TCPIP;Uid=u;Pwd=p" and
+            // then ";Database=d".
             _connection.ConnectionString = _connection.ConnectionStringWithoutDB +
-                                           String.Format(";database={0}", con.DataBaseName);
+                                           String.Format(";Database={0}", con.DataBaseName);
 
             var sqlConnection =
-                new MySqlConnection(_create ? _connection.ConnectionStringWithoutDB : _connection.ConnectionString);
+                new System.Data.Odbc.OdbcConnection(_create ? _connection.ConnectionStringWithoutDB : _connection.ConnectionString);
             try
             {
                 sqlConnection.Open();
@@ -167,6 +176,7 @@ namespace WinClient.BaseForm
             catch (Exception ex)
             {
                 MessageBox.Show("Please, check your connection parameters.\r\n\r\n" + ex.Message);
+                _connection = null;
                 return;
             }
             finally
@@ -207,6 +217,7 @@ namespace WinClient.BaseForm
             catch (Exception ex)
             {
                 MessageBox.Show("Please, check your connection parameters.\r\n\r\n" + ex.Message);
+                _connection = null;
                 return;
             }
             finally
@@ -246,6 +257,7 @@ namespace WinClient.BaseForm
             catch (Exception ex)
             {
                 MessageBox.Show("Please, check your connection parameters.\r\n\r\n" + ex.Message);
+                _connection = null;
                 return;
             }
             finally
@@ -285,6 +297,7 @@ namespace WinClient.BaseForm
             catch (Exception ex)
             {
                 MessageBox.Show("Please, check your connection parameters.\r\n\r\n" + ex.Message);
+                _connection = null;
                 return;
             }
             finally
@@ -328,6 +341,7 @@ namespace WinClient.BaseForm
             catch (Exception ex)
             {
                 MessageBox.Show("Please, check your connection parameters.\r\n\r\n" + ex.Message);
+                _connection = null;
                 return;
             }
             finally
@@ -398,6 +412,7 @@ namespace WinClient.BaseForm
             catch (Exception ex)
             {
                 MessageBox.Show("Please, check your connection parameters.\r\n\r\n" + ex.Message);
+                _connection = null;
                 return;
             }
             finally
@@ -423,10 +438,9 @@ namespace WinClient.BaseForm
             _connection.ConnectionStringWithoutDB = String.Format("Data Source={0};User ID={1};Password={2}",
                                                                   con.Server, con.User, con.Password);
 
-            // Initial Catalog is added only to the full string. The _create check uses
-            // ConnectionStringWithoutDB.
-            _connection.ConnectionString = _connection.ConnectionStringWithoutDB +
-                                           String.Format(";Initial Catalog={0}", con.DataBaseName);
+            // The Oracle client takes no Initial Catalog: Data Source names the database, so
+            // both strings are the same.
+            _connection.ConnectionString = _connection.ConnectionStringWithoutDB;
 
             var sqlConnection =
                 new System.Data.OracleClient.OracleConnection(
@@ -441,6 +455,7 @@ namespace WinClient.BaseForm
             catch (Exception ex)
             {
                 MessageBox.Show("Please, check your connection parameters.\r\n\r\n" + ex.Message);
+                _connection = null;
                 return;
             }
             finally

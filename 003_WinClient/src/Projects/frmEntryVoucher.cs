@@ -43,6 +43,7 @@ namespace WinClient.Projects
             AppCode.Helper.Code = "";
             frmSelect frm = new frmSelect(frmSelect.Kinds.Accounts);
             frm.ShowDialog();
+            if (AppCode.Helper.Obj == null) return;
             // Writes the chosen account name into the clicked cell and into the column just to its
             // left.
             dgEntry.Rows[e.RowIndex].Cells["stbAccount"].Value = (AppCode.Helper.Obj as Data.VO.Account.AccountVO).Name;
@@ -171,7 +172,7 @@ namespace WinClient.Projects
                         _entryDetailItem.Total = Convert.ToDecimal(dgEntry.Rows[row].Cells["Debit"].Value);
                         _entryDetailItem.Ltotal = Convert.ToDecimal(dgEntry.Rows[row].Cells["Debit"].Value);
                         _entryDetailItem.Mtotal = Convert.ToDecimal(dgEntry.Rows[row].Cells["Debit"].Value) /3.6M;
-                        _entryDetailItem.Edate = _entry.Edate;
+                        _entryDetailItem.Edate = Convert.ToDateTime(stbVoucherDate.Text);
                         _entryDetailItem.Note = Convert.ToString(dgEntry.Rows[row].Cells["Note"].Value);
                         _entryDetailItem.Etype = 1;
                         _entryDetailItem.AIDCredit = 0;
@@ -192,7 +193,7 @@ namespace WinClient.Projects
                         _entryDetailItem.Total = Convert.ToDecimal(dgEntry.Rows[row].Cells["Credit"].Value);
                         _entryDetailItem.Ltotal = Convert.ToDecimal(dgEntry.Rows[row].Cells["Credit"].Value);
                         _entryDetailItem.Mtotal = Convert.ToDecimal(dgEntry.Rows[row].Cells["Credit"].Value) / 3.6M;
-                        _entryDetailItem.Edate = _entry.Edate;
+                        _entryDetailItem.Edate = Convert.ToDateTime(stbVoucherDate.Text);
                         _entryDetailItem.Note = Convert.ToString(dgEntry.Rows[row].Cells["Note"].Value);
                         _entryDetailItem.Etype = 1;
                         _entryDetailItem.AIDDebt = 0;
@@ -217,7 +218,7 @@ namespace WinClient.Projects
                 _entry.Note = tbNote.Text;
                 _entry.Book = tbBook.Text;
                 // Parsing the date text here overrides whatever the calendar picker stored in
-                // Edate.
+                // Edate; the lines above took the same date.
                 _entry.Edate = Convert.ToDateTime(stbVoucherDate.Text);
                 _entry.Project = _project;
                 _entry.Total = debitSum;

@@ -143,8 +143,8 @@ namespace WinClient.Trips
                     ShowPrintDialog<frmReportSelect>(rpt);
                     break;
                 case "btnRefresh":
-                    // Throws when no main row is selected, since CurrentRow is not null-checked
-                    // here.
+                    // Does nothing when no main row is selected.
+                    if (dgParent.CurrentRow == null) return;
                     refreshGrid(Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
                     break;
                 default:
@@ -164,9 +164,8 @@ namespace WinClient.Trips
             item.StartPosition = FormStartPosition.CenterScreen;
             item.ShowDialog();
 
-            // Reloads the children of the selected main row, so a selection must exist in dgParent
-            // when this runs.
-            refreshGrid(Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
+            // Reloads the children of the selected main row, when one is selected.
+            if (dgParent.CurrentRow != null) refreshGrid(Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
         }
 
         /// <summary>
@@ -191,8 +190,9 @@ namespace WinClient.Trips
         }
         private void refreshParentGrid()
         {
-            // Uses the same _search object as the sub grid, so its Code is whichever search text
-            // was set last.
+            // Uses the same _search object as the sub grid, so its Code is set from the main
+            // toolbar's search box first.
+            _search.Code = tsMain.Items["tbSearch"].Text;
             _listParent = _fdm.GetBy(_search, tblCostsVO.Kinds.Main);
             if (dgParent.Columns.Count <= 2)
             {
@@ -238,12 +238,12 @@ namespace WinClient.Trips
 
         /// <summary>
         /// Wired to both RowEnter and CellClick, so moving the selection by keyboard also reloads
-        /// the sub grid.
+        /// the sub grid. The row is the event's, since CurrentRow is still the old one on RowEnter.
         /// </summary>
         private void dgParent_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgParent.CurrentRow == null || dgParent.CurrentRow.Cells["id"].Value == null) return;
-            refreshGrid(Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
+            if (e.RowIndex < 0 || dgParent.Rows[e.RowIndex].Cells["id"].Value == null) return;
+            refreshGrid(Convert.ToInt32(dgParent.Rows[e.RowIndex].Cells["id"].Value));
         }
 
         /// <summary>

@@ -69,10 +69,10 @@ namespace WinClient.Trips
                     Close();
                     break;
                 // EndEdit runs first so the persisted object carries the form values; a budget
-                // that is not a number throws before anything is saved.
+                // that is not a number is refused before anything is saved.
                 case "btnSave":
-
-                    EndEdit();
+                    try { EndEdit(); }
+                    catch (FormatException) { MessageBox.Show("Please input a number for the budget"); return; }
                     _fdm.Persist(_cost);
                     this.Close();
 
@@ -107,21 +107,21 @@ namespace WinClient.Trips
                 _cost.ENa = tbEnglishName.Text;
                 _cost.CONo = tbNumber.Text;
                 // Convert.ToDecimal treats an empty string as a format error, so the budget field
-                // must hold a number such as 1500.50.
+                // must hold a number such as 1500.50; Save shows a message otherwise.
                 _cost.Cost = Convert.ToDecimal(tbBudget.Text);
             
         }
 
         /// <summary>
         /// The picker reads the current text from AppCode.Helper.Code and returns its choice in
-        /// AppCode.Helper.Obj; cancelling leaves COPID null, clearing the parent while the box
-        /// keeps its old text.
+        /// AppCode.Helper.Obj; cancelling keeps the parent.
         /// </summary>
         private void stbParent_SelectClick(object sender, EventArgs e)
         {
             AppCode.Helper.Code = stbParent.Text;
             WinClient.frmSelect select = new WinClient.frmSelect(WinClient.frmSelect.Kinds.CostParent);
             select.ShowDialog();
+            if (AppCode.Helper.Obj == null) return;
             _cost.COPID = AppCode.Helper.Obj as tblCostsVO;
             if (_cost.COPID == null) return;
             stbParent.Text = _cost.COPID.Name;

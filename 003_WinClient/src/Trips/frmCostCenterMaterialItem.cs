@@ -44,7 +44,8 @@ namespace WinClient.Trips
                     MessageBox.Show("Please select Material");
                     return;
                 }
-                EndEdit();
+                try { EndEdit(); }
+                catch (FormatException) { MessageBox.Show("Please input numbers"); return; }
                 _fdm.PersistCostMaterial(_costMaterial);
                 Close();
             }
@@ -71,7 +72,7 @@ namespace WinClient.Trips
         private void EndEdit()
         {
             // Every numeric box must hold text that converts to a decimal, otherwise
-            // Convert.ToDecimal throws and nothing is saved.
+            // Convert.ToDecimal throws, Save shows a message and nothing is saved.
             _costMaterial.CompletionCost = System.Convert.ToDecimal( tbCompletionCost.Text);
             _costMaterial.CompletionCostPercent = System.Convert.ToDecimal( tbCompletionCostPercent.Text);
             _costMaterial.EstimatedCost = System.Convert.ToDecimal( tbEstimatedCost.Text);
@@ -85,8 +86,8 @@ namespace WinClient.Trips
             Helper.Code = stbMaterial.Text;
             frmSelect select = new frmSelect(frmSelect.Kinds.Mat);
             select.ShowDialog();
-            // The selection comes back through Helper.Obj; anything that is not a tblMatsVO
-            // becomes null and clears the material.
+            // The selection comes back through Helper.Obj; a cancelled pick keeps the material.
+            if (Helper.Obj == null) return;
             _costMaterial.Material = Helper.Obj as Data.VO.Trip.tblMatsVO;
             if (_costMaterial.Material == null) return;
             stbMaterial.Text = _costMaterial.Material.Name;

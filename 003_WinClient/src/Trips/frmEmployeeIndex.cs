@@ -76,9 +76,9 @@ namespace WinClient.Trips
                     Close();
                     break;
                 case "btnAdd":
-                    // _part keeps the last department looked up; if the current row has no id, the
+                    // _part keeps the last department looked up; if no current row has an id, the
                     // previous one is reused, and it is null if none was ever looked up.
-                    if (dgParent.CurrentRow.Cells["id"].Value != null)
+                    if (dgParent.CurrentRow != null && dgParent.CurrentRow.Cells["id"].Value != null)
                     {
                         int partId = Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value);
                         _part = _fdm.GetEmpoyeePartById(partId);
@@ -86,8 +86,8 @@ namespace WinClient.Trips
                     frmEmployeeItem frm = new frmEmployeeItem(_part);
                     frm.StartPosition = FormStartPosition.CenterScreen;
                     frm.ShowDialog();
-                    // This reads _part.Id, so _part must not be null after the dialog closes.
-                    refreshGrid(_part.Id);
+                    // Without a department there is no employee list to reload.
+                    if (_part != null) refreshGrid(_part.Id);
                     break;
                 case "btnEdit":
                     employeeEdit();
@@ -107,9 +107,8 @@ namespace WinClient.Trips
                     // is no separate remove call.
                     _employee.SetState(Common.VO.VOState.Deleted);
                     _fdm.Persist(_employee);
-                    // The employee grid is reloaded from the selected department, so that
-                    // department row must still be selected.
-                    refreshGrid(Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
+                    // The employee grid is reloaded from the selected department, if one is.
+                    if (dgParent.CurrentRow != null) refreshGrid(Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
                    
                     break;
                 case "btnPrint":
@@ -118,7 +117,7 @@ namespace WinClient.Trips
                     ShowPrintDialog<frmReportSelect>(rData);
                     break;
                 case "btnRefresh":
-                    refreshGrid(Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
+                    if (dgParent.CurrentRow != null) refreshGrid(Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
                     break;
             }
         }
@@ -134,7 +133,7 @@ namespace WinClient.Trips
             frmEmployeeItem frm = new frmEmployeeItem(_part);
             frm.StartPosition = FormStartPosition.CenterScreen;
             frm.ShowDialog();
-            refreshGrid(Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
+            if (dgParent.CurrentRow != null) refreshGrid(Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
         }
 
         private void frmCostIndex_Load(object sender, EventArgs e)
@@ -143,8 +142,8 @@ namespace WinClient.Trips
         }
         void refreshParentGrid()
         {
-            // Departments are filtered by _search.Code, which is the last search text set by
-            // either toolbar.
+            // Departments are filtered by the left toolbar's search text.
+            _search.Code = tsMain.Items["tbSearch"].Text;
             _listParent = _fdm.GetBy(_search);
             if (dgParent.Columns.Count <= 2)
             {
@@ -228,8 +227,6 @@ namespace WinClient.Trips
                     ShowPrintDialog<frmReportSelect>(rData);
                     break;
                 case "btnRefresh":
-                    // The left toolbar's search text is taken only on Refresh, so
-                    // refreshParentGrid without it uses the previous code.
                     _search.Code = tsMain.Items["tbSearch"].Text;
                     refreshParentGrid();
                     break;
@@ -251,8 +248,7 @@ namespace WinClient.Trips
         /// </summary>
         private void dgParent_KeyDown(object sender, KeyEventArgs e)
         {
-            // KeyDown fires before the row changes, so CurrentRow here is still the row being
-            // left.
+            // Wired to KeyUp: the row has changed by then, so CurrentRow is the row entered.
             if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down)
             {
                 if (dgParent.CurrentRow == null || dgParent.CurrentRow.Cells["id"].Value == null)

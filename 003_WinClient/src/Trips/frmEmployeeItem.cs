@@ -93,8 +93,8 @@ namespace WinClient.Trips
             Helper.Code = stbParent.Text;
             frmSelect frm = new frmSelect(frmSelect.Kinds.EmployeePart);
             frm.ShowDialog();
-            // Cancelling sets Part to null, not the old value, and the box text is then left
-            // stale.
+            // Cancelling keeps the department.
+            if (Helper.Obj == null) return;
             _employee.Part = Helper.Obj as tblEmpPartsVO;
             if (_employee.Part == null)
                 return;
@@ -106,8 +106,8 @@ namespace WinClient.Trips
             Helper.Code = stbAccount.Text;
             frmSelect frm = new frmSelect(frmSelect.Kinds.Accounts);
             frm.ShowDialog();
-            // Like Part, a cancelled or mismatched pick sets Account to null and leaves the box
-            // text as it was.
+            // Like Part, a cancelled pick keeps the account.
+            if (Helper.Obj == null) return;
             _employee.Account = Helper.Obj as Data.VO.Account.AccountVO;
             if (_employee.Account == null)
                 return;

@@ -76,7 +76,8 @@ namespace WinClient.Trips
             Helper.Code = stbBranch.Text;
             frmSelect frm = new frmSelect(frmSelect.Kinds.Branch);
             frm.ShowDialog();
-
+            // Cancelling the picker keeps the branch.
+            if (Helper.Obj == null) return;
             _matCategory.Branch = Helper.Obj as Data.VO.Account.BranchVO;
 
             if (_matCategory.Branch == null) return;

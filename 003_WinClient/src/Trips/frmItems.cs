@@ -90,8 +90,8 @@ namespace WinClient.Trips
             AppCode.Helper.Code = stbParent.Text;
             frmSelect frm = new frmSelect(frmSelect.Kinds.MatCategory);
             frm.ShowDialog();
-            // Assigned before the null check, so cancelling the picker clears the category while
-            // the text box keeps the old name.
+            // Cancelling the picker keeps the category.
+            if (AppCode.Helper.Obj == null) return;
             _mat.CATID = AppCode.Helper.Obj as Data.VO.Trip.tblMatCategoryVO;
             if (_mat.CATID == null) return;
             stbParent.Text = _mat.CATID.Name;
@@ -102,8 +102,8 @@ namespace WinClient.Trips
             AppCode.Helper.Code = stbUnit.Text;
             frmSelect frm = new frmSelect(frmSelect.Kinds.Unit);
             frm.ShowDialog();
-            // Same pattern as the category: cancelling clears the unit, and then saving is refused
-            // by validation.
+            // Same pattern as the category: cancelling keeps the unit.
+            if (AppCode.Helper.Obj == null) return;
             _mat.UID = AppCode.Helper.Obj as Data.VO.UnitVO;
             if (_mat.UID == null) return;
             stbUnit.Text = _mat.UID.Name;

@@ -92,9 +92,8 @@ namespace WinClient.Trips
                     break;
 
                 case "btnAdd":
-                    // Reads dgParent.CurrentRow without a null check, so Add expects a group row
-                    // to be selected.
-                    if (dgParent.CurrentRow.Cells["id"].Value != null)
+                    // Without a selected group row the last group looked up is kept.
+                    if (dgParent.CurrentRow != null && dgParent.CurrentRow.Cells["id"].Value != null)
                     {
                         int categoryId = Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value);
                         _category = _fdm.GetCategoryById(categoryId);
@@ -104,7 +103,7 @@ namespace WinClient.Trips
                     addForm.StartPosition = FormStartPosition.CenterScreen;
                     addForm.ShowDialog();
                     // Reloads after the dialog closes so a newly saved item shows up.
-                    refreshGrid(Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
+                    if (dgParent.CurrentRow != null) refreshGrid(Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
                     break;
 
                 case "btnEdit":
@@ -125,7 +124,7 @@ namespace WinClient.Trips
                         break;
                     _mat.SetState(VOState.Delete);
                     _fdm.Persist(_mat);
-                    refreshGrid(Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
+                    if (dgParent.CurrentRow != null) refreshGrid(Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
                     break;
                 case "btnPrint":
                     WinClient.AppCode.ReportsData obj = new AppCode.ReportsData();
@@ -134,7 +133,7 @@ namespace WinClient.Trips
                     break;
 
                 case "btnRefresh":
-                    refreshGrid(Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
+                    if (dgParent.CurrentRow != null) refreshGrid(Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
                     break;
             }
         }
@@ -153,7 +152,7 @@ namespace WinClient.Trips
             frmItems f = new frmItems(_category);
             f.StartPosition = FormStartPosition.CenterScreen;
             f.ShowDialog();
-            refreshGrid(Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
+            if (dgParent.CurrentRow != null) refreshGrid(Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
         }
 
         private void frmCostIndex_Load(object sender, EventArgs e)
@@ -162,11 +161,11 @@ namespace WinClient.Trips
         }
 
         /// <summary>
-        /// Loads all groups matching _search.Code; that code is set only by the left toolbar's
-        /// Refresh, so the item search text typed since also ends up in it.
+        /// Loads all groups matching the left toolbar's search text.
         /// </summary>
         void refreshParentGrid()
         {
+            _search.Code = tsMain.Items["tbSearch"].Text;
             _listParent = _fdm.GetBy(_search);
 
             // Same two-column guard as the items grid, so column setup runs once.
@@ -281,8 +280,8 @@ namespace WinClient.Trips
         }
 
         /// <summary>
-        /// Arrow keys also switch the item list, but the event fires before the selection moves, so
-        /// the items shown are those of the row the cursor leaves.
+        /// Arrow keys also switch the item list; wired to KeyUp, which comes after the selection
+        /// moved, so the items shown are those of the row entered.
         /// </summary>
         private void dgParent_KeyDown(object sender, KeyEventArgs e)
         {

@@ -116,6 +116,7 @@ namespace WinClient.Trips
             // before the dialog opens.
             Helper.Id = Convert.ToInt32(dgProjects.CurrentRow.Cells["id"].Value);
             ShowFormDialog<frmRegionItem>();
+            refreshGrid();
         }
 
         private void frmProjectIndex_Load(object sender, EventArgs e)

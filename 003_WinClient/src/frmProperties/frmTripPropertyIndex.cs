@@ -73,6 +73,7 @@ namespace WinClient.frmProperties
             // constructor argument.
             AppCode.Helper.Id = Convert.ToInt32(this.dgProperties.CurrentRow.Cells["id"].Value);
             this.ShowFormDialog<frmTripPropertyItem>();
+            refreshGrid();
         }
 
         private void refreshGrid()

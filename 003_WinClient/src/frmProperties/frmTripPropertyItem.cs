@@ -51,8 +51,7 @@ namespace WinClient.frmProperties
                 return;
 
             _property.Code = this.tbCode.Text;
-            // validations only checks that this text is not empty. Text that is not a number, such
-            // as "12a", makes Convert.ToInt32 throw a FormatException.
+            // validations has checked that this text is a whole number.
             _property.StartedNumber = Convert.ToInt32(this.tbStartedNumber.Text);
             _property.ANa = this.tbLocalName.Text;
             _property.ENa = this.tbEnglishName.Text;
@@ -67,15 +66,15 @@ namespace WinClient.frmProperties
         }
         bool validations()
         {
-            // Code, local name and starting number are required. English name, debit account and
-            // entry voucher may stay empty.
+            // Code, local name and a whole starting number are required. English name, debit
+            // account and entry voucher may stay empty.
             if (this.tbCode.Text == string.Empty)
                 return false;
 
             else if (this.tbLocalName.Text == string.Empty)
                 return false;
 
-            else if (this.tbStartedNumber.Text == string.Empty)
+            else if (!int.TryParse(this.tbStartedNumber.Text, out int startedNumber))
                 return false;
 
             return true;

@@ -41,11 +41,11 @@ namespace Data.DAO.Account
         }
 
         /// <summary>
-        /// For a new branch any match is a clash; on edit the branch's own row is allowed, so only
-        /// a second match counts.
+        /// For a new branch any match is a clash; on edit the branch's own row (id) is allowed, so
+        /// only a row of another branch counts.
         /// </summary>
         [ManagedSession]
-        public virtual bool checkExistNumber(string number, bool isAdd)
+        public virtual bool checkExistNumber(string number, bool isAdd, int id = 0)
         {
             IQuery cmd = CreateQuery(@"
 	FROM BranchVO as s
@@ -63,7 +63,7 @@ namespace Data.DAO.Account
             }
             else
             {
-                if (banks.Count > 1)
+                if (banks.Count > 1 || (banks.Count == 1 && banks[0].Id != id))
                     return true;
                 else
                     return false;

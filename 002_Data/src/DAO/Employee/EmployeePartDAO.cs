@@ -37,11 +37,11 @@ namespace Data.DAO.Employee
         }
 
         /// <summary>
-        /// With isAdd, any existing row with this number counts as taken; when editing, the record
-        /// itself holds the number, so only a second row counts.
+        /// With isAdd, any existing row with this number counts as taken; when editing, only a row
+        /// other than the record's own (id) counts.
         /// </summary>
         [ManagedSession]
-        public virtual bool CheckNumber(string  number,bool isAdd)
+        public virtual bool CheckNumber(string  number,bool isAdd, int id = 0)
         {
             IQuery cmd = CreateQuery(@"
 	FROM tblEmpPartsVO AS m
@@ -59,7 +59,7 @@ namespace Data.DAO.Employee
             }
             else
             {
-                if(employees.Count>1)
+                if (employees.Count > 1 || (employees.Count == 1 && employees[0].Id != id))
                     return true;
                 else
                     return false;

@@ -84,11 +84,11 @@ namespace Data.DAO.Employee
         }
 
         /// <summary>
-        /// isAdd true means any match counts as a clash; on edit the employee's own row is
-        /// expected, so only more than one match counts.
+        /// isAdd true means any match counts as a clash; on edit the employee's own row (id) is
+        /// expected, so only another employee's row counts.
         /// </summary>
         [ManagedSession]
-        public virtual bool CheckNumber(string number, bool isAdd)
+        public virtual bool CheckNumber(string number, bool isAdd, int id = 0)
         {
             IQuery cmd = CreateQuery(@"
 	FROM tblEmployeeVO AS m
@@ -106,7 +106,7 @@ namespace Data.DAO.Employee
             }
             else
             {
-                if (employees.Count > 1)
+                if (employees.Count > 1 || (employees.Count == 1 && employees[0].Id != id))
                     return true;
                 else
                     return false;

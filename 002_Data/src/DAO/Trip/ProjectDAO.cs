@@ -106,7 +106,7 @@ namespace Data.DAO.Trip
 	OR pro.Address LIKE :code
 	OR pro.Phone LIKE :code
 	)
-	AND (pu.User.Id= :user OR 1=:AllUser)
+	AND (EXISTS (FROM ProjectUsersVO as pf WHERE pf.Project = pro AND pf.User.Id= :user) OR 1=:AllUser)
 	
 	")
 	.SetMaxResults(200)

@@ -190,10 +190,10 @@ namespace Data.DAO.Trip
 
         /// <summary>
         /// isAdd true means a new trip is being checked, so any match counts as a duplicate. When
-        /// editing, the trip itself already holds the code, so only a second match counts.
+        /// editing, only a trip other than the edited one (id) counts.
         /// </summary>
         [ManagedSession()]
-        public virtual bool isExistCode(int code, PropertiesVO property, bool isAdd)
+        public virtual bool isExistCode(int code, PropertiesVO property, bool isAdd, int id = 0)
         {
             //create query
             IQuery query = CreateQuery(@"
@@ -209,8 +209,8 @@ namespace Data.DAO.Trip
 
             //Execute query
             IList<TripVO> trips = query.List<TripVO>();
-            // Example: editing a trip whose code is 12 finds one row, itself, which gives false;
-            // two rows give true.
+            // Example: editing trip 5 whose code is 12 finds one row, itself, which gives false;
+            // a row of another trip gives true.
             if (isAdd)
             {
                 if (trips.Count >= 1) return true; else return false;
@@ -218,7 +218,7 @@ namespace Data.DAO.Trip
             }
             else
             {
-                if (trips.Count > 1) return true; else return false;
+                if (trips.Count > 1 || (trips.Count == 1 && trips[0].Id != id)) return true; else return false;
             }
         }
 

@@ -45,7 +45,8 @@ namespace Data.DAO.Trip
 
         /// <summary>
         /// Filters run on the detail lines, so an invoice is found when any of its trips matches
-        /// the customer, car, employee or material given.
+        /// the customer, car, employee or material given; they run in a subquery, so the fetched
+        /// lines are all of the invoice's.
         /// </summary>
         [ManagedSession()]
         public virtual IList<TripInvoiceVO> GetBy(string code, tblCostsVO car, tblCustSuppVO customer, tblEmployeeVO employee, tblMatsVO trip, DateTime from, DateTime to, List<int> propertiesIds, int fromCode, int toCode)
@@ -62,10 +63,11 @@ namespace Data.DAO.Trip
 	tr.Code LIKE :code
 	OR tr.Number LIKE :code
 	)
-	AND ( de.Trip.MID.Id= :customer OR 1= :AllCustomers)
-	AND ( de.Trip.COID.Id= :car OR 1= :AllCars)
-	AND ( de.Trip.EmpID.Id= :employee OR 1= :Allemployees)
-	AND ( de.Trip.MaterialId.Id= :trip OR 1= :AllTrips)
+	AND EXISTS (FROM TripInvoiceDetailsVO as fi WHERE fi.TripInvoice = tr
+	AND ( fi.Trip.MID.Id= :customer OR 1= :AllCustomers)
+	AND ( fi.Trip.COID.Id= :car OR 1= :AllCars)
+	AND ( fi.Trip.EmpID.Id= :employee OR 1= :Allemployees)
+	AND ( fi.Trip.MaterialId.Id= :trip OR 1= :AllTrips))
 	AND (tr.InvoiceDate BETWEEN :from AND :to)
 	AND ( tr.SaleInvoice.PropID IN(:propertiesIds))
 	AND (tr.SaleInvoice.INum BETWEEN :fromCode AND :toCode OR  :code<>'%%')

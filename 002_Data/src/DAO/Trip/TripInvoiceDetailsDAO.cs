@@ -21,16 +21,15 @@ namespace Data.DAO.Trip
 
 
         /// <summary>
-        /// Returns trips through a query over detail rows, so the returned element type depends on
-        /// how these rows map.
+        /// Returns the trips of the detail rows, newest trip number first.
         /// </summary>
         [ManagedSession()]
         public virtual IList<TripVO> GetPostedTrips()
         {
             //create query
             IQuery query = CreateQuery(@"
-	FROM TripInvoiceDetailsVO as tr 
-	order by tr.Number DESC
+	SELECT tr.Trip FROM TripInvoiceDetailsVO as tr 
+	order by tr.Trip.Number DESC
 	");
 
             //Execute query

@@ -149,7 +149,7 @@ namespace Data.DAO.Trip
         }
 
         [ManagedSession]
-        public virtual bool CheckNumber(string number, bool isAdd)
+        public virtual bool CheckNumber(string number, bool isAdd, int id = 0)
         {
             IQuery query = CreateQuery(@"
 	FROM tblCostsVO as s
@@ -168,7 +168,7 @@ namespace Data.DAO.Trip
             }
             else
             {
-                if (list.Count > 1) return true; else return false;
+                if (list.Count > 1 || (list.Count == 1 && list[0].Id != id)) return true; else return false;
             }
         }
 

@@ -24,7 +24,7 @@ namespace Data.DAO.Trip
 
 
         [ManagedSession]
-        public bool CheckNumber(string number, bool isAdd)
+        public bool CheckNumber(string number, bool isAdd, int id = 0)
         {
             IQuery query = CreateQuery(@"
 	FROM tblMatCategoryVO as m
@@ -42,7 +42,7 @@ namespace Data.DAO.Trip
             }
             else
             {
-                if (list.Count > 1) return true; else return false;
+                if (list.Count > 1 || (list.Count == 1 && list[0].Id != id)) return true; else return false;
             }
         }
 
@@ -106,7 +106,7 @@ namespace Data.DAO.Trip
 	Order BY b.Id DESC
 	")
     .SetMaxResults(1)
-    .SetParameter("kind", tblMatCategoryVO.Kinds.Sub);
+    .SetParameter("kind", kind);
 
             tblMatCategoryVO vo = query.UniqueResult<tblMatCategoryVO>();
             if (vo == null) return "1";

@@ -70,7 +70,7 @@ namespace Data.DAO.Trip
         }
 
         [ManagedSession]
-        public virtual bool CheckNumber(string number, bool isAdd)
+        public virtual bool CheckNumber(string number, bool isAdd, int id = 0)
         {
             IQuery query = CreateQuery(@"
 	FROM tblMatsVO AS m
@@ -90,7 +90,7 @@ namespace Data.DAO.Trip
             }
             else
             {
-                if (list.Count > 1) return true; else return false;
+                if (list.Count > 1 || (list.Count == 1 && list[0].Id != id)) return true; else return false;
             }
         }
 

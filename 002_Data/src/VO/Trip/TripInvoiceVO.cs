@@ -122,11 +122,8 @@ namespace Data.VO.Trip
 
                 if (_tripInvoiceDetails != null && _tripInvoiceDetails.Count > 0)
                 {
-                    // Removes repeated detail objects so one row is not counted twice; this
-                    // replaces the collection reference with a plain list.
-                    _tripInvoiceDetails = _tripInvoiceDetails.Distinct().ToList();
-
-                    foreach (var tripInvoiceDetail in _tripInvoiceDetails)
+                    // Repeated detail objects are counted once; the collection itself is kept.
+                    foreach (var tripInvoiceDetail in _tripInvoiceDetails.Distinct())
                     {
                         // Every detail must have a Trip, or this line throws.
                         sum += tripInvoiceDetail.Trip.TripPrice;

@@ -251,7 +251,8 @@ namespace Data.VO.Trip
         }
         /// <summary>
         /// Picks the longest form its references allow: the regions are appended only when both
-        /// regions and Account are set; the shorter form needs EmpID and Account.
+        /// regions and Account are set; the shorter form needs EmpID and Account. A missing
+        /// employee, project or cost centre leaves its part empty.
         /// </summary>
         public virtual string EntryDetailsNote
         {
@@ -259,9 +260,9 @@ namespace Data.VO.Trip
             {
                 string EntryDetailsNote = "";
                 if (RegionFrom != null && RegionTo != null && Account != null)
-                    EntryDetailsNote = "استحقاق راتب/" + EmpID.Name + "/" + Project.Name + "/" + Account.Name + "/" + COID.Name + "/" + Name + "/" + Note + "/" + RegionFrom.Name + "/" + RegionTo.Name;
+                    EntryDetailsNote = "استحقاق راتب/" + EmpID?.Name + "/" + Project?.Name + "/" + Account.Name + "/" + COID?.Name + "/" + Name + "/" + Note + "/" + RegionFrom.Name + "/" + RegionTo.Name;
                 else if (EmpID != null && Account != null)
-                    EntryDetailsNote = "استحقاق راتب/" + EmpID.Name + "/" + Project.Name + "/" + Account.Name + "/" + COID.Name + "/" + Name + "/" + Note;
+                    EntryDetailsNote = "استحقاق راتب/" + EmpID.Name + "/" + Project?.Name + "/" + Account.Name + "/" + COID?.Name + "/" + Name + "/" + Note;
                 else
                     EntryDetailsNote = "استحقاق راتب";
 
@@ -290,7 +291,7 @@ namespace Data.VO.Trip
             {
                 string _matMovesNote2 = "";
                 if (RegionTo != null)
-                    _matMovesNote2 = MaterialId.Name + " To " + RegionTo.Name;
+                    _matMovesNote2 = MaterialId?.Name + " To " + RegionTo.Name;
                 else
                     _matMovesNote2 = "نقل";
 
