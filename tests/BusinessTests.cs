@@ -399,6 +399,11 @@ namespace Tests
 			S.Clear();
 			Assert.Null(fdm.GetTripById(second.Id));
 			Assert.Equal(vouchers, S.CreateQuery("select count(*) from EntryVO").UniqueResult<long>());
+
+			// The voucher and movement notes of a trip with regions but no driver, project, car or item.
+			var bare = new TripVO { RegionFrom = r.From, RegionTo = r.To, Account = r.Debit };
+			Assert.EndsWith("/from/to", bare.EntryDetailsNote);
+			Assert.Equal(" To to", bare.MatMovesNoteGenerator);
 		}
 
 		[Fact]
