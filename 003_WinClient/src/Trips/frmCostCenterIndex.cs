@@ -285,9 +285,6 @@ namespace WinClient.Trips
                     ShowPrintDialog<frmReportSelect>(rpt);
                     break;
                 case "btnRefresh":
-                    // Search text must be copied into _search before reloading, since
-                    // refreshParentGrid does not read the toolbar itself.
-                    _search.Code = tsMain.Items["tbSearch"].Text;
                     refreshParentGrid();
                     break;
                 default:

@@ -227,7 +227,6 @@ namespace WinClient.Trips
                     ShowPrintDialog<frmReportSelect>(rData);
                     break;
                 case "btnRefresh":
-                    _search.Code = tsMain.Items["tbSearch"].Text;
                     refreshParentGrid();
                     break;
             }

@@ -259,7 +259,6 @@ namespace WinClient.Trips
                     break;
 
                 case "btnRefresh":
-                    _search.Code = tsMain.Items["tbSearch"].Text;
                     refreshParentGrid();
                     break;
             }
