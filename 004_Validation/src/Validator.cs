@@ -71,13 +71,13 @@ namespace Validation
         /// <summary>
         /// Добавить запись об ошибке
         /// </summary>
-        /// <param name="str"></param>
-        /// <param name="par"></param>
-        public void AddMessage(string str, params object[] par)
+        /// <param name="format"></param>
+        /// <param name="args"></param>
+        public void AddMessage(string format, params object[] args)
         {
             // A null format string is ignored and leaves Valid unchanged, so merging an error-free
             // result adds nothing.
-            if (str != null)
+            if (format != null)
             {
                 // The first message is stored as is; each later one goes on a new line, e.g. two
                 // errors give "A\r\nB" on Windows.
@@ -88,7 +88,7 @@ namespace Validation
 
                 // The string is always used as a format, so literal braces in a message must be
                 // doubled or String.Format throws.
-                _message += String.Format(str, par);
+                _message += String.Format(format, args);
 
                 _valid = false;
             }
@@ -172,7 +172,7 @@ namespace Validation
 
             // Attributes come from the property's reflected type, so attributes declared on a
             // derived type are the ones found.
-            object[] atts = Reflector.GetMemeberAttributes<ValidationAttributeBase>(pi.ReflectedType, pi.Name).ToArray();
+            object[] atts = Reflector.GetMemberAttributes<ValidationAttributeBase>(pi.ReflectedType, pi.Name).ToArray();
 
             // Only the first attribute is checked for a default; an IDefaultValue attribute in any
             // later position is ignored for empty input.
@@ -206,62 +206,62 @@ namespace Validation
             // skipped.
             foreach (Attribute attr in atts)
             {
-                var stringAttrbute = attr as StringAttribute;
+                var stringAttribute = attr as StringAttribute;
 
-                if (stringAttrbute != null)
+                if (stringAttribute != null)
                 {
                     // CheckString gets the raw text, and for numeric properties that is the text
                     // after the separator was replaced.
-                    validationResult.AddResult(CheckString(stringAttrbute, str));
+                    validationResult.AddResult(CheckString(stringAttribute, str));
                     continue;
                 }
 
-                var floatAttrbute = attr as FloatAttribute;
-                if (floatAttrbute != null)
+                var floatAttribute = attr as FloatAttribute;
+                if (floatAttribute != null)
                 {
-                    validationResult.AddResult(CheckFloat(floatAttrbute, str));
+                    validationResult.AddResult(CheckFloat(floatAttribute, str));
                     continue;
                 }
 
-                var decimalAttrbute = attr as DecimalAttribute;
-                if (decimalAttrbute != null)
+                var decimalAttribute = attr as DecimalAttribute;
+                if (decimalAttribute != null)
                 {
-                    validationResult.AddResult(CheckDecimal(decimalAttrbute, str));
+                    validationResult.AddResult(CheckDecimal(decimalAttribute, str));
                     continue;
                 }
 
-                var doubleAttrbute = attr as DoubleAttribute;
-                if (doubleAttrbute != null)
+                var doubleAttribute = attr as DoubleAttribute;
+                if (doubleAttribute != null)
                 {
-                    validationResult.AddResult(CheckDouble(doubleAttrbute, str));
+                    validationResult.AddResult(CheckDouble(doubleAttribute, str));
                     continue;
                 }
 
-                var shortAttrbute = attr as ShortAttribute;
-                if (shortAttrbute != null)
+                var shortAttribute = attr as ShortAttribute;
+                if (shortAttribute != null)
                 {
-                    validationResult.AddResult(CheckShort(shortAttrbute, str));
+                    validationResult.AddResult(CheckShort(shortAttribute, str));
                     continue;
                 }
 
-                var intAttrbute = attr as IntAttribute;
-                if (intAttrbute != null)
+                var intAttribute = attr as IntAttribute;
+                if (intAttribute != null)
                 {
-                    validationResult.AddResult(CheckInt(intAttrbute, str));
+                    validationResult.AddResult(CheckInt(intAttribute, str));
                     continue;
                 }
 
-                var longAttrbute = attr as LongAttribute;
-                if (longAttrbute != null)
+                var longAttribute = attr as LongAttribute;
+                if (longAttribute != null)
                 {
-                    validationResult.AddResult(CheckLong(longAttrbute, str));
+                    validationResult.AddResult(CheckLong(longAttribute, str));
                     continue;
                 }
 
                 var dateAttribute = attr as DateAttribute;
                 if (dateAttribute != null)
                 {
-                    validationResult.AddResult(CheckDatetime(dateAttribute, str));
+                    validationResult.AddResult(CheckDate(dateAttribute, str));
                     continue;
                 }
             }
@@ -319,60 +319,60 @@ namespace Validation
 
             foreach (Attribute attr in attrs)
             {
-                var stringAttrbute = attr as StringAttribute;
+                var stringAttribute = attr as StringAttribute;
 
-                if (stringAttrbute != null)
+                if (stringAttribute != null)
                 {
-                    validationResult.AddResult(CheckString(stringAttrbute, str));
+                    validationResult.AddResult(CheckString(stringAttribute, str));
                     continue;
                 }
 
-                var floatAttrbute = attr as FloatAttribute;
-                if (floatAttrbute != null)
+                var floatAttribute = attr as FloatAttribute;
+                if (floatAttribute != null)
                 {
-                    validationResult.AddResult(CheckFloat(floatAttrbute, str));
+                    validationResult.AddResult(CheckFloat(floatAttribute, str));
                     continue;
                 }
 
-                var decimalAttrbute = attr as DecimalAttribute;
-                if (decimalAttrbute != null)
+                var decimalAttribute = attr as DecimalAttribute;
+                if (decimalAttribute != null)
                 {
-                    validationResult.AddResult(CheckDecimal(decimalAttrbute, str));
+                    validationResult.AddResult(CheckDecimal(decimalAttribute, str));
                     continue;
                 }
 
-                var doubleAttrbute = attr as DoubleAttribute;
-                if (doubleAttrbute != null)
+                var doubleAttribute = attr as DoubleAttribute;
+                if (doubleAttribute != null)
                 {
-                    validationResult.AddResult(CheckDouble(doubleAttrbute, str));
+                    validationResult.AddResult(CheckDouble(doubleAttribute, str));
                     continue;
                 }
 
-                var shortAttrbute = attr as ShortAttribute;
-                if (shortAttrbute != null)
+                var shortAttribute = attr as ShortAttribute;
+                if (shortAttribute != null)
                 {
-                    validationResult.AddResult(CheckShort(shortAttrbute, str));
+                    validationResult.AddResult(CheckShort(shortAttribute, str));
                     continue;
                 }
 
-                var intAttrbute = attr as IntAttribute;
-                if (intAttrbute != null)
+                var intAttribute = attr as IntAttribute;
+                if (intAttribute != null)
                 {
-                    validationResult.AddResult(CheckInt(intAttrbute, str));
+                    validationResult.AddResult(CheckInt(intAttribute, str));
                     continue;
                 }
 
-                var longAttrbute = attr as LongAttribute;
-                if (longAttrbute != null)
+                var longAttribute = attr as LongAttribute;
+                if (longAttribute != null)
                 {
-                    validationResult.AddResult(CheckLong(longAttrbute, str));
+                    validationResult.AddResult(CheckLong(longAttribute, str));
                     continue;
                 }
 
                 var dateAttribute = attr as DateAttribute;
                 if (dateAttribute != null)
                 {
-                    validationResult.AddResult(CheckDatetime(dateAttribute, str));
+                    validationResult.AddResult(CheckDate(dateAttribute, str));
                     continue;
                 }
             }
@@ -396,52 +396,52 @@ namespace Validation
         /// <summary>
         /// Throws on bad input; callers must catch it.
         /// </summary>
-        public static object Convert(string str, Type t)
+        public static object Convert(string str, Type type)
         {
-            return TypeDescriptor.GetConverter(t).ConvertFromString(str);
+            return TypeDescriptor.GetConverter(type).ConvertFromString(str);
         }
         /// <summary>
         /// Проверка строки по параметрам, указанным в атрибуте свойства
         /// </summary>
-        /// <param name="stringAttrbute">Параметрв проверки строки</param>
+        /// <param name="stringAttribute">Параметрв проверки строки</param>
         /// <param name="str">Проверяемая строка</param>
         /// <returns>Результат</returns>
-        private static ValidationResult CheckString(StringAttribute stringAttrbute, string str)
+        private static ValidationResult CheckString(StringAttribute stringAttribute, string str)
         {
             // Checks emptiness, length limits and the allowed character sets, in that order.
             ValidationResult vr = new ValidationResult();
 
             // Keeps the original text because the character checks below strip letters out of str.
-            string str2 = str;
+            string originalText = str;
 
             //Пустые строки и те, которые разрешено оставлять пустыми - считаются успешно прошедшими проверку
 
-            if (stringAttrbute.AllowEmpty && str.Length == 0)
+            if (stringAttribute.AllowEmpty && str.Length == 0)
             {
-                vr.Value = str2;
+                vr.Value = originalText;
                 return vr;
             }
 
             // An empty required field gets only the required message; the minimum length check is
             // skipped.
-            if (!stringAttrbute.AllowEmpty && str.Length == 0)
+            if (!stringAttribute.AllowEmpty && str.Length == 0)
             {
-                vr.AddMessage("Поле является обязательным", stringAttrbute.MaxLength); //Поле, оставленное пустым, но обязательное для заполнения
+                vr.AddMessage("Поле является обязательным", stringAttribute.MaxLength); //Поле, оставленное пустым, но обязательное для заполнения
             }
-            else if (str.Length < stringAttrbute.MinLength)
+            else if (str.Length < stringAttribute.MinLength)
             {
-                vr.AddMessage("Минимальная длина поля {0}", stringAttrbute.MinLength); //Строка меньше минимальной длины
+                vr.AddMessage("Минимальная длина поля {0}", stringAttribute.MinLength); //Строка меньше минимальной длины
             }
 
             // MaxLength defaults to 0, so an attribute without MaxLength rejects any non-empty
             // string.
-            if (str.Length > stringAttrbute.MaxLength)
+            if (str.Length > stringAttribute.MaxLength)
             {
-                vr.AddMessage("Максимальная длина поля {0}", stringAttrbute.MaxLength); //Строка больше максимальной длины
+                vr.AddMessage("Максимальная длина поля {0}", stringAttribute.MaxLength); //Строка больше максимальной длины
             }
 
             // Only capital Latin letters are removed, so lowercase input fails this check.
-            if (stringAttrbute.LatinOnly)
+            if (stringAttribute.LatinOnly)
             {
                 // Each listed character is removed; anything left over means the text has a
                 // character outside the set, e.g. "AB1" leaves "1".
@@ -454,13 +454,13 @@ namespace Validation
 
                 if (str.Length != 0)
                 {
-                    vr.AddMessage("Допустипы только латинские буквы", stringAttrbute.LatinOnly);
+                    vr.AddMessage("Допустипы только латинские буквы", stringAttribute.LatinOnly);
                 }
             }
 
             // The flags are checked on their own, so two set flags both have to pass on the same
             // text.
-            if (stringAttrbute.LatinDigit)
+            if (stringAttribute.LatinDigit)
             {
                 char[] chars = "ABCDEFGHIJKLMNOPQRSTUVWXYZ1234567890".ToCharArray();
 
@@ -471,11 +471,11 @@ namespace Validation
 
                 if (str.Length != 0)
                 {
-                    vr.AddMessage("Допустипы только латинские заглавные буквы и цифры", stringAttrbute.LatinDigit);
+                    vr.AddMessage("Допустипы только латинские заглавные буквы и цифры", stringAttribute.LatinDigit);
                 }
             }
 
-            if (stringAttrbute.Digit)
+            if (stringAttribute.Digit)
             {
                 char[] chars = "1234567890".ToCharArray();
 
@@ -486,11 +486,11 @@ namespace Validation
 
                 if (str.Length != 0)
                 {
-                    vr.AddMessage("Допустипы только цифры", stringAttrbute.Digit);
+                    vr.AddMessage("Допустипы только цифры", stringAttribute.Digit);
                 }
             }
 
-            if (stringAttrbute.Alphabetic)
+            if (stringAttribute.Alphabetic)
             {
                 // The set includes space and both cases of the Latin and Cyrillic letters,
                 // including Ё and ё.
@@ -503,11 +503,11 @@ namespace Validation
 
                 if (str.Length != 0)
                 {
-                    vr.AddMessage("Допустипы только символы алфавита", stringAttrbute.Alphabetic);
+                    vr.AddMessage("Допустипы только символы алфавита", stringAttribute.Alphabetic);
                 }
             }
 
-            if (stringAttrbute.RussianAndTire)
+            if (stringAttribute.RussianAndTire)
             {
                 // Space, Cyrillic letters in both cases and '-' are allowed.
                 char[] chars = " АБВГДЕЁЖЗИЙКЛМНОПРСТУФХЦЧШЩЫЪЬЭЮЯабвгдеёжзийклмнопрстуфхцчшщыъьэюя-".ToCharArray();
@@ -519,11 +519,11 @@ namespace Validation
 
                 if (str.Length != 0)
                 {
-                    vr.AddMessage("Допустипы только кирилические символы и знак тире '-'", stringAttrbute.RussianAndTire);
+                    vr.AddMessage("Допустипы только кирилические символы и знак тире '-'", stringAttribute.RussianAndTire);
                 }
             }
 
-            if (stringAttrbute.AllRussianAndDigit)
+            if (stringAttribute.AllRussianAndDigit)
             {
                 char[] chars = " АБВГДЕЁЖЗИЙКЛМНОПРСТУФХЦЧШЩЫЪЬЭЮЯабвгдеёжзийклмнопрстуфхцчшщыъьэюя1234567890".ToCharArray();
 
@@ -534,22 +534,22 @@ namespace Validation
 
                 if (str.Length != 0)
                 {
-                    vr.AddMessage("Допустипы только латинские символы и цифры", stringAttrbute.AllRussianAndDigit);
+                    vr.AddMessage("Допустипы только латинские символы и цифры", stringAttribute.AllRussianAndDigit);
                 }
             }
 
             // The original text is returned as Value, whatever the character checks left in str.
-            vr.Value = str2;
+            vr.Value = originalText;
             return vr;
         }
 
         /// <summary>
         /// Проверка строки по параметрам, указанным в атрибуте свойства
         /// </summary>
-        /// <param name="floatAttrbute">Параметрв проверки строки</param>
+        /// <param name="floatAttribute">Параметрв проверки строки</param>
         /// <param name="str">Проверяемая строка</param>
         /// <returns>Результат</returns>
-        private static ValidationResult CheckFloat(FloatAttribute floatAttrbute, string str)
+        private static ValidationResult CheckFloat(FloatAttribute floatAttribute, string str)
         {
             // Parses the text as float, then checks that it is non-empty and within range; a parse
             // failure returns only the number message.
@@ -567,20 +567,20 @@ namespace Validation
             }
 
             // Empty text normally fails the parse above first, so this message is rarely seen.
-            if (!floatAttrbute.AllowEmpty && str.Length == 0)
+            if (!floatAttribute.AllowEmpty && str.Length == 0)
             {
                 vr.AddMessage("Поле является обязательным"); //Поле, оставленное пустым, но обязательное для заполнения
             }
 
             // Both bounds are checked, so a value outside both limits gives two messages.
-            if (f < floatAttrbute.MinValue)
+            if (f < floatAttribute.MinValue)
             {
-                vr.AddMessage("Минимальное значение = {0}", floatAttrbute.MinValue); //Число меньше минимального значения
+                vr.AddMessage("Минимальное значение = {0}", floatAttribute.MinValue); //Число меньше минимального значения
             }
 
-            if (f > floatAttrbute.MaxValue)
+            if (f > floatAttribute.MaxValue)
             {
-                vr.AddMessage("Максимальное значение = {0}", floatAttrbute.MaxValue); //Число больше максимального значения
+                vr.AddMessage("Максимальное значение = {0}", floatAttribute.MaxValue); //Число больше максимального значения
             }
 
             vr.Value = f;
@@ -590,10 +590,10 @@ namespace Validation
         /// <summary>
         /// Проверка строки по параметрам, указанным в атрибуте свойства
         /// </summary>
-        /// <param name="doubleAttrbute">Параметрв проверки строки</param>
+        /// <param name="doubleAttribute">Параметрв проверки строки</param>
         /// <param name="str">Проверяемая строка</param>
         /// <returns>Результат</returns>
-        private static ValidationResult CheckDouble(DoubleAttribute doubleAttrbute, string str)
+        private static ValidationResult CheckDouble(DoubleAttribute doubleAttribute, string str)
         {
             ValidationResult vr = new ValidationResult();
 
@@ -608,19 +608,19 @@ namespace Validation
                 return vr;
             }
 
-            if (!doubleAttrbute.AllowEmpty && str.Length == 0)
+            if (!doubleAttribute.AllowEmpty && str.Length == 0)
             {
                 vr.AddMessage("Поле является обязательным"); //Поле, оставленное пустым, но обязательное для заполнения
             }
 
-            if (d < doubleAttrbute.MinValue)
+            if (d < doubleAttribute.MinValue)
             {
-                vr.AddMessage("Минимальное значение = {0}", doubleAttrbute.MinValue); //Число меньше минимального значения
+                vr.AddMessage("Минимальное значение = {0}", doubleAttribute.MinValue); //Число меньше минимального значения
             }
 
-            if (d > doubleAttrbute.MaxValue)
+            if (d > doubleAttribute.MaxValue)
             {
-                vr.AddMessage("Максимальное значение = {0}", doubleAttrbute.MaxValue); //Число больше максимального значения
+                vr.AddMessage("Максимальное значение = {0}", doubleAttribute.MaxValue); //Число больше максимального значения
             }
 
             vr.Value = d;
@@ -630,10 +630,10 @@ namespace Validation
         /// <summary>
         /// Проверка строки по параметрам, указанным в атрибуте свойства
         /// </summary>
-        /// <param name="decimalAttrbute">Параметрв проверки строки</param>
+        /// <param name="decimalAttribute">Параметрв проверки строки</param>
         /// <param name="str">Проверяемая строка</param>
         /// <returns>Результат</returns>
-        private static ValidationResult CheckDecimal(DecimalAttribute decimalAttrbute, string str)
+        private static ValidationResult CheckDecimal(DecimalAttribute decimalAttribute, string str)
         {
             // Compares as double and stores the result as decimal.
             ValidationResult vr = new ValidationResult();
@@ -641,9 +641,9 @@ namespace Validation
             double d = 0;
 
             // Empty text is allowed here with the attribute's default, and no range check is done.
-            if (str == "" && decimalAttrbute.AllowEmpty)
+            if (str == "" && decimalAttribute.AllowEmpty)
             {
-                d = decimalAttrbute.DefaultValueIfEmpty;
+                d = decimalAttribute.DefaultValueIfEmpty;
             }
             else
             {
@@ -659,19 +659,19 @@ namespace Validation
                     return vr;
                 }
 
-                if (!decimalAttrbute.AllowEmpty && str.Length == 0)
+                if (!decimalAttribute.AllowEmpty && str.Length == 0)
                 {
                     vr.AddMessage("Поле является обязательным"); //Поле, оставленное пустым, но обязательное для заполнения
                 }
 
-                if (d < decimalAttrbute.MinValue)
+                if (d < decimalAttribute.MinValue)
                 {
-                    vr.AddMessage("Минимальное значение = {0}", decimalAttrbute.MinValue); //Число меньше минимального значения
+                    vr.AddMessage("Минимальное значение = {0}", decimalAttribute.MinValue); //Число меньше минимального значения
                 }
 
-                if (d > decimalAttrbute.MaxValue)
+                if (d > decimalAttribute.MaxValue)
                 {
-                    vr.AddMessage("Максимальное значение = {0}", decimalAttrbute.MaxValue); //Число больше максимального значения
+                    vr.AddMessage("Максимальное значение = {0}", decimalAttribute.MaxValue); //Число больше максимального значения
                 }
             }
 
@@ -683,10 +683,10 @@ namespace Validation
         /// <summary>
         /// Проверка строки по параметрам, указанным в атрибуте свойства
         /// </summary>
-        /// <param name="shortAttrbute">Параметрв проверки строки</param>
+        /// <param name="shortAttribute">Параметрв проверки строки</param>
         /// <param name="str">Проверяемая строка</param>
         /// <returns>Результат</returns>
-        private static ValidationResult CheckShort(ShortAttribute shortAttrbute, string str)
+        private static ValidationResult CheckShort(ShortAttribute shortAttribute, string str)
         {
             ValidationResult vr = new ValidationResult();
 
@@ -703,19 +703,19 @@ namespace Validation
                 return vr;
             }
 
-            if (!shortAttrbute.AllowEmpty && str.Length == 0)
+            if (!shortAttribute.AllowEmpty && str.Length == 0)
             {
                 vr.AddMessage("Поле является обязательным"); //Поле, оставленное пустым, но обязательное для заполнения
             }
 
-            if (sh < shortAttrbute.MinValue)
+            if (sh < shortAttribute.MinValue)
             {
-                vr.AddMessage("Минимальное значение = {0}", shortAttrbute.MinValue); //Число меньше минимального значения
+                vr.AddMessage("Минимальное значение = {0}", shortAttribute.MinValue); //Число меньше минимального значения
             }
 
-            if (sh > shortAttrbute.MaxValue)
+            if (sh > shortAttribute.MaxValue)
             {
-                vr.AddMessage("Максимальное значение = {0}", shortAttrbute.MaxValue); //Число больше максимального значения
+                vr.AddMessage("Максимальное значение = {0}", shortAttribute.MaxValue); //Число больше максимального значения
             }
 
             vr.Value = sh;
@@ -725,10 +725,10 @@ namespace Validation
         /// <summary>
         /// Проверка строки по параметрам, указанным в атрибуте свойства
         /// </summary>
-        /// <param name="intAttrbute">Параметрв проверки строки</param>
+        /// <param name="intAttribute">Параметрв проверки строки</param>
         /// <param name="str">Проверяемая строка</param>
         /// <returns>Результат</returns>
-        private static ValidationResult CheckInt(IntAttribute intAttrbute, string str)
+        private static ValidationResult CheckInt(IntAttribute intAttribute, string str)
         {
             ValidationResult vr = new ValidationResult();
 
@@ -744,19 +744,19 @@ namespace Validation
                 return vr;
             }
 
-            if (!intAttrbute.AllowEmpty && str.Length == 0)
+            if (!intAttribute.AllowEmpty && str.Length == 0)
             {
                 vr.AddMessage("Поле является обязательным"); //Поле, оставленное пустым, но обязательное для заполнения
             }
 
-            if (i < intAttrbute.MinValue)
+            if (i < intAttribute.MinValue)
             {
-                vr.AddMessage("Минимальное значение = {0}", intAttrbute.MinValue); //Число меньше минимального значения
+                vr.AddMessage("Минимальное значение = {0}", intAttribute.MinValue); //Число меньше минимального значения
             }
 
-            if (i > intAttrbute.MaxValue)
+            if (i > intAttribute.MaxValue)
             {
-                vr.AddMessage("Максимальное значение = {0}", intAttrbute.MaxValue); //Число больше максимального значения
+                vr.AddMessage("Максимальное значение = {0}", intAttribute.MaxValue); //Число больше максимального значения
             }
 
             vr.Value = i;
@@ -766,10 +766,10 @@ namespace Validation
         /// <summary>
         /// Проверка строки по параметрам, указанным в атрибуте свойства
         /// </summary>
-        /// <param name="longAttrbute">Параметрв проверки строки</param>
+        /// <param name="longAttribute">Параметрв проверки строки</param>
         /// <param name="str">Проверяемая строка</param>
         /// <returns>Результат</returns>
-        private static ValidationResult CheckLong(LongAttribute longAttrbute, string str)
+        private static ValidationResult CheckLong(LongAttribute longAttribute, string str)
         {
             ValidationResult vr = new ValidationResult();
 
@@ -784,19 +784,19 @@ namespace Validation
                 return vr;
             }
 
-            if (!longAttrbute.AllowEmpty && str.Length == 0)
+            if (!longAttribute.AllowEmpty && str.Length == 0)
             {
                 vr.AddMessage("Поле является обязательным"); //Поле, оставленное пустым, но обязательное для заполнения
             }
 
-            if (l < longAttrbute.MinValue)
+            if (l < longAttribute.MinValue)
             {
-                vr.AddMessage("Минимальное значение = {0}", longAttrbute.MinValue); //Число меньше минимального значения
+                vr.AddMessage("Минимальное значение = {0}", longAttribute.MinValue); //Число меньше минимального значения
             }
 
-            if (l > longAttrbute.MaxValue)
+            if (l > longAttribute.MaxValue)
             {
-                vr.AddMessage("Максимальное значение = {0}", longAttrbute.MaxValue); //Число больше максимального значения
+                vr.AddMessage("Максимальное значение = {0}", longAttribute.MaxValue); //Число больше максимального значения
             }
 
             vr.Value = l;
@@ -809,7 +809,7 @@ namespace Validation
         /// <param name="dateAttribute">Параметрв проверки строки</param>
         /// <param name="str">Проверяемая строка</param>
         /// <returns>Результат</returns>
-        private static ValidationResult CheckDatetime(DateAttribute dateAttribute, string str)
+        private static ValidationResult CheckDate(DateAttribute dateAttribute, string str)
         {
             // Parses the text as a date with the current culture and checks it against MinDate and
             // MaxDate; the check has no empty option.

@@ -12,7 +12,7 @@ namespace Common
         }
 
         /// <summary>The attributes of type T on the member, inherited ones included, in declaration order.</summary>
-        public static List<T> GetMemeberAttributes<T>(Type type, string memberName)
+        public static List<T> GetMemberAttributes<T>(Type type, string memberName)
         {
             var list = new List<T>();
             foreach (MemberInfo member in type.GetMember(memberName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static))
