@@ -177,7 +177,7 @@ namespace Tests
 			Assert.Contains(fdm.GetBy(new TripFDM.Search { Code = part.Num }), p => p.Id == part.Id);
 			tblEmployeeVO employee = fdm.GetNew();
 			employee.Num = No();
-			employee.Part = fdm.GetEmpoyeePartById(part.Id);
+			employee.Part = fdm.GetEmployeePartById(part.Id);
 			employee.Account = Row(new AccountVO { ANo = No(), ENa = "salary" });
 			Crud(employee, fdm.Persist, fdm.GetById, s => fdm.GetBy(s, part.Id),
 				e => Assert.Equal("department salary", e.Part.Name + " " + e.Account.Name));
@@ -464,7 +464,7 @@ namespace Tests
 			var r = new Refs();
 			var fdm = new EntryFDM();
 			tblCostsVO main = Row(new tblCostsVO { CONo = No(), IsCost = tblCostsVO.Kinds.Main });
-			Assert.False(fdm.EntryAdvanceisExist(r.Project));
+			Assert.False(fdm.EntryAdvanceIsExist(r.Project));
 			EntryVO entry = fdm.GetNewEntry(r.Project);
 			entry.Kind = EntryVO.Kinds.Advance;
 			IList<EntryDetailsVO> lines = new List<EntryDetailsVO>
@@ -474,7 +474,7 @@ namespace Tests
 			};
 			fdm.Persist(entry, lines);
 			S.Clear();
-			Assert.True(fdm.EntryAdvanceisExist(r.Project));
+			Assert.True(fdm.EntryAdvanceIsExist(r.Project));
 			entry = fdm.GetEntryById(entry.Id);
 			entry.Note = "edited";
 			fdm.Persist(entry, fdm.GetEntryDetailsBy(entry));

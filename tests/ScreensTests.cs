@@ -119,7 +119,7 @@ namespace Tests
 
             // The advance voucher as frmEntryVoucher.ShowNewAdvance builds and saves it.
             EntryFDM fdm = new EntryFDM();
-            Assert.False(fdm.EntryAdvanceisExist(saved));
+            Assert.False(fdm.EntryAdvanceIsExist(saved));
             EntryVO entry = fdm.GetNewEntry(saved);
             entry.Kind = EntryVO.Kinds.Advance;
             entry.Total = entry.Ltotal = 200;
@@ -130,8 +130,8 @@ namespace Tests
             });
 
             Database.Open();
-            Assert.True(fdm.EntryAdvanceisExist(saved));
-            EntryVO listed = Assert.Single(SessionHolder.Create<EntryDAO>().EntryAdvanceisExist("", saved));
+            Assert.True(fdm.EntryAdvanceIsExist(saved));
+            EntryVO listed = Assert.Single(SessionHolder.Create<EntryDAO>().EntryAdvanceIsExist("", saved));
             Assert.Equal(2, fdm.GetEntryDetailsBy(fdm.GetEntryById(listed.Id)).Count);
         }
 

@@ -15,7 +15,7 @@ namespace Business.Account
             var daoBranch = SessionHolder.Create<BranchDAO>(Session);
             if (branch.State == Common.VO.VOState.New)
             {
-                if (daoBranch.checkExistNumber(branch.BNo,true))
+                if (daoBranch.CheckExistNumber(branch.BNo,true))
                 {
                     throw new Common.BE.BEException("branch Number is Exist ! Please input another Number");
                 }
@@ -23,7 +23,7 @@ namespace Business.Account
             }
             else if (branch.State != Common.VO.VOState.New || branch.State != Common.VO.VOState.Delete)
             {
-                if (daoBranch.checkExistNumber(branch.BNo, false, branch.Id))
+                if (daoBranch.CheckExistNumber(branch.BNo, false, branch.Id))
                 {
                     throw new Common.BE.BEException("branch Number is Exist ! Please input another Number");
                 }

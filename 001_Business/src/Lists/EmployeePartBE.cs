@@ -41,9 +41,9 @@ namespace Business.Lists
 		/// Returns an unsaved part numbered by GetLastNumber; the number is not held until Persist.
 		/// </summary>
 		public tblEmpPartsVO GetNew() {
-			var daoDepartment = SessionHolder.Create<EmployeePartDAO>(Session);
+			var daoPart = SessionHolder.Create<EmployeePartDAO>(Session);
 			var part = new tblEmpPartsVO {
-				Num = daoDepartment.GetLastNumber()
+				Num = daoPart.GetLastNumber()
 			};
 			return part;
 		}

@@ -45,7 +45,7 @@ namespace Business.Lists
             var daoMatCategory = SessionHolder.Create<tblMatCategoryDAO>(Session);
             var matCategory = new tblMatCategoryVO
                 {
-                    CATNum =  daoMatCategory.GetlastNumber(kind),
+                    CATNum =  daoMatCategory.GetLastNumber(kind),
                     IsCat = kind
                 };
             return matCategory;

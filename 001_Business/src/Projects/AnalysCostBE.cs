@@ -15,28 +15,27 @@ namespace Business.Projects
             var daoAnalysCost = SessionHolder.Create<AnalysCostDAO>(Session);
             // If this analysis and cost center are already linked, nothing is added, so calling
             // twice creates no duplicate link.
-            if (daoAnalysCost.CheckAnalyCostExist(analys, cost))
+            if (daoAnalysCost.CheckAnalysCostExist(analys, cost))
                 return;
-            var analyCost = new AnalysCostVO
+            var analysCost = new AnalysCostVO
                                 {
                                     ProjectAnalys = analys,
                                     CostCenter = cost
                                 };
-            daoAnalysCost.Persist(analyCost);
+            daoAnalysCost.Persist(analysCost);
         }
         
-        public void DeleteAnalysCost(int CostId,int AnalysId)
+        public void DeleteAnalysCost(int costId,int analysId)
         {
             Session.Clear();
             var daoAnalysCost = SessionHolder.Create<AnalysCostDAO>(Session);
-            var analyCost = new AnalysCostVO();
-            analyCost = daoAnalysCost.GetAnalysCostBy(CostId, AnalysId);
+            var analysCost = daoAnalysCost.GetAnalysCostBy(costId, analysId);
             // A link that still has materials is kept, and the call returns without deleting it.
-            if (daoAnalysCost.CheckIsHasMaterials(analyCost))
+            if (daoAnalysCost.CheckIsHasMaterials(analysCost))
                 return;
             // The delete is only marked by the state flag here and carried out by Persist.
-            analyCost.SetState(Common.VO.VOState.Delete);
-            daoAnalysCost.Persist(analyCost);
+            analysCost.SetState(Common.VO.VOState.Delete);
+            daoAnalysCost.Persist(analysCost);
         }
 
         public void Persist(AnalysCostVO analysCost)

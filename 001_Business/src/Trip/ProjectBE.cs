@@ -23,13 +23,13 @@ namespace Business.Trip
             // Clears the session first so stale loaded entities do not conflict with the accounts
             // and project written here.
             Session.Clear();
-            ProjectDAO ProjectDAO = Common.DAO.SessionHolder.Create<ProjectDAO>(Session);
-            AccountDAO AccountDAO = Common.DAO.SessionHolder.Create<AccountDAO>(Session);
+            ProjectDAO projectDAO = Common.DAO.SessionHolder.Create<ProjectDAO>(Session);
+            AccountDAO accountDAO = Common.DAO.SessionHolder.Create<AccountDAO>(Session);
             if (project.State == VOState.New)
             {
                 // Only new projects are numbered; edits keep their number and never create
                 // accounts.
-                project.Number = ProjectDAO.GetLastNumber();
+                project.Number = projectDAO.GetLastNumber();
                 if (project.WithAccounts)
                 {
                     // Each account is placed under the parent currently held in the matching
@@ -41,12 +41,12 @@ namespace Business.Trip
                     account.AType = 1;
                     // A fresh number is read before each Persist, so the five accounts get
                     // consecutive numbers only if GetLastNumber sees the ones just saved.
-                    account.ANo = AccountDAO.GetLastNumber();
+                    account.ANo = accountDAO.GetLastNumber();
                     account.AStyle = 3;
                     account.CID = 1;
                     account.FAID1 = 1;
                     account.PAID = project.Expenses.Id;
-                    AccountDAO.Persist(account);
+                    accountDAO.Persist(account);
 
                     // The project now points to the new child account instead of the parent it
                     // held before.
@@ -56,71 +56,71 @@ namespace Business.Trip
                     account.ANa = "ايرادات - " + project.ANa;
                     account.ENa = "Revenues - " + project.ENa;
                     account.AType = 1;
-                    account.ANo = AccountDAO.GetLastNumber();
+                    account.ANo = accountDAO.GetLastNumber();
                     account.AStyle = 3;
                     account.CID = 1;
                     account.FAID1 = 1;
                     account.PAID = project.Revenues.Id;
-                    AccountDAO.Persist(account);
+                    accountDAO.Persist(account);
                     project.Revenues = account;
 
                     account = new AccountVO();
                     account.ANa = "المحجوزات- " + project.ANa;
                     account.ENa = "Retention - " + project.ENa;
                     account.AType = 1;
-                    account.ANo = AccountDAO.GetLastNumber();
+                    account.ANo = accountDAO.GetLastNumber();
                     account.AStyle = 3;
                     account.CID = 1;
                     account.FAID1 = 1;
                     account.PAID = project.Retention.Id;
-                    AccountDAO.Persist(account);
+                    accountDAO.Persist(account);
                     project.Retention = account;
 
                     account = new AccountVO();
                     account.ANa = "المدفوعات- " + project.ANa;
                     account.ENa = "Prepayments - " + project.ENa;
                     account.AType = 1;
-                    account.ANo = AccountDAO.GetLastNumber();
+                    account.ANo = accountDAO.GetLastNumber();
                     account.AStyle = 3;
                     account.CID = 1;
                     account.FAID1 = 1;
                     account.PAID = project.Prepayments.Id;
-                    AccountDAO.Persist(account);
+                    accountDAO.Persist(account);
                     project.Prepayments = account;
 
                     account = new AccountVO();
                     account.ANa = "العميل- " + project.ANa;
                     account.ENa = "CustomerAccount - " + project.ENa;
                     account.AType = 1;
-                    account.ANo = AccountDAO.GetLastNumber();
+                    account.ANo = accountDAO.GetLastNumber();
                     account.AStyle = 3;
                     account.CID = 1;
                     account.FAID1 = 1;
                     account.PAID = project.CustomerAccount.Id;
-                    AccountDAO.Persist(account);
+                    accountDAO.Persist(account);
                     project.CustomerAccount = account;
                 }
             }
             
 
             // Saved last so it references the accounts created above.
-            ProjectDAO.Persist(project);
+            projectDAO.Persist(project);
 
         }
 
         public ProjectVO GetNew()
         {
-            ProjectDAO ProjectDAO = Common.DAO.SessionHolder.Create<ProjectDAO>(Session);
+            ProjectDAO projectDAO = Common.DAO.SessionHolder.Create<ProjectDAO>(Session);
             ProjectVO project = new ProjectVO();
             // Code is the next number as text, e.g. 17 becomes "17".
-            project.Code = ProjectDAO.GetLastNumber().ToString();
+            project.Code = projectDAO.GetLastNumber().ToString();
             return project;
         }
 
         public void Persist(ProjectUsersVO projectUser)
         {
-            ProjectUsersDAO ProjectUsersDAO = Common.DAO.SessionHolder.Create<ProjectUsersDAO>(Session);
-            ProjectUsersDAO.Persist(projectUser);
+            ProjectUsersDAO projectUsersDAO = Common.DAO.SessionHolder.Create<ProjectUsersDAO>(Session);
+            projectUsersDAO.Persist(projectUser);
         }
     }
 }

@@ -14,20 +14,20 @@ namespace Business.Trip
 		[ManagedSession]
 		public void Persist(RegionVO region)
 		{
-			RegionDAO RegionDAO = Common.DAO.SessionHolder.Create<RegionDAO>(Session);
+			RegionDAO regionDAO = Common.DAO.SessionHolder.Create<RegionDAO>(Session);
 			// Only new regions get a number; Tp is forced to 3 on every save.
 			if(region.State == VOState.New)
-				region.Num = RegionDAO.GetLastNumber().ToString();
+				region.Num = regionDAO.GetLastNumber().ToString();
 			region.Tp = 3;
-			RegionDAO.Persist(region);
+			regionDAO.Persist(region);
 		}
 
-		public void Persist(RegionPropertyVO property)
+		public void Persist(RegionPropertyVO regionProperty)
 		{
             // Cleared first, so a deleted link is not saved again through its loaded region.
             Session.Clear();
-            RegionPropertyDAO RegionPropertyDAO = Common.DAO.SessionHolder.Create<RegionPropertyDAO>(Session);
-            RegionPropertyDAO.Persist(property);
+            RegionPropertyDAO regionPropertyDAO = Common.DAO.SessionHolder.Create<RegionPropertyDAO>(Session);
+            regionPropertyDAO.Persist(regionProperty);
 		}
 	}
 }

@@ -20,21 +20,21 @@ namespace Business.Trip
         /// its journal voucher.
         /// </summary>
         [ManagedSession]
-        public void Persist(TripVO trip, EntryDetailsVO entryDetails, bool withVoucher, decimal oldPrice, bool oldIsWs)
+        public void Persist(TripVO trip, EntryDetailsVO entryDetails, bool withVoucher, decimal oldDriverPrice, bool oldIsWSal)
         {
             // Deleting paths begin nothing here and rely on the commits further down.
             if (!(trip.State == VOState.Deleted))
                 Session.BeginTransaction().Begin();
-            TripDAO TripDAO = Common.DAO.SessionHolder.Create<TripDAO>(Session);
-            EntryDAO EntryDAO = Common.DAO.SessionHolder.Create<EntryDAO>(Session);
-            EntryDetailsDAO EntryDetailsDAO = Common.DAO.SessionHolder.Create<EntryDetailsDAO>(Session);
-            tblEmployeeDAO EmployeeDAO = Common.DAO.SessionHolder.Create<tblEmployeeDAO>(Session);
+            TripDAO tripDAO = Common.DAO.SessionHolder.Create<TripDAO>(Session);
+            EntryDAO entryDAO = Common.DAO.SessionHolder.Create<EntryDAO>(Session);
+            EntryDetailsDAO entryDetailsDAO = Common.DAO.SessionHolder.Create<EntryDetailsDAO>(Session);
+            tblEmployeeDAO employeeDAO = Common.DAO.SessionHolder.Create<tblEmployeeDAO>(Session);
 
             EntryVO entry = new EntryVO();
             EntryDetailsVO entryDetail = new EntryDetailsVO();
             if (trip.State == VOState.New)
             {
-                trip.Number = TripDAO.GetLastNumber();
+                trip.Number = tripDAO.GetLastNumber();
                 // New trip: wage is added only when it is wage-based and a voucher is written.
                 if (trip.IsWSal & withVoucher)
                 {
@@ -46,17 +46,17 @@ namespace Business.Trip
             {
                 // Wage-based both before and now: old price is replaced, e.g. WSal 500, old 100,
                 // new 120 gives 520.
-                if (trip.IsWSal & oldIsWs)
+                if (trip.IsWSal & oldIsWSal)
                 {
-                    trip.EmpID.WSal -= oldPrice;
+                    trip.EmpID.WSal -= oldDriverPrice;
                     trip.EmpID.WSal += trip.DriverPrice;
                 }
-                else if (!trip.IsWSal & oldIsWs && trip.EmpID != null)
+                else if (!trip.IsWSal & oldIsWSal && trip.EmpID != null)
                 {
                     // No longer wage-based: the old price that was added is subtracted.
-                    trip.EmpID.WSal -= oldPrice;
+                    trip.EmpID.WSal -= oldDriverPrice;
                 }
-                else if (trip.IsWSal && !oldIsWs)
+                else if (trip.IsWSal && !oldIsWSal)
                 {
                     trip.EmpID.WSal += trip.DriverPrice;
 
@@ -64,14 +64,14 @@ namespace Business.Trip
             }
             if (trip.State == VOState.New)
             {
-                if (TripDAO.isExistCode(trip.Code, trip.Property, true))
+                if (tripDAO.IsExistCode(trip.Code, trip.Property, true))
                 {
                     throw new Exception("code : " + trip.Code + " is Exist");
                 }
             }
             else if (trip.State != VOState.New && trip.State != VOState.Deleted)
             {
-                if (TripDAO.isExistCode(trip.Code, trip.Property, false, trip.Id))
+                if (tripDAO.IsExistCode(trip.Code, trip.Property, false, trip.Id))
                 {
                     throw new Exception("code : " + trip.Code + " is Exist");
                 }
@@ -94,10 +94,10 @@ namespace Business.Trip
 
                 entry.BranchID = 0;
                 // Voucher number is per property, so PropID must be set first.
-                entry.Enum = EntryDAO.GetLastNumber(entry.PropID);
+                entry.Enum = entryDAO.GetLastNumber(entry.PropID);
                 entry.Edate = trip.TripDate;
                 entry.Edoc = trip.EdocNote;
-                entry.Book = EntryDAO.GetBookName(entry.PropID);
+                entry.Book = entryDAO.GetBookName(entry.PropID);
                 entry.IsPost = 0;
                 entry.IsClose = 0;
                 entry.Note = trip.EntryNote;
@@ -121,7 +121,7 @@ namespace Business.Trip
                 entryDetail.EDtype = 1;
                 entryDetail.ProjID = trip.COID.Id;
                 entryDetail.Note = trip.EntryDetailsNote;
-                EntryDetailsDAO.Persist(entryDetail);
+                entryDetailsDAO.Persist(entryDetail);
 
                 entryDetail = new EntryDetailsVO();
                 entryDetail.EID = entry;
@@ -134,37 +134,37 @@ namespace Business.Trip
                 entryDetail.Ord = 1;
                 entryDetail.EDtype = 2;
                 entryDetail.Note = trip.EntryDetailsNote;
-                EntryDetailsDAO.Persist(entryDetail);
+                entryDetailsDAO.Persist(entryDetail);
                 // The header is persisted after both lines that reference it.
-                EntryDAO.Persist(entry);
+                entryDAO.Persist(entry);
 
             }
             else if (trip.Entry != null && trip.State != VOState.Deleted && trip.Entry.IsPost != 1 & withVoucher)
             {
                 // Lines are found by the voucher and EDtype, 1 for debit, 2 for credit.
-                entryDetail = EntryDetailsDAO.GetBy(trip.Entry, 1);
+                entryDetail = entryDetailsDAO.GetBy(trip.Entry, 1);
                 entryDetail.AIDDebt = entryDetails.AIDDebt;
                 entryDetail.AIDCredit = 0;
                 entryDetail.Total = entryDetails.Total;
                 entryDetail.ProjID = trip.COID.Id;
                 entryDetail.SetState(VOState.Modified);
-                EntryDetailsDAO.Persist(entryDetail);
+                entryDetailsDAO.Persist(entryDetail);
                 Session.BeginTransaction().Commit();
 
-                entryDetail = EntryDetailsDAO.GetBy(trip.Entry, 2);
+                entryDetail = entryDetailsDAO.GetBy(trip.Entry, 2);
                 entryDetail.AIDCredit = entryDetails.AIDCredit;
                 entryDetail.Total = entryDetails.Total;
                 entryDetail.SetState(VOState.Modified);
-                EntryDetailsDAO.Persist(entryDetail);
+                entryDetailsDAO.Persist(entryDetail);
                 Session.BeginTransaction().Commit();
                 trip.Entry.Edate = trip.TripDate;
                 trip.Entry.Edoc = trip.EdocNote;
-                trip.Entry.Book = EntryDAO.GetBookName(trip.Entry.PropID);
+                trip.Entry.Book = entryDAO.GetBookName(trip.Entry.PropID);
                 trip.Entry.Note = trip.EntryNote;
                 trip.Entry.Total = trip.DriverPrice;
                 trip.Entry.Ltotal = trip.DriverPrice;
                 trip.Entry.Mtotal = trip.DriverPrice / 3.6m;
-                EntryDAO.Persist(trip.Entry);
+                entryDAO.Persist(trip.Entry);
                 Session.BeginTransaction().Commit();
             }
             else
@@ -179,24 +179,24 @@ namespace Business.Trip
                     // references the voucher being deleted.
                     trip.Entry = null;
                     trip.SetState(VOState.Deleted);
-                    TripDAO.Persist(trip);
+                    tripDAO.Persist(trip);
                     //*****save Employee***
                     if (trip.IsWSal)
                     {
                         trip.EmpID.WSal -= trip.DriverPrice;
                     }
-                    EmployeeDAO.Persist(trip.EmpID);
+                    employeeDAO.Persist(trip.EmpID);
                     //****save Employee****
 
-                    IList<EntryDetailsVO> detailsList = EntryDetailsDAO.GetTripEntryDetails(deletedVoucher);
+                    IList<EntryDetailsVO> detailsList = entryDetailsDAO.GetTripEntryDetails(deletedVoucher);
                     foreach (EntryDetailsVO detail in detailsList)
                     {
                         detail.SetState(VOState.Deleted);
-                        EntryDetailsDAO.Persist(detail);
+                        entryDetailsDAO.Persist(detail);
                         detail.EID.SetState(VOState.Deleted);
                     }
                     deletedVoucher.SetState(VOState.Deleted);
-                    EntryDAO.Persist(deletedVoucher);
+                    entryDAO.Persist(deletedVoucher);
                     Session.BeginTransaction().Commit();
                     return;
                 }
@@ -205,24 +205,24 @@ namespace Business.Trip
                     Session.Clear();
                     EntryVO deletedVoucher = trip.Entry;
                     trip.Entry = null;
-                    TripDAO.Persist(trip);
+                    tripDAO.Persist(trip);
                     //*****save Employee***
                     if (trip.IsWSal)
                     {
                         trip.EmpID.WSal -= trip.DriverPrice;
                     }
-                    EmployeeDAO.Persist(trip.EmpID);
+                    employeeDAO.Persist(trip.EmpID);
                     //****save Employee****
                     Session.BeginTransaction().Commit();
-                    IList<EntryDetailsVO> detailsList = EntryDetailsDAO.GetTripEntryDetails(deletedVoucher);
+                    IList<EntryDetailsVO> detailsList = entryDetailsDAO.GetTripEntryDetails(deletedVoucher);
                     foreach (EntryDetailsVO detail in detailsList)
                     {
                         detail.SetState(VOState.Deleted);
-                        EntryDetailsDAO.Persist(detail);
+                        entryDetailsDAO.Persist(detail);
                         detail.EID.SetState(VOState.Deleted);
                     }
                     deletedVoucher.SetState(VOState.Deleted);
-                    EntryDAO.Persist(deletedVoucher);
+                    entryDAO.Persist(deletedVoucher);
                     Session.BeginTransaction().Commit();
 
                     return;
@@ -231,18 +231,18 @@ namespace Business.Trip
 
             // Reached by the paths that keep the trip and by deleting a trip without a voucher,
             // which has no wage to reverse; the employee is saved with the adjusted WSal.
-            TripDAO.Persist(trip);
+            tripDAO.Persist(trip);
             //*****save Employee***
-            EmployeeDAO.Persist(trip.EmpID);
+            employeeDAO.Persist(trip.EmpID);
             //****save Employee****
             Session.BeginTransaction().Commit();
         }
 
-        public TripVO getNewTrip()
+        public TripVO GetNewTrip()
         {
-            TripDAO TripDAO = Common.DAO.SessionHolder.Create<TripDAO>(Session);
+            TripDAO tripDAO = Common.DAO.SessionHolder.Create<TripDAO>(Session);
             TripVO trip = new TripVO();
-            trip.Code = TripDAO.GetLastNumber();
+            trip.Code = tripDAO.GetLastNumber();
             trip.ANa = trip.Code.ToString();
             return trip;
 
@@ -253,9 +253,9 @@ namespace Business.Trip
          /// </summary>
          public TripVO GetNewTrip(PropertiesVO property)
         {
-            TripDAO TripDAO = Common.DAO.SessionHolder.Create<TripDAO>(Session);
+            TripDAO tripDAO = Common.DAO.SessionHolder.Create<TripDAO>(Session);
             TripVO trip = new TripVO();
-            trip.Code = TripDAO.GetLastNumber(property);
+            trip.Code = tripDAO.GetLastNumber(property);
             if (trip.Code == 1) trip.Code = property.StartedNumber;
             trip.ANa = trip.Code.ToString();
             return trip;

@@ -24,18 +24,18 @@ namespace Business.Trip
         /// </summary>
         public void Persist(TripInvoiceVO tripInvoice, PropInvoiceVO propInvoice)
         {
-            TripInvoiceDAO TripInvoiceDAO = Common.DAO.SessionHolder.Create<TripInvoiceDAO>(Session);
-            TripInvoiceDetailsDAO TripInvoiceDetailsDAO = Common.DAO.SessionHolder.Create<TripInvoiceDetailsDAO>(Session);
-            TripDAO TripDAO = Common.DAO.SessionHolder.Create<TripDAO>(Session);
-            SaleInvoiceDAO SaleInvoiceDAO = Common.DAO.SessionHolder.Create<SaleInvoiceDAO>(Session);
-            InfoinvoiceDAO InfoinvoiceDAO = Common.DAO.SessionHolder.Create<InfoinvoiceDAO>(Session);
-            MatmovesDAO MatmovesDAO = Common.DAO.SessionHolder.Create<MatmovesDAO>(Session);
+            TripInvoiceDAO tripInvoiceDAO = Common.DAO.SessionHolder.Create<TripInvoiceDAO>(Session);
+            TripInvoiceDetailsDAO tripInvoiceDetailsDAO = Common.DAO.SessionHolder.Create<TripInvoiceDetailsDAO>(Session);
+            TripDAO tripDAO = Common.DAO.SessionHolder.Create<TripDAO>(Session);
+            SaleInvoiceDAO saleInvoiceDAO = Common.DAO.SessionHolder.Create<SaleInvoiceDAO>(Session);
+            InfoinvoiceDAO infoinvoiceDAO = Common.DAO.SessionHolder.Create<InfoinvoiceDAO>(Session);
+            MatmovesDAO matmovesDAO = Common.DAO.SessionHolder.Create<MatmovesDAO>(Session);
 
 
             IList<TripVO> tripList = new List<TripVO>();
-            SaleInvoiceVO saleInvoice = new SaleInvoiceVO();
-            InfoinvoiceVO infoInvoice = new InfoinvoiceVO();
-            MatmovesVO MatMov = new MatmovesVO();
+            SaleInvoiceVO saleInvoice;
+            InfoinvoiceVO infoInvoice;
+            MatmovesVO matMove;
 
 
             if (tripInvoice.State == VOState.Deleted)
@@ -44,19 +44,19 @@ namespace Business.Trip
 
                 // Deletion order: info row, stock movements, trip reset, then the invoice, whose
                 // cascade deletes its details and sale invoice.
-                infoInvoice = InfoinvoiceDAO.GetBy(tripInvoice.SaleInvoice);
+                infoInvoice = infoinvoiceDAO.GetBy(tripInvoice.SaleInvoice);
                 if (infoInvoice != null)
                 {
                     infoInvoice.SetState(VOState.Deleted);
-                    InfoinvoiceDAO.Persist(infoInvoice);
+                    infoinvoiceDAO.Persist(infoInvoice);
                 }
                 //----Matmoves
-                IList<MatmovesVO> matmoves = MatmovesDAO.GetBy(tripInvoice.SaleInvoice);
-                foreach(MatmovesVO mat in matmoves)
+                IList<MatmovesVO> matmoves = matmovesDAO.GetBy(tripInvoice.SaleInvoice);
+                foreach(MatmovesVO move in matmoves)
                 {
-                    mat.SetState(VOState.Deleted);
+                    move.SetState(VOState.Deleted);
                 }
-                MatmovesDAO.Persist(matmoves);
+                matmovesDAO.Persist(matmoves);
                 foreach (TripInvoiceDetailsVO detail in tripInvoice.TripInvoiceDetails)
                 {
                     detail.SetState(VOState.Deleted);
@@ -68,34 +68,34 @@ namespace Business.Trip
 
                 tripInvoice.SetState(VOState.Deleted);
                 tripInvoice.SaleInvoice.SetState(VOState.Deleted);
-                TripInvoiceDAO.Persist(tripInvoice);
+                tripInvoiceDAO.Persist(tripInvoice);
 
-                TripDAO.Persist(tripList);
+                tripDAO.Persist(tripList);
 
             }
             else
             {
                 // Quantities and prices are summed before they are assigned to the sale invoice.
                 // One transaction holds the whole save, so a failure leaves nothing written.
-                decimal MatTotal, MatTotalprice; MatTotal = 0; MatTotalprice = 0;
+                decimal matTotal, totalPrice; matTotal = 0; totalPrice = 0;
                 Session.Transaction.Begin();
                 if (tripInvoice.State == VOState.New)
                 {
-                    tripInvoice.Number = TripInvoiceDAO.GetLastNumber();
+                    tripInvoice.Number = tripInvoiceDAO.GetLastNumber();
 
                     foreach (TripInvoiceDetailsVO detail in tripInvoice.TripInvoiceDetails)
                     {
-                        MatTotalprice += detail.Trip.TotalBillPrice;
-                        MatTotal += detail.Trip.Quantity;
+                        totalPrice += detail.Trip.TotalBillPrice;
+                        matTotal += detail.Trip.Quantity;
                     }
                     saleInvoice = new SaleInvoiceVO();
                     // The typed code is used when non-empty and not already taken for this
                     // property; otherwise the next number is used and copied back.
-                    if (!SaleInvoiceDAO.CheckInum(tripInvoice.Code, propInvoice.ZPRID) && tripInvoice.Code != "")
+                    if (!saleInvoiceDAO.CheckInum(tripInvoice.Code, propInvoice.ZPRID) && tripInvoice.Code != "")
                         saleInvoice.INum = tripInvoice.Code;
                     else
                     {
-                        saleInvoice.INum = SaleInvoiceDAO.GetLastNumber(propInvoice.ZPRID);
+                        saleInvoice.INum = saleInvoiceDAO.GetLastNumber(propInvoice.ZPRID);
                         tripInvoice.Code = saleInvoice.INum;
                     }
 
@@ -109,11 +109,11 @@ namespace Business.Trip
                     saleInvoice.CID = 1;
                     saleInvoice.GID = 0;
                     saleInvoice.Book = propInvoice.Book;
-                    saleInvoice.MatTotal = MatTotal;
+                    saleInvoice.MatTotal = matTotal;
                     saleInvoice.MatCnt = tripInvoice.TripInvoiceDetails.Count;
-                    saleInvoice.Total = MatTotalprice;
-                    saleInvoice.LTotal = MatTotalprice;
-                    saleInvoice.MTotal = MatTotalprice / 3.6m;
+                    saleInvoice.Total = totalPrice;
+                    saleInvoice.LTotal = totalPrice;
+                    saleInvoice.MTotal = totalPrice / 3.6m;
                     saleInvoice.IsDelete = 0;
                     saleInvoice.IsPost = 0;
                     saleInvoice.PropID = propInvoice.ZPRID;
@@ -121,7 +121,7 @@ namespace Business.Trip
                     // Note is cut to 40 characters.
                     if (saleInvoice.Note.Length > 40)
                         saleInvoice.Note = saleInvoice.Note.Remove(40);
-                    SaleInvoiceDAO.Persist(saleInvoice);
+                    saleInvoiceDAO.Persist(saleInvoice);
 
                     infoInvoice = new InfoinvoiceVO();
                     infoInvoice.IID = saleInvoice.Id;
@@ -141,7 +141,7 @@ namespace Business.Trip
                     infoInvoice.CostOrder = 0.0m;
                     // The info row is inserted with raw SQL on the session's own connection, in its
                     // transaction; a failure is rethrown, so the caller rolls the save back.
-                    int Infoid = InfoinvoiceDAO.GetID();
+                    int infoId = infoinvoiceDAO.GetID();
                     try
                     {
                         var cmd = Session.Connection.CreateCommand();
@@ -166,27 +166,27 @@ namespace Business.Trip
                         detail.Trip.InvoiceNumber = saleInvoice.INum;
                         tripList.Add(detail.Trip);
 
-                        MatMov = new MatmovesVO();
-                        MatMov.IID = saleInvoice;
-                        MatMov.Book = "A";
-                        MatMov.GUID_Mat = saleInvoice.Guid.ToString();
-                        MatMov.MId = detail.Trip.MaterialId;
-                        MatMov.IType = 22;
-                        MatMov.VDate = System.DateTime.Now;
-                        MatMov.Unit = detail.Trip.UID;
-                        MatMov.UID = detail.Trip.UID;
-                        MatMov.Quant = detail.Trip.Quantity;
-                        MatMov.Price = detail.Trip.TripPrice;
+                        matMove = new MatmovesVO();
+                        matMove.IID = saleInvoice;
+                        matMove.Book = "A";
+                        matMove.GUID_Mat = saleInvoice.Guid.ToString();
+                        matMove.MId = detail.Trip.MaterialId;
+                        matMove.IType = 22;
+                        matMove.VDate = System.DateTime.Now;
+                        matMove.Unit = detail.Trip.UID;
+                        matMove.UID = detail.Trip.UID;
+                        matMove.Quant = detail.Trip.Quantity;
+                        matMove.Price = detail.Trip.TripPrice;
                         // Ord numbers the movements 1, 2, 3… in detail order.
-                        MatMov.Ord = i++;
-                        MatMov.ProjID1 = detail.Trip.COID;
-                        MatMov.INum = saleInvoice.INum;
-                        MatMov.Lread = detail.Trip.Number;
-                        MatMov.Note = detail.Trip.MatMovesNote;
-                        MatMov.Cread = detail.Trip.Code;
-                        MatMov.ProjID = detail.Trip.Project.Id;
-                        MatMov.ProjID2 = detail.Trip.Project.Id;
-                        MatmovesDAO.Persist(MatMov);
+                        matMove.Ord = i++;
+                        matMove.ProjID1 = detail.Trip.COID;
+                        matMove.INum = saleInvoice.INum;
+                        matMove.Lread = detail.Trip.Number;
+                        matMove.Note = detail.Trip.MatMovesNote;
+                        matMove.Cread = detail.Trip.Code;
+                        matMove.ProjID = detail.Trip.Project.Id;
+                        matMove.ProjID2 = detail.Trip.Project.Id;
+                        matmovesDAO.Persist(matMove);
 
 
                     }
@@ -194,9 +194,9 @@ namespace Business.Trip
                     tripInvoice.SaleInvoice = saleInvoice;
                 }
                 // Runs for edits too, but only new invoices get a sale invoice and movements.
-                TripInvoiceDAO.Persist(tripInvoice);
-                TripInvoiceDetailsDAO.Persist(tripInvoice.TripInvoiceDetails);
-                TripDAO.Persist(tripList);
+                tripInvoiceDAO.Persist(tripInvoice);
+                tripInvoiceDetailsDAO.Persist(tripInvoice.TripInvoiceDetails);
+                tripDAO.Persist(tripList);
                 Session.Transaction.Commit();
             }
         }

@@ -65,7 +65,7 @@ namespace WinClient.Projects
         /// </summary>
         public void ShowNewAdvance(ProjectVO project)
         {
-            if (_fdm.EntryAdvanceisExist(project))
+            if (_fdm.EntryAdvanceIsExist(project))
             {
                 PopItUp.Pop(this, PopItUpType.Info, "Alredy you did Advance for this project : " + project.Name, 3); return;
             }

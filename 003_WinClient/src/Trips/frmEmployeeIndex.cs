@@ -81,7 +81,7 @@ namespace WinClient.Trips
                     if (dgParent.CurrentRow != null && dgParent.CurrentRow.Cells["id"].Value != null)
                     {
                         int partId = Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value);
-                        _part = _fdm.GetEmpoyeePartById(partId);
+                        _part = _fdm.GetEmployeePartById(partId);
                     }
                     frmEmployeeItem frm = new frmEmployeeItem(_part);
                     frm.StartPosition = FormStartPosition.CenterScreen;
@@ -212,7 +212,7 @@ namespace WinClient.Trips
                     if (DialogResult.No == MessageBox.Show("هل انت متاكد من حذف الرحلة", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Warning))
                         return;
                     id = Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value);
-                    _employeePart = _fdm.GetEmpoyeePartById(id);
+                    _employeePart = _fdm.GetEmployeePartById(id);
                     if (_employeePart == null)
                         return;
                     _employeePart.SetState(Common.VO.VOState.Deleted);

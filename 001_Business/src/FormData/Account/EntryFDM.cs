@@ -16,9 +16,9 @@ namespace FormData.Account
 		}
 
 		/// <summary>True when the project already has an advance voucher.</summary>
-		public bool EntryAdvanceisExist(ProjectVO project)
+		public bool EntryAdvanceIsExist(ProjectVO project)
 		{
-			return Dao<EntryDAO>().EntryAdvanceisExist(project);
+			return Dao<EntryDAO>().EntryAdvanceIsExist(project);
 		}
 
 		/// <summary>The id of the account with this number, or 0.</summary>

@@ -24,7 +24,7 @@ namespace FormData.Employee
 			return Load(Dao<tblEmployeeDAO>().GetById(id), e => e.Part, e => e.Account);
 		}
 
-		public tblEmpPartsVO GetEmpoyeePartById(int id)
+		public tblEmpPartsVO GetEmployeePartById(int id)
 		{
 			return Dao<EmployeePartDAO>().GetById(id);
 		}

@@ -23,9 +23,9 @@ namespace FormData.Trip
 			Write(() => new RegionBE().Persist(region));
 		}
 
-		public void Persist(RegionPropertyVO property)
+		public void Persist(RegionPropertyVO regionProperty)
 		{
-			Write(() => new RegionBE().Persist(property));
+			Write(() => new RegionBE().Persist(regionProperty));
 		}
 	}
 }

@@ -45,7 +45,7 @@ namespace Data.DAO.Account
         /// only a row of another branch counts.
         /// </summary>
         [ManagedSession]
-        public virtual bool checkExistNumber(string number, bool isAdd, int id = 0)
+        public virtual bool CheckExistNumber(string number, bool isAdd, int id = 0)
         {
             IQuery cmd = CreateQuery(@"
 	FROM BranchVO as s

@@ -104,7 +104,7 @@ namespace Data.DAO.Account
         /// True when the project already has an entry of Kind 1.
         /// </summary>
         [ManagedSession]
-        public virtual bool EntryAdvanceisExist(ProjectVO project)
+        public virtual bool EntryAdvanceIsExist(ProjectVO project)
         {
 
             IQuery cmd = CreateQuery(@" 
@@ -125,7 +125,7 @@ namespace Data.DAO.Account
         /// Returns every entry of the project; the code argument is not used.
         /// </summary>
         [ManagedSession]
-        public virtual IList<EntryVO> EntryAdvanceisExist(string code,ProjectVO project)
+        public virtual IList<EntryVO> EntryAdvanceIsExist(string code,ProjectVO project)
         {
 
             IQuery cmd = CreateQuery(@" 

@@ -27,7 +27,7 @@ namespace Data.DAO.Projects
         /// is not added twice.
         /// </summary>
         [ManagedSession()]
-        public virtual bool CheckAnalyCostExist(ProjectAnalysVO analys, tblCostsVO cost)
+        public virtual bool CheckAnalysCostExist(ProjectAnalysVO analys, tblCostsVO cost)
         {
             //create query
             IQuery query = CreateQuery(@"

@@ -193,7 +193,7 @@ namespace Data.DAO.Trip
         /// editing, only a trip other than the edited one (id) counts.
         /// </summary>
         [ManagedSession()]
-        public virtual bool isExistCode(int code, PropertiesVO property, bool isAdd, int id = 0)
+        public virtual bool IsExistCode(int code, PropertiesVO property, bool isAdd, int id = 0)
         {
             //create query
             IQuery query = CreateQuery(@"
