@@ -26,14 +26,14 @@ namespace Data
 		    if (!IsIdentifier(objectTypeName) || !IsIdentifier(propertyName)) return null;
 
 		    // The id is bound as a parameter, never formatted into the query.
-		    IQuery q = CreateQuery(string.Format(@"
+		    IQuery query = CreateQuery(string.Format(@"
 	SELECT o.{1}
 	FROM {0} as o 
 	WHERE o.Id = :id
 				", objectTypeName, propertyName))
 		    .SetParameter("id", id);
 		    // Throws if more than one row matches the id.
-		    byte[] result = q.UniqueResult<byte[]>();
+		    byte[] result = query.UniqueResult<byte[]>();
 		    return result;
 		}
 	}

@@ -33,8 +33,7 @@ namespace Data.DAO
 			IQuery query = CreateQuery(@"
 	FROM PrintingOptionVO as pr
 	WHERE pr.FormID = :formID
-	",
-						new object[0]).SetParameter("formID", formID);
+	").SetParameter("formID", formID);
 			// UniqueResult throws when more than one row shares the form id and gives null when
 			// none does.
 			PrintingOptionVO pr = query.UniqueResult<PrintingOptionVO>();
@@ -50,8 +49,7 @@ namespace Data.DAO
 			IQuery query = CreateQuery(@"
 	FROM PrintingOptionVO as pr
 	WHERE pr.FormID = :formID
-	",
-						new object[0]).SetParameter("formID", formID);
+	").SetParameter("formID", formID);
 			PrintingOptionVO pr = query.UniqueResult<PrintingOptionVO>();
 
 			// A missing option gives an empty string rather than null, so callers need no null

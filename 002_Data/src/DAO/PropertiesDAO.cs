@@ -49,8 +49,7 @@ namespace Data.DAO
 	OR pro.ENa Like :code
 	)
 	AND (pd.User.Id= :user OR 1=:AllUser)
-	",
-                        new object[0]).SetParameter("code", "%" + code + "%")
+	").SetParameter("code", "%" + code + "%")
                         .SetParameter("user", user.IsMain != 1 ? user.Id : 0)
                         .SetParameter("AllUser", user.IsMain == 1 ? 1 : 0);
                 IList<PropertyDetailsVO> list = query.List<PropertyDetailsVO>();
@@ -84,12 +83,11 @@ namespace Data.DAO
 	LEFT JOIN Fetch pro.PropertyEntry
 	LEFT JOIN Fetch pro.PropertyDetails
 	WHERE pro.Id = :id
-	",
-						new object[0]).SetParameter("id", id);
+	").SetParameter("id", id);
 			// The three join fetches repeat the root once per child row, so without the distinct
 			// transformer UniqueResult would find several rows for one id.
-			IQuery query2 = query.SetResultTransformer(new NHibernate.Transform.DistinctRootEntityResultTransformer());
-			PropertiesVO pro = query2.UniqueResult<PropertiesVO>();
+			query.SetResultTransformer(new NHibernate.Transform.DistinctRootEntityResultTransformer());
+			PropertiesVO pro = query.UniqueResult<PropertiesVO>();
 
 			return pro;
 		}		
@@ -105,8 +103,7 @@ namespace Data.DAO
 	LEFT JOIN Fetch pro.AccountDebit
 	LEFT JOIN Fetch pro.PropertyEntry
 	WHERE pro.Code = :code
-	",
-						new object[0]).SetParameter("code", code);
+	").SetParameter("code", code);
 			// Two fetch joins with no distinct transformer give one row per child, so a property
 			// with more than one such child makes UniqueResult throw.
 			PropertiesVO pro = query.UniqueResult<PropertiesVO>();
@@ -126,8 +123,7 @@ namespace Data.DAO
 	WHERE pro.Code Like :code
 	OR pro.ANa Like :code
 	OR pro.ENa Like :code
-	",
-						new object[0]).SetParameter("code", "%" + code + "%");
+	").SetParameter("code", "%" + code + "%");
 			// Fetch joins without a distinct transformer can list the same property more than
 			// once.
 			IList<PropertiesVO> list = query.List<PropertiesVO>();
@@ -152,8 +148,7 @@ namespace Data.DAO
 	OR pro.ANa Like :code
 	OR pro.ENa Like :code
 	)
-	",
-						new object[0]).SetParameter("code", "%" + code + "%")
+	").SetParameter("code", "%" + code + "%")
 			.SetResultTransformer( new NHibernate.Transform.DistinctRootEntityResultTransformer());
 			IList<PropertiesVO> list = query.List<PropertiesVO>();
 			
@@ -162,10 +157,10 @@ namespace Data.DAO
 		
 		
 		/// <summary>
-		/// GetPropertyDetialsBy
+		/// GetPropertyDetailsBy
 		/// </summary>
 		[ManagedSessionAttribute]
-		public virtual IList<PropertyDetailsVO> GetPropertyDetialsBy(PropertiesVO property)
+		public virtual IList<PropertyDetailsVO> GetPropertyDetailsBy(PropertiesVO property)
 		{
 			IQuery query = CreateQuery(@"
 	FROM PropertyDetailsVO as pro
@@ -173,8 +168,7 @@ namespace Data.DAO
 	LEFT JOIN Fetch pro.User
 	WHERE
 	pro.Property.Id = :property
-	",
-						new object[0])
+	")
 			.SetParameter("property", property.Id);
 			IList<PropertyDetailsVO> list = query.List<PropertyDetailsVO>();
 			
@@ -192,8 +186,7 @@ namespace Data.DAO
 	LEFT JOIN Fetch pro.PropertyDetails
 	WHERE
 	pro.Kind = :kind
-	",
-                        new object[0])
+	")
                     .SetParameter("kind", PropertiesVO.Kinds.Trip)
             .SetResultTransformer(new NHibernate.Transform.DistinctRootEntityResultTransformer());
             IList<PropertiesVO> list = query.List<PropertiesVO>();

@@ -29,27 +29,25 @@ namespace Data.DAO
 		{
 			IQuery query = CreateQuery(@"
 	FROM SettingVO as s
-	",
-						new object[0]);
+	");
 			// Assumes a single settings row: more than one throws, and none gives null.
-			SettingVO set = query.UniqueResult<SettingVO>();
+			SettingVO setting = query.UniqueResult<SettingVO>();
 
-			return set;
+			return setting;
 		}
 
         [ManagedSession]
         public virtual AccountVO GetAccountDebit()
         {
-            SettingVO set = GetBy();
+            SettingVO setting = GetBy();
             // Needs a settings row, since a null setting throws here; a null code means no debit
             // account is set.
-            if (set.AccountCode == null)
+            if (setting.AccountCode == null)
                 return null;
             IQuery query = CreateQuery(@"
 	FROM AccountVO as acc
 	WHERE acc.ANo= :accCode
-	",
-                        new object[0]).SetParameter("accCode", set.AccountCode);
+	").SetParameter("accCode", setting.AccountCode);
             AccountVO acc = query.UniqueResult<AccountVO>();
             return acc;
         }

@@ -40,8 +40,7 @@ namespace Data.DAO
 	LEFT JOIN FETCH s.Building
 	LEFT JOIN FETCH s.User
 	WHERE s.OwnerId = :ownerId
-	ORDER BY s.StatDate DESC",
-						new object[0]).SetParameter("ownerId", ownerId);
+	ORDER BY s.StatDate DESC").SetParameter("ownerId", ownerId);
 			
 			IList<StatisticsVO> list = query.List<StatisticsVO>();
 			return list;
@@ -70,14 +69,13 @@ namespace Data.DAO
 		AND s.StatDate BETWEEN :from AND :to
 		AND (s.Type = :type OR 1=:typeNull)
 		AND (s.Type <> :del)
-	ORDER BY s.StatDate DESC",
-						new object[0]).SetParameter("userId", user!=null? user.Id : 0)
+	ORDER BY s.StatDate DESC").SetParameter("userId", user!=null? user.Id : 0)
 			.SetParameter("userNull", user == null ? 1 : 0)
 			.SetParameter("ownerId", owner!=null? owner.Id : 0)
 			.SetParameter("ownerNull", owner == null ? 1 : 0)
 			.SetParameter("from", from!=null && from != DateTime.MinValue? from.Value : new DateTime(1754,1,1,12,0,0))
 			.SetParameter("to", to!=null && to != DateTime.MinValue ? to.Value : new DateTime(4444, 1, 1, 12, 0, 0))
-			.SetParameter("type", (StatisticsVO.StatisticsType)(type != null ? (int)type.Value : 0))
+			.SetParameter("type", type ?? StatisticsVO.StatisticsType.Add)
 			.SetParameter("typeNull", type != null ? 0 : 1)
 			.SetParameter("del", StatisticsVO.StatisticsType.Delete);
 			IList<StatisticsVO> list = query.List<StatisticsVO>();
@@ -99,8 +97,7 @@ namespace Data.DAO
 		AND (s.OwnerId = :ownerId OR 1=:ownerNull)
 		AND s.StatDate BETWEEN :from AND :to
 		AND (s.Type = :type )
-	ORDER BY s.StatDate DESC",
-                        new object[0]).SetParameter("userId", user != null ? user.Id : 0)
+	ORDER BY s.StatDate DESC").SetParameter("userId", user != null ? user.Id : 0)
             .SetParameter("userNull", user == null ? 1 : 0)
             .SetParameter("ownerId", owner != null ? owner.Id : 0)
             .SetParameter("ownerNull", owner == null ? 1 : 0)

@@ -33,8 +33,7 @@ namespace Data.DAO
 			IQuery query = CreateQuery(@"
 	FROM TranslationVO as tr 
 	WHERE tr.FormID = :formID
-	",
-						new object[0]).SetParameter("formID", formID);
+	").SetParameter("formID", formID);
 			IList<TranslationVO> list = query.List<TranslationVO>();
 
 			return list;

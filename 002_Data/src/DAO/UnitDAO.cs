@@ -40,8 +40,7 @@ namespace Data.DAO
 	OR s.UNo LIKE :code
 	OR s.Note LIKE :code
 	)
-	",
-						new object[0]).SetParameter("code", "%" + code + "%");
+	").SetParameter("code", "%" + code + "%");
 			IList<UnitVO> list = query.List<UnitVO>();
 
 			return list;
@@ -61,8 +60,7 @@ namespace Data.DAO
 	OR s.UNo LIKE :code
 	OR s.Note LIKE :code
 	)
-	",
-						new object[0]).SetParameter("code", "%" + code + "%");
+	").SetParameter("code", "%" + code + "%");
 			IList<UnitVO> list = query.List<UnitVO>();
 
 			return list;
@@ -74,8 +72,7 @@ namespace Data.DAO
 	FROM UnitVO as u
 	WHERE
 	u.UNo = :number
-	",
-                        new object[0]).SetParameter("number", number);
+	").SetParameter("number", number);
             IList<UnitVO> list = query.List<UnitVO>();
             // When adding, any existing row with this number gives true.
             if (isAdd)
@@ -101,24 +98,23 @@ namespace Data.DAO
             IQuery query = CreateQuery(@"
 	FROM UnitVO as b
 	Order BY b.Id DESC
-	",
-                        new object[0]).SetMaxResults(1);
+	").SetMaxResults(1);
             // Takes the unit with the highest Id; an empty table starts the numbering at "1".
-            UnitVO rtn = query.UniqueResult<UnitVO>();
-            if (rtn == null) return "1";
+            UnitVO lastUnit = query.UniqueResult<UnitVO>();
+            if (lastUnit == null) return "1";
             try
             {
                 // A numeric UNo is raised by one, so "41" becomes "42".
-                int i = Convert.ToInt32(rtn.UNo);
-                i++;
-                return i.ToString();
+                int number = Convert.ToInt32(lastUnit.UNo);
+                number++;
+                return number.ToString();
             }
             catch (Exception)
             {
 
                 // A UNo that is not a number falls back to UNo followed by Id, so "A" with Id 7
                 // becomes "A7".
-                return rtn.UNo+rtn.Id;
+                return lastUnit.UNo+lastUnit.Id;
             }
         }
 	}

@@ -78,7 +78,7 @@ namespace Data.DAO.Account
         public virtual string GetLastNumber()
         {
             string lastNumber = "";
-            int ln = 0;
+            int number = 0;
             IQuery cmd = CreateQuery(@" 
 	SELECT acc.ANo
 	FROM AccountVO as acc
@@ -88,14 +88,14 @@ namespace Data.DAO.Account
             try
             {
                 lastNumber = (string)cmd.UniqueResult();
-                ln = Convert.ToInt32(lastNumber);
-                ln++;
-                return ln.ToString();
+                number = Convert.ToInt32(lastNumber);
+                number++;
+                return number.ToString();
             }
             catch { 
-                byte[] b = Guid.NewGuid().ToByteArray();
-                ln = BitConverter.ToInt32(b, 0); 
-                return ln.ToString();
+                byte[] bytes = Guid.NewGuid().ToByteArray();
+                number = BitConverter.ToInt32(bytes, 0); 
+                return number.ToString();
             }
         }
 

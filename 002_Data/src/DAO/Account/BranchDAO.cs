@@ -36,8 +36,8 @@ namespace Data.DAO.Account
 	)
 	")
                  .SetParameter("code", "%" + code + "%");
-            IList<BranchVO> branchs = cmd.List<BranchVO>();
-            return branchs;
+            IList<BranchVO> branches = cmd.List<BranchVO>();
+            return branches;
         }
 
         /// <summary>
@@ -53,17 +53,17 @@ namespace Data.DAO.Account
 	s.BNo = :number
 	")
                  .SetParameter("number", number);
-            IList<BranchVO> banks = cmd.List<BranchVO>();
+            IList<BranchVO> branches = cmd.List<BranchVO>();
             if (isAdd)
             {
-                if (banks.Count >= 1)
+                if (branches.Count >= 1)
                     return true;
                 else
                     return false;
             }
             else
             {
-                if (banks.Count > 1 || (banks.Count == 1 && banks[0].Id != id))
+                if (branches.Count > 1 || (branches.Count == 1 && branches[0].Id != id))
                     return true;
                 else
                     return false;
@@ -81,18 +81,18 @@ namespace Data.DAO.Account
 	Order BY b.Id DESC
 	")
                 .SetMaxResults(1);
-            BranchVO bank = cmd.UniqueResult<BranchVO>();
+            BranchVO branch = cmd.UniqueResult<BranchVO>();
 
             try
             {
-                int num = Convert.ToInt32(bank.BNo);
+                int num = Convert.ToInt32(branch.BNo);
                 num++;
                 return num.ToString();
             }
             catch (Exception)
             {
-                if(bank!=null)
-                return bank.BNo + bank.Id.ToString();
+                if(branch!=null)
+                return branch.BNo + branch.Id.ToString();
                 return "1";
             }
         }

@@ -43,9 +43,9 @@ namespace Data.DAO.Account
             try{
             
                 string lastNumber = (string)cmd.UniqueResult();
-                int ln = Convert.ToInt32(lastNumber);
-                ln++;
-                return ln.ToString();
+                int number = Convert.ToInt32(lastNumber);
+                number++;
+                return number.ToString();
             }catch
             {
                 return "1";
@@ -72,9 +72,9 @@ namespace Data.DAO.Account
             {
 
                 string lastNumber = (string)cmd.UniqueResult();
-                int ln = Convert.ToInt32(lastNumber);
-                ln++;
-                return ln.ToString();
+                int number = Convert.ToInt32(lastNumber);
+                number++;
+                return number.ToString();
             }
             catch
             {
@@ -113,8 +113,8 @@ namespace Data.DAO.Account
 	AND entry.Project.Id= :project
 	")
                 .SetParameter("project",project.Id);
-            IList < EntryVO> entrys = cmd.List<EntryVO>();
-            if (entrys.Count >= 1)
+            IList < EntryVO> entries = cmd.List<EntryVO>();
+            if (entries.Count >= 1)
                 return true;
             else
                 return false;
@@ -134,9 +134,9 @@ namespace Data.DAO.Account
 	entry.Project.Id= :project
 	")
                 .SetParameter("project", project.Id);
-            IList<EntryVO> entrys = cmd.List<EntryVO>();
+            IList<EntryVO> entries = cmd.List<EntryVO>();
             
-            return entrys;
+            return entries;
             
         }
 

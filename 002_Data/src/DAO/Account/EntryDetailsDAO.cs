@@ -42,7 +42,7 @@ namespace Data.DAO.Account
         /// this type makes UniqueResult throw.
         /// </summary>
         [ManagedSession]
-        public virtual EntryDetailsVO GetBy(EntryVO entry, int EDtype)
+        public virtual EntryDetailsVO GetBy(EntryVO entry, int edType)
         {
             IQuery cmd = CreateQuery(@" 
 	FROM EntryDetailsVO as det
@@ -52,7 +52,7 @@ namespace Data.DAO.Account
 	AND (det.AIDDebt = 0 OR det.AIDCredit = 0)
 	")
                 .SetParameter("entry", entry.Id)
-                .SetParameter("EDtype", EDtype);
+                .SetParameter("EDtype", edType);
             EntryDetailsVO entryDetails = cmd.UniqueResult<EntryDetailsVO>();
             return entryDetails;
         }

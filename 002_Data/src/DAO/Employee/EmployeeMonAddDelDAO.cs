@@ -17,7 +17,7 @@ namespace Data.DAO.Employee
         protected EmployeeMonAddDelDAO() { }
 
         [ManagedSession]
-        public virtual EmployeeMonAddDelVO GetById(int EmpId)
+        public virtual EmployeeMonAddDelVO GetById(int empId)
         {
             // Only the row with Kind 1 and Ord 1 is read; if more than one such row exists for the
             // employee, UniqueResult can still fail despite the result limit.
@@ -28,12 +28,12 @@ namespace Data.DAO.Employee
 	AND m.Kind = :kind
 	AND m.Ord = :ord
 	")
-                .SetParameter("EmpId", EmpId)
+                .SetParameter("EmpId", empId)
             .SetParameter("kind", 1)
                 .SetParameter("ord", 1)
                 .SetMaxResults(1);
-            EmployeeMonAddDelVO employee = cmd.UniqueResult<EmployeeMonAddDelVO>();
-            return employee;
+            EmployeeMonAddDelVO paySheetRow = cmd.UniqueResult<EmployeeMonAddDelVO>();
+            return paySheetRow;
         }
     }
 }

@@ -32,8 +32,8 @@ namespace Data.DAO.Employee
 	OR m.ENa LIKE :code
 	")
                 .SetParameter("code", "%" + code + "%");
-            IList<tblEmpPartsVO> employees = cmd.List<tblEmpPartsVO>();
-            return employees;
+            IList<tblEmpPartsVO> parts = cmd.List<tblEmpPartsVO>();
+            return parts;
         }
 
         /// <summary>
@@ -49,17 +49,17 @@ namespace Data.DAO.Employee
 	m.Num = :number
 	")
                 .SetParameter("number",number);
-            IList<tblEmpPartsVO> employees = cmd.List<tblEmpPartsVO>();
+            IList<tblEmpPartsVO> parts = cmd.List<tblEmpPartsVO>();
             if(isAdd)
             {
-                if(employees.Count>=1)
+                if(parts.Count>=1)
                     return true;
                 else
                     return false;
             }
             else
             {
-                if (employees.Count > 1 || (employees.Count == 1 && employees[0].Id != id))
+                if (parts.Count > 1 || (parts.Count == 1 && parts[0].Id != id))
                     return true;
                 else
                     return false;
@@ -77,12 +77,12 @@ namespace Data.DAO.Employee
 	Order BY b.Id DESC
 	")
                 .SetMaxResults(1);
-            tblEmpPartsVO bank = cmd.UniqueResult<tblEmpPartsVO>();
+            tblEmpPartsVO part = cmd.UniqueResult<tblEmpPartsVO>();
 
-            // A non-numeric Num, or an empty table where bank is null, lands in the catch.
+            // A non-numeric Num, or an empty table where part is null, lands in the catch.
             try
             {
-                int num = Convert.ToInt32(bank.Num);
+                int num = Convert.ToInt32(part.Num);
                 num++;
                 return num.ToString();
             }
@@ -90,8 +90,8 @@ namespace Data.DAO.Employee
             {
                 // Falls back to Num followed by Id, e.g. "A7" with Id 12 gives "A712"; an empty
                 // table gives "1".
-                if (bank != null)
-                    return bank.Num+bank.Id.ToString();
+                if (part != null)
+                    return part.Num+part.Id.ToString();
                 return "1";
             }
         }

@@ -26,7 +26,7 @@ namespace Data.DAO.Employee
         /// Loads every employee with no filter or limit.
         /// </summary>
         [ManagedSession]
-        public virtual IList<tblEmployeeVO> GetAlla()
+        public virtual IList<tblEmployeeVO> GetAll()
         {
             IQuery cmd = CreateQuery(@"
 	FROM tblEmployeeVO AS emp
@@ -63,7 +63,7 @@ namespace Data.DAO.Employee
         }
 
         [ManagedSession]
-        public virtual IList<tblEmployeeVO> GetBy(string code,int parentID)
+        public virtual IList<tblEmployeeVO> GetBy(string code,int partId)
         {
             IQuery cmd = CreateQuery(@"
 	FROM tblEmployeeVO AS emp
@@ -77,7 +77,7 @@ namespace Data.DAO.Employee
 	OR emp.Num LIKE :code
 	)
 	")
-                .SetParameter("part", parentID)
+                .SetParameter("part", partId)
                 .SetParameter("code", "%" + code + "%");
             IList<tblEmployeeVO> employees = cmd.List<tblEmployeeVO>();
             return employees;

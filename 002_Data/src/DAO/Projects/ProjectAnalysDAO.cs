@@ -40,8 +40,8 @@ namespace Data.DAO.Projects
         .SetParameter("code", "%" + code + "%").SetMaxResults(5000);
 
             //Execute query
-            IList<ProjectAnalysVO> analyss = query.List<ProjectAnalysVO>();
-            return analyss;
+            IList<ProjectAnalysVO> analyses = query.List<ProjectAnalysVO>();
+            return analyses;
         }
 
 
@@ -55,7 +55,7 @@ namespace Data.DAO.Projects
             int num = 0;
 
             //create query
-            IQuery query2 = CreateQuery(@" 
+            IQuery query = CreateQuery(@" 
 	SELECT p.Code
 	FROM ProjectAnalysVO as p
 	ORDER BY p.Id DESC
@@ -66,7 +66,7 @@ namespace Data.DAO.Projects
             try
             {
 
-                lastCode = (string)query2.UniqueResult();
+                lastCode = (string)query.UniqueResult();
                 // Convert to int32
                 num = Convert.ToInt32(lastCode);
                 num++;
@@ -106,8 +106,8 @@ namespace Data.DAO.Projects
         .SetParameter("project", project.Id).SetMaxResults(5000);
 
             //Execute query
-            IList<ProjectAnalysVO> analyss = query.List<ProjectAnalysVO>();
-            return analyss;
+            IList<ProjectAnalysVO> analyses = query.List<ProjectAnalysVO>();
+            return analyses;
         }
 
         /// <summary>

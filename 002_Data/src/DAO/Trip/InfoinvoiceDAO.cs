@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using NHibernate;
 using Data.VO;
 using NHibernate.Criterion;
-using NHibernate;
 using Common;
 using Validation;
 using Common.DAO;
@@ -35,12 +34,12 @@ namespace Data.DAO.Trip
 
             IList<InfoinvoiceVO> list = query.List<InfoinvoiceVO>();
 
-            int Id = 1;
-            if (list.Count == 0) return Id;
+            int nextId = 1;
+            if (list.Count == 0) return nextId;
 
-            Id = Convert.ToInt32(list[0].Id);
-            Id++;
-            return Id;
+            nextId = list[0].Id;
+            nextId++;
+            return nextId;
         }
 
 

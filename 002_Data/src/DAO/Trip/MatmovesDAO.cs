@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using NHibernate;
 using Data.VO;
 using NHibernate.Criterion;
-using NHibernate;
 using Common;
 using Validation;
 using Common.DAO;

@@ -4,7 +4,6 @@ using System.Linq;
 using NHibernate;
 using Data.VO;
 using NHibernate.Criterion;
-using NHibernate;
 using Common;
 using Validation;
 using Common.DAO;
@@ -24,7 +23,7 @@ namespace Data.DAO.Trip
         protected ProjectDAO() { }
 
         [ManagedSession]
-        public virtual IList<ProjectVO> getBy(string code, tblCustSuppVO customer, DateTime from, DateTime to)
+        public virtual IList<ProjectVO> GetBy(string code, tblCustSuppVO customer, DateTime from, DateTime to)
         {
             IQuery query = CreateQuery(@"
 	FROM ProjectVO as pro 

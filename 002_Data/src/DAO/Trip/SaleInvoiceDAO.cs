@@ -4,7 +4,6 @@ using System.Linq;
 using NHibernate;
 using Data.VO;
 using NHibernate.Criterion;
-using NHibernate;
 using Common;
 using Validation;
 using Common.DAO;

@@ -72,7 +72,7 @@ namespace Data.DAO.Trip
 	");
             //Execute query
             int number = query.UniqueResult<int>();
-            return number = number + 1;
+            return number + 1;
         }
 
         /// <summary>
@@ -80,7 +80,7 @@ namespace Data.DAO.Trip
         /// flag to 1 so its condition always holds. The date range is always applied, and the code
         /// range is skipped only when toCode is 0.
         /// </summary>
-        public virtual IList<TripVO> GetBy(string code, tblCostsVO car, tblCustSuppVO customer, tblEmployeeVO employee, tblMatsVO trip, DateTime from, DateTime to, ProjectVO project, RegionVO loadFrom, RegionVO loadTo, PropertiesVO property, int fromCode, int toCode, List<int> propertiesIds, TripVO.InvoicePostStatuses InvoicePostStatus, TripVO.AccountPostedStatuses isAccountPosted, TripVO.TripStatuses? status, TripVO.OrdersBy orderBy, AccountVO account)
+        public virtual IList<TripVO> GetBy(string code, tblCostsVO car, tblCustSuppVO customer, tblEmployeeVO employee, tblMatsVO material, DateTime from, DateTime to, ProjectVO project, RegionVO loadFrom, RegionVO loadTo, PropertiesVO property, int fromCode, int toCode, List<int> propertiesIds, TripVO.InvoicePostStatuses invoicePostStatus, TripVO.AccountPostedStatuses isAccountPosted, TripVO.TripStatuses? status, TripVO.OrdersBy orderBy, AccountVO account)
         {
             // IN with an empty list is not valid query syntax, so a 0 is added to keep the query
             // well formed. This adds to the caller's list.
@@ -138,8 +138,8 @@ namespace Data.DAO.Trip
                     .SetParameter("AllCars", car == null ? 1 : 0)
                     .SetParameter("employee", employee == null ? 0 : employee.Id)
                     .SetParameter("Allemployees", employee == null ? 1 : 0)
-                    .SetParameter("trip", trip == null ? 0 : trip.Id)
-                    .SetParameter("AllTrips", trip == null ? 1 : 0)
+                    .SetParameter("trip", material == null ? 0 : material.Id)
+                    .SetParameter("AllTrips", material == null ? 1 : 0)
                     .SetParameter("project", project == null ? 0 : project.Id)
                     .SetParameter("AllProjects", project == null ? 1 : 0)
                     .SetParameter("loadFrom", loadFrom == null ? 0 : loadFrom.Id)
@@ -149,11 +149,11 @@ namespace Data.DAO.Trip
                     .SetParameterList("propertiesIds", propertiesIds)
                     .SetParameter("from", from)
                     .SetParameter("to", to)
-                    .SetParameter("fromCode", fromCode == 0 ? 0 : fromCode)
-                    .SetParameter("toCode", toCode == 0 ? 0 : toCode)
+                    .SetParameter("fromCode", fromCode)
+                    .SetParameter("toCode", toCode)
                     .SetParameter("AllCode", toCode == 0 ? 1 : 0)
-                    .SetParameter("isInvoicePosted", InvoicePostStatus)
-                    .SetParameter("AllInvoicePosted", InvoicePostStatus == TripVO.InvoicePostStatuses.All ? 1 : 0)
+                    .SetParameter("isInvoicePosted", invoicePostStatus)
+                    .SetParameter("AllInvoicePosted", invoicePostStatus == TripVO.InvoicePostStatuses.All ? 1 : 0)
                     .SetParameter("isAccountPosted", isAccountPosted)
                     .SetParameter("AllaccounPosted", isAccountPosted == TripVO.AccountPostedStatuses.All ? 1 : 0)
 
@@ -184,7 +184,7 @@ namespace Data.DAO.Trip
 
             //Execute query
             int number = query.UniqueResult<int>();
-            return number = number + 1;
+            return number + 1;
         }
 
 
@@ -268,7 +268,7 @@ namespace Data.DAO.Trip
 
             //Execute query
             int number = query.UniqueResult<int>();
-            return number = number + 1;
+            return number + 1;
         }
     }
 }

@@ -36,11 +36,11 @@ namespace Data.DAO.Trip
 	");
 
             //Execute query
-            IList<TripInvoiceVO> trips = query.List<TripInvoiceVO>();
+            IList<TripInvoiceVO> invoices = query.List<TripInvoiceVO>();
             int number = 1;
-            if (trips.Count == 0) return number;
-            number = trips[0].Number;
-            return number = number + 1;
+            if (invoices.Count == 0) return number;
+            number = invoices[0].Number;
+            return number + 1;
         }
 
         /// <summary>
@@ -49,7 +49,7 @@ namespace Data.DAO.Trip
         /// lines are all of the invoice's.
         /// </summary>
         [ManagedSession()]
-        public virtual IList<TripInvoiceVO> GetBy(string code, tblCostsVO car, tblCustSuppVO customer, tblEmployeeVO employee, tblMatsVO trip, DateTime from, DateTime to, List<int> propertiesIds, int fromCode, int toCode)
+        public virtual IList<TripInvoiceVO> GetBy(string code, tblCostsVO car, tblCustSuppVO customer, tblEmployeeVO employee, tblMatsVO material, DateTime from, DateTime to, List<int> propertiesIds, int fromCode, int toCode)
         {
             // The sale invoice number range only applies when the search text is empty: "%%" is
             // what an empty code becomes after wrapping.
@@ -81,8 +81,8 @@ namespace Data.DAO.Trip
                 .SetParameter("AllCars", car == null ? 1 : 0)
                 .SetParameter("employee", employee == null ? 0 : employee.Id)
                 .SetParameter("Allemployees", employee == null ? 1 : 0)
-                .SetParameter("trip", trip == null ? 0 : trip.Id)
-                .SetParameter("AllTrips", trip == null ? 1 : 0)
+                .SetParameter("trip", material == null ? 0 : material.Id)
+                .SetParameter("AllTrips", material == null ? 1 : 0)
                 .SetParameter("from", from)
                 .SetParameter("to", to)
                 .SetParameterList("propertiesIds", propertiesIds)
@@ -94,8 +94,8 @@ namespace Data.DAO.Trip
 
             // Fetching the detail collection repeats each invoice once per line; the distinct
             // transformer set above reduces these to one per invoice.
-            IList<TripInvoiceVO> trips = query.List<TripInvoiceVO>();
-            return trips;
+            IList<TripInvoiceVO> invoices = query.List<TripInvoiceVO>();
+            return invoices;
         }
 
         /// <summary>
@@ -121,8 +121,8 @@ namespace Data.DAO.Trip
 	")
             .SetParameter("id", id);
 
-            TripInvoiceVO trip = query.UniqueResult<TripInvoiceVO>();
-            return trip;
+            TripInvoiceVO invoice = query.UniqueResult<TripInvoiceVO>();
+            return invoice;
         }
 
         /// <summary>
@@ -143,8 +143,8 @@ namespace Data.DAO.Trip
 	")
             .SetParameter("id", saleInvoice.Id);
 
-            TripInvoiceVO trip = query.UniqueResult<TripInvoiceVO>();
-            if (trip.SaleInvoice.IsPost == 1) return true; else return false;
+            TripInvoiceVO tripInvoice = query.UniqueResult<TripInvoiceVO>();
+            if (tripInvoice.SaleInvoice.IsPost == 1) return true; else return false;
         }
 
 

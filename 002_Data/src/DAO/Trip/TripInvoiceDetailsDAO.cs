@@ -52,7 +52,7 @@ namespace Data.DAO.Trip
 	");
 
             //Execute query
-            TripInvoiceDetailsVO trip = query.UniqueResult<TripInvoiceDetailsVO>();
+            TripInvoiceDetailsVO detail = query.UniqueResult<TripInvoiceDetailsVO>();
             return new List<TripVO>();
         }
 
@@ -62,7 +62,7 @@ namespace Data.DAO.Trip
         /// A trip counts as invoiced when at least one detail line refers to it.
         /// </summary>
         [ManagedSession()]
-        public virtual bool isExistInInvoice(TripVO trip)
+        public virtual bool IsExistInInvoice(TripVO trip)
         {
             IQuery query = CreateQuery(@"
 	FROM TripInvoiceDetailsVO as tr 

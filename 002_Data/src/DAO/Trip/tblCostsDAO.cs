@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using NHibernate;
 using Data.VO;
 using NHibernate.Criterion;
-using NHibernate;
 using Common;
 using Validation;
 using Common.DAO;
@@ -25,7 +24,7 @@ namespace Data.DAO.Trip
         public virtual IList<tblCostsVO> GetAllCars(string parentCode,string code)
         {
 
-            string[] myInts = parentCode.Split(',');
+            string[] parentCodes = parentCode.Split(',');
 
             IQuery query = CreateQuery(@"
 	FROM tblCostsVO as s
@@ -39,7 +38,7 @@ namespace Data.DAO.Trip
 	OR s.Code LIKE :code
 	)
 	")
-	.SetParameterList("codeList", myInts)
+	.SetParameterList("codeList", parentCodes)
     .SetParameter("code", "%" + code + "%")
    ;
 

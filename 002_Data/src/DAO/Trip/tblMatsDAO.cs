@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using NHibernate;
 using Data.VO;
 using NHibernate.Criterion;
-using NHibernate;
 using Common;
 using Validation;
 using Common.DAO;
@@ -24,7 +23,7 @@ namespace Data.DAO.Trip
 
 
         [ManagedSession]
-        public virtual IList<tblMatsVO> GetAllMats(string CATID, string code)
+        public virtual IList<tblMatsVO> GetAllMats(string categoryCode, string code)
         {
             IQuery query = CreateQuery(@"
 	FROM tblMatsVO AS m
@@ -38,7 +37,7 @@ namespace Data.DAO.Trip
 	OR m.MNo LIKE :code
 	)
 	")
-	.SetParameter("CATID", CATID)
+	.SetParameter("CATID", categoryCode)
     .SetParameter("code", "%" + code + "%");
 
             IList<tblMatsVO> list = query.List<tblMatsVO>();
@@ -47,7 +46,7 @@ namespace Data.DAO.Trip
         }
 
         [ManagedSession]
-        public virtual IList<tblMatsVO> GetBy(string code, int parentID)
+        public virtual IList<tblMatsVO> GetBy(string code, int categoryId)
         {
             IQuery query = CreateQuery(@"
 	FROM tblMatsVO AS m
@@ -61,7 +60,7 @@ namespace Data.DAO.Trip
 	OR m.MNo LIKE :code
 	)
 	")
-	.SetParameter("parentID", parentID)
+	.SetParameter("parentID", categoryId)
     .SetParameter("code", "%" + code + "%");
 
             IList<tblMatsVO> list = query.List<tblMatsVO>();
@@ -102,18 +101,18 @@ namespace Data.DAO.Trip
 	Order BY b.Id DESC
 	")
 	.SetMaxResults(1);
-            tblMatsVO vouser = query.UniqueResult<tblMatsVO>();
-            if (vouser == null) return "1";
+            tblMatsVO material = query.UniqueResult<tblMatsVO>();
+            if (material == null) return "1";
 
             try
             {
-                int number = GetNumber(vouser.MNo);
+                int number = GetNumber(material.MNo);
                 number++;
                 return number.ToString();
             }
             catch (Exception)
             {
-                return vouser.MNo + vouser.Id.ToString();
+                return material.MNo + material.Id.ToString();
             }
         }
 

@@ -153,9 +153,9 @@ namespace Data.VO.Trip
         }
 
         /// <summary>
-        /// new InvoicePostStatuses() is value 0, so a new trip starts as InvoiceUNPosted.
+        /// A new trip starts as InvoiceUNPosted (value 0).
         /// </summary>
-        private InvoicePostStatuses _isPosted = new InvoicePostStatuses();
+        private InvoicePostStatuses _isPosted = InvoicePostStatuses.InvoiceUNPosted;
         [Property]
         public virtual InvoicePostStatuses IsPosted
         {
@@ -176,9 +176,9 @@ namespace Data.VO.Trip
         }
 
         /// <summary>
-        /// new TripStatuses() is value 0, so a new trip starts as Delivered, not InProgress.
+        /// A new trip starts as Delivered (value 0), not InProgress.
         /// </summary>
-        private TripStatuses _tripStatus = new TripStatuses();
+        private TripStatuses _tripStatus = TripStatuses.Delivered;
         [Property]
         public virtual TripStatuses TripStatus
         {
@@ -237,16 +237,16 @@ namespace Data.VO.Trip
         {
             get
             {
-                string EntryNote = "";
+                string entryNote = "";
                 if (EmpID != null)
-                    EntryNote = "استحقاق راتب/" + EmpID.Name + "/" + TripDate.ToShortDateString() + "/" + Number.ToString();
+                    entryNote = "استحقاق راتب/" + EmpID.Name + "/" + TripDate.ToShortDateString() + "/" + Number.ToString();
                 else
-                    EntryNote = "استحقاق راتب";
+                    entryNote = "استحقاق راتب";
 
                 // The result is held to 255 characters; Remove(255) keeps indexes 0 to 254.
-                if (EntryNote.Length >= 255)
-                    EntryNote = EntryNote.Remove(255);
-                return EntryNote;
+                if (entryNote.Length >= 255)
+                    entryNote = entryNote.Remove(255);
+                return entryNote;
             }
         }
         /// <summary>
@@ -258,18 +258,18 @@ namespace Data.VO.Trip
         {
             get
             {
-                string EntryDetailsNote = "";
+                string entryDetailsNote = "";
                 if (RegionFrom != null && RegionTo != null && Account != null)
-                    EntryDetailsNote = "استحقاق راتب/" + EmpID?.Name + "/" + Project?.Name + "/" + Account.Name + "/" + COID?.Name + "/" + Name + "/" + Note + "/" + RegionFrom.Name + "/" + RegionTo.Name;
+                    entryDetailsNote = "استحقاق راتب/" + EmpID?.Name + "/" + Project?.Name + "/" + Account.Name + "/" + COID?.Name + "/" + Name + "/" + Note + "/" + RegionFrom.Name + "/" + RegionTo.Name;
                 else if (EmpID != null && Account != null)
-                    EntryDetailsNote = "استحقاق راتب/" + EmpID.Name + "/" + Project?.Name + "/" + Account.Name + "/" + COID?.Name + "/" + Name + "/" + Note;
+                    entryDetailsNote = "استحقاق راتب/" + EmpID.Name + "/" + Project?.Name + "/" + Account.Name + "/" + COID?.Name + "/" + Name + "/" + Note;
                 else
-                    EntryDetailsNote = "استحقاق راتب";
+                    entryDetailsNote = "استحقاق راتب";
 
                 // Held to 255 characters, like EntryNote.
-                if (EntryDetailsNote.Length >= 255)
-                    EntryDetailsNote = EntryDetailsNote.Remove(255);
-                return EntryDetailsNote;
+                if (entryDetailsNote.Length >= 255)
+                    entryDetailsNote = entryDetailsNote.Remove(255);
+                return entryDetailsNote;
             }
         }
 
@@ -289,20 +289,20 @@ namespace Data.VO.Trip
         {
             get
             {
-                string _matMovesNote2 = "";
+                string generatedNote = "";
                 if (RegionTo != null)
-                    _matMovesNote2 = MaterialId?.Name + " To " + RegionTo.Name;
+                    generatedNote = MaterialId?.Name + " To " + RegionTo.Name;
                 else
-                    _matMovesNote2 = "نقل";
+                    generatedNote = "نقل";
 
-                if (_matMovesNote2.Length >= 255)
-                    _matMovesNote2 = _matMovesNote2.Remove(255);
+                if (generatedNote.Length >= 255)
+                    generatedNote = generatedNote.Remove(255);
                 // Side effect: the first read fills a null MatMovesNote by writing the backing
                 // field directly, not through Set. Later reads never overwrite a stored note. The
                 // fresh text is returned either way.
                 if (_matMovesNote == null)
-                    _matMovesNote = _matMovesNote2;
-                return _matMovesNote2;
+                    _matMovesNote = generatedNote;
+                return generatedNote;
             }
         }
 
