@@ -131,7 +131,7 @@ namespace Tests
 
             Database.Open();
             Assert.True(fdm.EntryAdvanceIsExist(saved));
-            EntryVO listed = Assert.Single(SessionHolder.Create<EntryDAO>().EntryAdvanceIsExist("", saved));
+            EntryVO listed = Assert.Single(SessionHolder.Create<EntryDAO>().GetByProject("", saved));
             Assert.Equal(2, fdm.GetEntryDetailsBy(fdm.GetEntryById(listed.Id)).Count);
         }
 

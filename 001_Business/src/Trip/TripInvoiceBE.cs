@@ -141,7 +141,7 @@ namespace Business.Trip
                     infoInvoice.CostOrder = 0.0m;
                     // The info row is inserted with raw SQL on the session's own connection, in its
                     // transaction; a failure is rethrown, so the caller rolls the save back.
-                    int infoId = infoinvoiceDAO.GetID();
+                    int infoId = infoinvoiceDAO.GetNextId();
                     try
                     {
                         var cmd = Session.Connection.CreateCommand();

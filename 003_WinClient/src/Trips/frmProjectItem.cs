@@ -124,7 +124,7 @@ namespace WinClient.Trips
         void refreshVouchers()
         {
             // Despite its name, this overload returns every entry of the project.
-            IList<EntryVO> entries = SessionHolder.Create<EntryDAO>().EntryAdvanceIsExist("", _project);
+            IList<EntryVO> entries = SessionHolder.Create<EntryDAO>().GetByProject("", _project);
             if (dgVouchers.Columns.Count <= 2)
             {
                 dgVouchers.Columns.Add("id", "id");

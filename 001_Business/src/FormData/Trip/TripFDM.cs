@@ -87,7 +87,7 @@ namespace FormData.Trip
 		/// <summary>The pay sheet row of the employee with this id, or null.</summary>
 		public EmployeeMonAddDelVO GetEmployeeWS(int employeeId)
 		{
-			return Dao<EmployeeMonAddDelDAO>().GetById(employeeId);
+			return Dao<EmployeeMonAddDelDAO>().GetByEmployeeId(employeeId);
 		}
 
 		public SettingVO GetSettingBy()

@@ -125,7 +125,7 @@ namespace Data.DAO.Account
         /// Returns every entry of the project; the code argument is not used.
         /// </summary>
         [ManagedSession]
-        public virtual IList<EntryVO> EntryAdvanceIsExist(string code,ProjectVO project)
+        public virtual IList<EntryVO> GetByProject(string code,ProjectVO project)
         {
 
             IQuery cmd = CreateQuery(@" 

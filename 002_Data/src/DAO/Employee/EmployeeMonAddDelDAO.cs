@@ -17,7 +17,7 @@ namespace Data.DAO.Employee
         protected EmployeeMonAddDelDAO() { }
 
         [ManagedSession]
-        public virtual EmployeeMonAddDelVO GetById(int empId)
+        public virtual EmployeeMonAddDelVO GetByEmployeeId(int empId)
         {
             // Only the row with Kind 1 and Ord 1 is read; if more than one such row exists for the
             // employee, UniqueResult can still fail despite the result limit.

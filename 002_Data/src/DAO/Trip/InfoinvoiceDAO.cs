@@ -22,7 +22,7 @@ namespace Data.DAO.Trip
 
 
 
-        public virtual int GetID()
+        public virtual int GetNextId()
         {
             IQuery query = CreateQuery(@"
 	FROM InfoinvoiceVO as info 

@@ -255,7 +255,7 @@ namespace Data.DAO.Trip
         /// defaults to id 1 when the trip has none.
         /// </summary>
         [ManagedSession()]
-        public virtual int CheckNumber(TripVO trip)
+        public virtual int GetNextNumber(TripVO trip)
         {
             //create query
             IQuery query = CreateQuery(@"

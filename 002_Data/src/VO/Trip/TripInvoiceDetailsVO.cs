@@ -11,7 +11,7 @@ namespace Data.VO.Trip
     [Serializable, Class(Lazy = true)]
     public class TripInvoiceDetailsVO : AppBaseVO
     {
-        #region ====== IOC properties ======
+        #region ====== Fields ======
         private int _id;
         private TripVO _trip;
         private TripInvoiceVO _tripInvoice;

@@ -15,7 +15,7 @@ namespace Data.VO.Trip
     [Serializable, Class(Lazy = true)]
     public class TripInvoiceVO : AppBaseVO
     {
-        #region ====== IOC properties ======
+        #region ====== Fields ======
         private int _id;
         private string _code;
         private int _number;

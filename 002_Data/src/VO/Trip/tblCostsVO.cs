@@ -32,7 +32,7 @@ namespace Data.VO.Trip
         }
         #endregion
 
-        #region ====== IOC properties ======
+        #region ====== Fields ======
         private Int32 _id;
         private string _cONo;
         private string _code;

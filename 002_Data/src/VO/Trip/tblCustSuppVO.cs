@@ -39,7 +39,7 @@ namespace Data.VO.Trip
         }
         #endregion
 
-        #region ====== IOC properties ======
+        #region ====== Fields ======
         private Int32 _id;
         private string _mNo;
         private string _code;

@@ -31,7 +31,7 @@ namespace Data.VO.Trip
         }
         #endregion
 
-        #region ====== IOC properties ======
+        #region ====== Fields ======
         private Int32 _id;
         private string _cATNum;
         private string _note;
