@@ -11,7 +11,7 @@ namespace Tests
         public void SchemaUpdateRunsCleanOnTheMappedSchema()
         {
             Database.Open();
-            var update = new SchemaUpdate(AppServer.Current.NhiberanteCfg);
+            var update = new SchemaUpdate(AppServer.Current.NHibernateCfg);
             update.Execute(false, true);
             Assert.Empty(update.Exceptions);
         }

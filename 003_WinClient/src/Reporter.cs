@@ -11,7 +11,7 @@ public class Reporter {
     public static IList<T> Filter<T> (IList<T> list, string propertyName, object value) where T : BaseVO {
         List<T> l = new List<T>();
         foreach (T o in list)
-            if (object.Equals(Reflector2.GetExpression(o, propertyName), value)) l.Add(o);
+            if (object.Equals(Reflector.GetExpression(o, propertyName), value)) l.Add(o);
         return l;
     }
 }

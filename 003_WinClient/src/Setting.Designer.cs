@@ -63,7 +63,7 @@ namespace WinClient
             // 
             // tbEmployeeSectionCode
             // 
-            this.tbEmployeeSectionCode.DecmailRound = 2;
+            this.tbEmployeeSectionCode.DecimalRound = 2;
             this.tbEmployeeSectionCode.Label = "Drivers Department";
             this.tbEmployeeSectionCode.LabelArabic = "قسم السائقين";
             this.tbEmployeeSectionCode.Location = new System.Drawing.Point(131, 30);
@@ -73,7 +73,7 @@ namespace WinClient
             // 
             // tbCostParentCode
             // 
-            this.tbCostParentCode.DecmailRound = 2;
+            this.tbCostParentCode.DecimalRound = 2;
             this.tbCostParentCode.Label = "Cars Cost Centres";
             this.tbCostParentCode.LabelArabic = "مراكز كلفة الشاحنات";
             this.tbCostParentCode.Location = new System.Drawing.Point(131, 56);
@@ -83,7 +83,7 @@ namespace WinClient
             // 
             // tbMatCategoryCode
             // 
-            this.tbMatCategoryCode.DecmailRound = 2;
+            this.tbMatCategoryCode.DecimalRound = 2;
             this.tbMatCategoryCode.Label = "Trips Item Group";
             this.tbMatCategoryCode.LabelArabic = "مجموعة مواد الرحلات";
             this.tbMatCategoryCode.Location = new System.Drawing.Point(131, 82);
@@ -93,7 +93,7 @@ namespace WinClient
             // 
             // tbAccountCode
             // 
-            this.tbAccountCode.DecmailRound = 2;
+            this.tbAccountCode.DecimalRound = 2;
             this.tbAccountCode.Label = "Debit Account";
             this.tbAccountCode.LabelArabic = "الحساب المدين";
             this.tbAccountCode.Location = new System.Drawing.Point(411, 30);
@@ -103,7 +103,7 @@ namespace WinClient
             // 
             // tbFraction
             // 
-            this.tbFraction.DecmailRound = 2;
+            this.tbFraction.DecimalRound = 2;
             this.tbFraction.Label = "Decimals";
             this.tbFraction.LabelArabic = "الكسور العشرية";
             this.tbFraction.Location = new System.Drawing.Point(411, 56);

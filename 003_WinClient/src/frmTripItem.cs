@@ -162,12 +162,12 @@ namespace WinClient
         private void setDigits()
         {
             fraction = _fdm.GetSettingBy().Fraction;
-            tbDebit.DecmailRound = fraction;
-            tbCredit.DecmailRound = fraction;
-            tbTripPrice.DecmailRound = fraction;
-            tbQuantity.DecmailRound = fraction;
-            tbDriverPrice.DecmailRound = fraction;
-            tbTotalBillPrice.DecmailRound = fraction;
+            tbDebit.DecimalRound = fraction;
+            tbCredit.DecimalRound = fraction;
+            tbTripPrice.DecimalRound = fraction;
+            tbQuantity.DecimalRound = fraction;
+            tbDriverPrice.DecimalRound = fraction;
+            tbTotalBillPrice.DecimalRound = fraction;
         }
         #endregion 
 

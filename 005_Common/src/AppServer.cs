@@ -17,7 +17,7 @@ namespace Common
 
         public AppServer(Configuration configuration)
         {
-            NhiberanteCfg = configuration;
+            NHibernateCfg = configuration;
             // Loaded objects are not New, so saving them updates instead of inserting.
             configuration.EventListeners.PostLoadEventListeners = new IPostLoadEventListener[]
             {
@@ -28,11 +28,11 @@ namespace Common
 
         public static AppServer Current { get; set; }
 
-        public Configuration NhiberanteCfg { get; private set; }
+        public Configuration NHibernateCfg { get; private set; }
 
         public ISessionFactory SessionFactory
         {
-            get { return _factory ?? (_factory = NhiberanteCfg.BuildSessionFactory()); }
+            get { return _factory ?? (_factory = NHibernateCfg.BuildSessionFactory()); }
         }
 
         /// <summary>The open current session, or null when none is open.</summary>
@@ -66,7 +66,7 @@ namespace Common
         {
             try
             {
-                new SchemaUpdate(NhiberanteCfg).Execute(false, true);
+                new SchemaUpdate(NHibernateCfg).Execute(false, true);
             }
             catch (Exception)
             {

@@ -20,10 +20,7 @@ namespace Common
                     if (attribute is T) list.Add((T)attribute);
             return list;
         }
-    }
 
-    public static class Reflector2
-    {
         /// <summary>
         /// Reads a dotted member path such as "MID.Name" from the object; null when a value on
         /// the way is null or a member is unknown.

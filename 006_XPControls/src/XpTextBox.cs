@@ -27,7 +27,7 @@ namespace XPControls
         }
 
         /// <summary>Decimal places for the box; kept only, the forms round the text themselves.</summary>
-        public int DecmailRound { get; set; }
+        public int DecimalRound { get; set; }
     }
 
     /// <summary>A text box with a "..." button at its right edge that raises SelectClick.</summary>

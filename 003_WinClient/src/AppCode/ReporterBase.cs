@@ -107,7 +107,7 @@ namespace WinClient.AppCode
         {
             foreach (DataColumn dc in table.Columns)
             {
-                object value = Reflector2.GetExpression(dataObject, dc.ColumnName);
+                object value = Reflector.GetExpression(dataObject, dc.ColumnName);
                 if (value != null && dc.DataType == value.GetType())
                 {
                     dr[dc.ColumnName] = value;

@@ -102,7 +102,7 @@ namespace WinClient.BaseForm
             try
             {
                 translationLoad();
-                if (AppServer.Current.NhiberanteCfg.Imports.Count == 0)
+                if (AppServer.Current.NHibernateCfg.Imports.Count == 0)
                 {
                     AppServer.Current.OpenSession();
                 }

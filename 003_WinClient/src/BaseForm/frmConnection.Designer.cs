@@ -129,7 +129,7 @@ namespace WinClient.BaseForm
             // 
             // MyServer
             // 
-            this.MyServer.DecmailRound = 2;
+            this.MyServer.DecimalRound = 2;
             this.MyServer.Label = null;
             this.MyServer.LabelArabic = null;
             this.MyServer.Location = new System.Drawing.Point(71, 12);
@@ -139,7 +139,7 @@ namespace WinClient.BaseForm
             // 
             // MyDB
             // 
-            this.MyDB.DecmailRound = 2;
+            this.MyDB.DecimalRound = 2;
             this.MyDB.Label = null;
             this.MyDB.LabelArabic = null;
             this.MyDB.Location = new System.Drawing.Point(71, 38);
@@ -159,7 +159,7 @@ namespace WinClient.BaseForm
             // 
             // MyUser
             // 
-            this.MyUser.DecmailRound = 2;
+            this.MyUser.DecimalRound = 2;
             this.MyUser.Label = null;
             this.MyUser.LabelArabic = null;
             this.MyUser.Location = new System.Drawing.Point(71, 64);
@@ -169,7 +169,7 @@ namespace WinClient.BaseForm
             // 
             // MyPassword
             // 
-            this.MyPassword.DecmailRound = 2;
+            this.MyPassword.DecimalRound = 2;
             this.MyPassword.Label = null;
             this.MyPassword.LabelArabic = null;
             this.MyPassword.Location = new System.Drawing.Point(71, 90);
@@ -278,7 +278,7 @@ namespace WinClient.BaseForm
             // 
             // ACFile
             // 
-            this.ACFile.DecmailRound = 2;
+            this.ACFile.DecimalRound = 2;
             this.ACFile.Label = null;
             this.ACFile.LabelArabic = null;
             this.ACFile.Location = new System.Drawing.Point(71, 5);
@@ -301,7 +301,7 @@ namespace WinClient.BaseForm
             // 
             // acUser
             // 
-            this.acUser.DecmailRound = 2;
+            this.acUser.DecimalRound = 2;
             this.acUser.Label = null;
             this.acUser.LabelArabic = null;
             this.acUser.Location = new System.Drawing.Point(71, 32);
@@ -311,7 +311,7 @@ namespace WinClient.BaseForm
             // 
             // acPassword
             // 
-            this.acPassword.DecmailRound = 2;
+            this.acPassword.DecimalRound = 2;
             this.acPassword.Label = null;
             this.acPassword.LabelArabic = null;
             this.acPassword.Location = new System.Drawing.Point(71, 58);
@@ -356,7 +356,7 @@ namespace WinClient.BaseForm
             // 
             // ORDatabase
             // 
-            this.ORDatabase.DecmailRound = 2;
+            this.ORDatabase.DecimalRound = 2;
             this.ORDatabase.Label = "";
             this.ORDatabase.LabelArabic = null;
             this.ORDatabase.Location = new System.Drawing.Point(95, 38);
@@ -366,7 +366,7 @@ namespace WinClient.BaseForm
             // 
             // ORUser
             // 
-            this.ORUser.DecmailRound = 2;
+            this.ORUser.DecimalRound = 2;
             this.ORUser.Label = "";
             this.ORUser.LabelArabic = null;
             this.ORUser.Location = new System.Drawing.Point(95, 64);
@@ -376,7 +376,7 @@ namespace WinClient.BaseForm
             // 
             // ORPassword
             // 
-            this.ORPassword.DecmailRound = 2;
+            this.ORPassword.DecimalRound = 2;
             this.ORPassword.Label = "";
             this.ORPassword.LabelArabic = null;
             this.ORPassword.Location = new System.Drawing.Point(95, 90);
@@ -416,7 +416,7 @@ namespace WinClient.BaseForm
             // 
             // ORServer
             // 
-            this.ORServer.DecmailRound = 2;
+            this.ORServer.DecimalRound = 2;
             this.ORServer.Label = "";
             this.ORServer.LabelArabic = null;
             this.ORServer.Location = new System.Drawing.Point(95, 12);
@@ -452,7 +452,7 @@ namespace WinClient.BaseForm
             // 
             // MSServer
             // 
-            this.MSServer.DecmailRound = 2;
+            this.MSServer.DecimalRound = 2;
             this.MSServer.Label = null;
             this.MSServer.LabelArabic = null;
             this.MSServer.Location = new System.Drawing.Point(71, 12);
@@ -462,7 +462,7 @@ namespace WinClient.BaseForm
             // 
             // MSDatabase
             // 
-            this.MSDatabase.DecmailRound = 2;
+            this.MSDatabase.DecimalRound = 2;
             this.MSDatabase.Label = null;
             this.MSDatabase.LabelArabic = null;
             this.MSDatabase.Location = new System.Drawing.Point(71, 38);
@@ -472,7 +472,7 @@ namespace WinClient.BaseForm
             // 
             // MSUser
             // 
-            this.MSUser.DecmailRound = 2;
+            this.MSUser.DecimalRound = 2;
             this.MSUser.Label = null;
             this.MSUser.LabelArabic = null;
             this.MSUser.Location = new System.Drawing.Point(71, 64);
@@ -492,7 +492,7 @@ namespace WinClient.BaseForm
             // 
             // MSPassword
             // 
-            this.MSPassword.DecmailRound = 2;
+            this.MSPassword.DecimalRound = 2;
             this.MSPassword.Label = null;
             this.MSPassword.LabelArabic = null;
             this.MSPassword.Location = new System.Drawing.Point(71, 90);

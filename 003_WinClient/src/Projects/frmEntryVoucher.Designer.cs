@@ -90,7 +90,7 @@ namespace WinClient.Projects
             // 
             // tbNote
             // 
-            this.tbNote.DecmailRound = 2;
+            this.tbNote.DecimalRound = 2;
             this.tbNote.Label = "Note";
             this.tbNote.LabelArabic = "البيان";
             this.tbNote.Location = new System.Drawing.Point(81, 71);
@@ -100,7 +100,7 @@ namespace WinClient.Projects
             // 
             // tbCompletionRate
             // 
-            this.tbCompletionRate.DecmailRound = 2;
+            this.tbCompletionRate.DecimalRound = 2;
             this.tbCompletionRate.Label = "CompletionRate";
             this.tbCompletionRate.LabelArabic = "نسبة الانجاز";
             this.tbCompletionRate.Location = new System.Drawing.Point(544, 45);
@@ -110,7 +110,7 @@ namespace WinClient.Projects
             // 
             // tbBook
             // 
-            this.tbBook.DecmailRound = 2;
+            this.tbBook.DecimalRound = 2;
             this.tbBook.Label = "Book";
             this.tbBook.LabelArabic = "Book";
             this.tbBook.Location = new System.Drawing.Point(303, 45);
@@ -120,7 +120,7 @@ namespace WinClient.Projects
             // 
             // tbDocument
             // 
-            this.tbDocument.DecmailRound = 2;
+            this.tbDocument.DecimalRound = 2;
             this.tbDocument.Label = "Document";
             this.tbDocument.LabelArabic = "المستند";
             this.tbDocument.Location = new System.Drawing.Point(81, 45);
@@ -130,7 +130,7 @@ namespace WinClient.Projects
             // 
             // tbNumber
             // 
-            this.tbNumber.DecmailRound = 2;
+            this.tbNumber.DecimalRound = 2;
             this.tbNumber.Label = "Number";
             this.tbNumber.LabelArabic = "الرقم";
             this.tbNumber.Location = new System.Drawing.Point(81, 19);
@@ -140,7 +140,7 @@ namespace WinClient.Projects
             // 
             // stbVoucherDate
             // 
-            this.stbVoucherDate.DecmailRound = 2;
+            this.stbVoucherDate.DecimalRound = 2;
             this.stbVoucherDate.Label = "Date";
             this.stbVoucherDate.LabelArabic = "تاريخ";
             this.stbVoucherDate.Location = new System.Drawing.Point(303, 71);
@@ -151,7 +151,7 @@ namespace WinClient.Projects
             // 
             // stbBranch
             // 
-            this.stbBranch.DecmailRound = 2;
+            this.stbBranch.DecimalRound = 2;
             this.stbBranch.Label = "Branch";
             this.stbBranch.LabelArabic = "فرع";
             this.stbBranch.Location = new System.Drawing.Point(303, 19);
@@ -171,7 +171,7 @@ namespace WinClient.Projects
             // 
             // tbCompletionAmount
             // 
-            this.tbCompletionAmount.DecmailRound = 2;
+            this.tbCompletionAmount.DecimalRound = 2;
             this.tbCompletionAmount.Label = "Comp.Amount";
             this.tbCompletionAmount.LabelArabic = "مبلغ الانجاز";
             this.tbCompletionAmount.Location = new System.Drawing.Point(544, 19);
@@ -181,7 +181,7 @@ namespace WinClient.Projects
             // 
             // tbCode
             // 
-            this.tbCode.DecmailRound = 2;
+            this.tbCode.DecimalRound = 2;
             this.tbCode.Label = "Code";
             this.tbCode.LabelArabic = "كود";
             this.tbCode.Location = new System.Drawing.Point(544, 71);

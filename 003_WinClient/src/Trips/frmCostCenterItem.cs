@@ -189,7 +189,7 @@ namespace WinClient.Trips
             // 
             // stbParent
             // 
-            this.stbParent.DecmailRound = 2;
+            this.stbParent.DecimalRound = 2;
             this.stbParent.Label = "Parent";
             this.stbParent.LabelArabic = "الاصل";
             this.stbParent.Location = new System.Drawing.Point(111, 82);
@@ -200,7 +200,7 @@ namespace WinClient.Trips
             // 
             // tbEnglishName
             // 
-            this.tbEnglishName.DecmailRound = 2;
+            this.tbEnglishName.DecimalRound = 2;
             this.tbEnglishName.Label = "EnglishName";
             this.tbEnglishName.LabelArabic = "الاسم الانكليزي";
             this.tbEnglishName.Location = new System.Drawing.Point(111, 56);
@@ -210,7 +210,7 @@ namespace WinClient.Trips
             // 
             // tbLocalName
             // 
-            this.tbLocalName.DecmailRound = 2;
+            this.tbLocalName.DecimalRound = 2;
             this.tbLocalName.Label = "LocalName";
             this.tbLocalName.LabelArabic = "الاسم العربي";
             this.tbLocalName.Location = new System.Drawing.Point(111, 30);
@@ -220,7 +220,7 @@ namespace WinClient.Trips
             // 
             // tbBudget
             // 
-            this.tbBudget.DecmailRound = 2;
+            this.tbBudget.DecimalRound = 2;
             this.tbBudget.Label = "Budget";
             this.tbBudget.LabelArabic = "الميزانية";
             this.tbBudget.Location = new System.Drawing.Point(371, 56);
@@ -231,7 +231,7 @@ namespace WinClient.Trips
             // tbNumber
             // 
             this.tbNumber.BackColor = System.Drawing.SystemColors.Window;
-            this.tbNumber.DecmailRound = 2;
+            this.tbNumber.DecimalRound = 2;
             this.tbNumber.Label = "Number";
             this.tbNumber.LabelArabic = "رقم";
             this.tbNumber.Location = new System.Drawing.Point(371, 30);

@@ -142,7 +142,7 @@ namespace WinClient.Trips
             // 
             // tbCode
             // 
-            this.tbCode.DecmailRound = 2;
+            this.tbCode.DecimalRound = 2;
             this.tbCode.Label = "Code";
             this.tbCode.LabelArabic = "الكود";
             this.tbCode.Location = new System.Drawing.Point(111, 30);
@@ -152,7 +152,7 @@ namespace WinClient.Trips
             // 
             // tbLocalName
             // 
-            this.tbLocalName.DecmailRound = 2;
+            this.tbLocalName.DecimalRound = 2;
             this.tbLocalName.Label = "LocalName";
             this.tbLocalName.LabelArabic = "الاسم العربي";
             this.tbLocalName.Location = new System.Drawing.Point(111, 56);
@@ -162,7 +162,7 @@ namespace WinClient.Trips
             // 
             // tbEnglishName
             // 
-            this.tbEnglishName.DecmailRound = 2;
+            this.tbEnglishName.DecimalRound = 2;
             this.tbEnglishName.Label = "EnglishName";
             this.tbEnglishName.LabelArabic = "الاسم الانكليزي";
             this.tbEnglishName.Location = new System.Drawing.Point(111, 82);
@@ -172,7 +172,7 @@ namespace WinClient.Trips
             // 
             // stbCustomer
             // 
-            this.stbCustomer.DecmailRound = 2;
+            this.stbCustomer.DecimalRound = 2;
             this.stbCustomer.Label = "Customer";
             this.stbCustomer.LabelArabic = "الزبون";
             this.stbCustomer.Location = new System.Drawing.Point(111, 108);
@@ -183,7 +183,7 @@ namespace WinClient.Trips
             // 
             // tbBudget
             // 
-            this.tbBudget.DecmailRound = 2;
+            this.tbBudget.DecimalRound = 2;
             this.tbBudget.Label = "Budget";
             this.tbBudget.LabelArabic = "الموازنة";
             this.tbBudget.Location = new System.Drawing.Point(111, 134);
@@ -193,7 +193,7 @@ namespace WinClient.Trips
             // 
             // tbAdvancePercent
             // 
-            this.tbAdvancePercent.DecmailRound = 2;
+            this.tbAdvancePercent.DecimalRound = 2;
             this.tbAdvancePercent.Label = "Advance Rate";
             this.tbAdvancePercent.LabelArabic = "نسبة السلفة";
             this.tbAdvancePercent.Location = new System.Drawing.Point(111, 160);
@@ -203,7 +203,7 @@ namespace WinClient.Trips
             // 
             // stbExpenses
             // 
-            this.stbExpenses.DecmailRound = 2;
+            this.stbExpenses.DecimalRound = 2;
             this.stbExpenses.Label = "Expenses";
             this.stbExpenses.LabelArabic = "المصاريف";
             this.stbExpenses.Location = new System.Drawing.Point(420, 30);
@@ -214,7 +214,7 @@ namespace WinClient.Trips
             // 
             // stbRevenues
             // 
-            this.stbRevenues.DecmailRound = 2;
+            this.stbRevenues.DecimalRound = 2;
             this.stbRevenues.Label = "Revenues";
             this.stbRevenues.LabelArabic = "الايرادات";
             this.stbRevenues.Location = new System.Drawing.Point(420, 56);
@@ -225,7 +225,7 @@ namespace WinClient.Trips
             // 
             // stbRetention
             // 
-            this.stbRetention.DecmailRound = 2;
+            this.stbRetention.DecimalRound = 2;
             this.stbRetention.Label = "Retention";
             this.stbRetention.LabelArabic = "المحجوزات";
             this.stbRetention.Location = new System.Drawing.Point(420, 82);
@@ -236,7 +236,7 @@ namespace WinClient.Trips
             // 
             // stbPrepayments
             // 
-            this.stbPrepayments.DecmailRound = 2;
+            this.stbPrepayments.DecimalRound = 2;
             this.stbPrepayments.Label = "Prepayments";
             this.stbPrepayments.LabelArabic = "المدفوعات";
             this.stbPrepayments.Location = new System.Drawing.Point(420, 108);
@@ -247,7 +247,7 @@ namespace WinClient.Trips
             // 
             // stbCustomerAccount
             // 
-            this.stbCustomerAccount.DecmailRound = 2;
+            this.stbCustomerAccount.DecimalRound = 2;
             this.stbCustomerAccount.Label = "Customer Account";
             this.stbCustomerAccount.LabelArabic = "حساب العميل";
             this.stbCustomerAccount.Location = new System.Drawing.Point(420, 134);
@@ -260,7 +260,7 @@ namespace WinClient.Trips
             // 
             this.tbNumber.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(235)))), ((int)(((byte)(235)))));
             this.tbNumber.ReadOnly = true;
-            this.tbNumber.DecmailRound = 2;
+            this.tbNumber.DecimalRound = 2;
             this.tbNumber.Label = "Number";
             this.tbNumber.LabelArabic = "رقم";
             this.tbNumber.Location = new System.Drawing.Point(420, 186);

@@ -115,7 +115,7 @@ namespace WinClient.frmProperties
             // 
             // stbPropEntry
             // 
-            this.stbPropEntry.DecmailRound = 2;
+            this.stbPropEntry.DecimalRound = 2;
             this.stbPropEntry.Label = "PropEntry";
             this.stbPropEntry.LabelArabic = "السند";
             this.stbPropEntry.Location = new System.Drawing.Point(89, 162);
@@ -126,7 +126,7 @@ namespace WinClient.frmProperties
             // 
             // stbAccountDebit
             // 
-            this.stbAccountDebit.DecmailRound = 2;
+            this.stbAccountDebit.DecimalRound = 2;
             this.stbAccountDebit.Label = "Acc.Debit";
             this.stbAccountDebit.LabelArabic = "المدين";
             this.stbAccountDebit.Location = new System.Drawing.Point(89, 136);
@@ -137,7 +137,7 @@ namespace WinClient.frmProperties
             // 
             // tbLocalName
             // 
-            this.tbLocalName.DecmailRound = 2;
+            this.tbLocalName.DecimalRound = 2;
             this.tbLocalName.Label = "LocalName";
             this.tbLocalName.LabelArabic = "الاسم";
             this.tbLocalName.Location = new System.Drawing.Point(90, 83);
@@ -147,7 +147,7 @@ namespace WinClient.frmProperties
             // 
             // tbCode
             // 
-            this.tbCode.DecmailRound = 2;
+            this.tbCode.DecimalRound = 2;
             this.tbCode.Label = "Code";
             this.tbCode.LabelArabic = "كود";
             this.tbCode.Location = new System.Drawing.Point(90, 26);
@@ -157,7 +157,7 @@ namespace WinClient.frmProperties
             // 
             // tbEnglishName
             // 
-            this.tbEnglishName.DecmailRound = 2;
+            this.tbEnglishName.DecimalRound = 2;
             this.tbEnglishName.Label = "EnglishName";
             this.tbEnglishName.LabelArabic = "الاسم الاجنبي";
             this.tbEnglishName.Location = new System.Drawing.Point(90, 110);
@@ -213,7 +213,7 @@ namespace WinClient.frmProperties
             // 
             // tbStartedNumber
             // 
-            this.tbStartedNumber.DecmailRound = 2;
+            this.tbStartedNumber.DecimalRound = 2;
             this.tbStartedNumber.Label = "Started Number";
             this.tbStartedNumber.LabelArabic = "الرقم يبدأ ";
             this.tbStartedNumber.Location = new System.Drawing.Point(90, 53);
