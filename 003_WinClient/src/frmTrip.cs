@@ -183,7 +183,7 @@ namespace WinClient
         private void endEditSearch()
         {
             _search.InvoicePostStatus = (TripVO.InvoicePostStatuses)cbInvoicePosted.SelectedValue;
-            _search.IsAccountPosted = (TripVO.AccountPostedStatuses)cbAccountPosted.SelectedValue;
+            _search.isAccountPosted = (TripVO.AccountPostedStatuses)cbAccountPosted.SelectedValue;
             _search.OrderBy = (TripVO.OrdersBy)cbOrderBy.SelectedValue;
             // Choosing "All" clears the status filter.
             if (cbTripStatus.SelectedValue == (object)"All")

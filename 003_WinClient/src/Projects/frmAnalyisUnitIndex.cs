@@ -48,16 +48,16 @@ namespace WinClient.Projects
                 }
             }
             // Rows are cleared and rebuilt on every refresh, so the cell writes below index rows
-            // from zero in step with _rowNum.
+            // from zero in step with rowNum.
             dgAnalys.Rows.Clear();
-            int _rowNum = 0;
-            foreach (ProjectAnalysVO emp in _list)
+            int rowNum = 0;
+            foreach (ProjectAnalysVO unit in _list)
             {
                 dgAnalys.Rows.Add();
-                dgAnalys.Rows[_rowNum].Cells["id"].Value = emp.Id;
-                dgAnalys.Rows[_rowNum].Cells["number"].Value = emp.Code;
-                dgAnalys.Rows[_rowNum].Cells["Name"].Value = emp.Name;
-                _rowNum++;
+                dgAnalys.Rows[rowNum].Cells["id"].Value = unit.Id;
+                dgAnalys.Rows[rowNum].Cells["number"].Value = unit.Code;
+                dgAnalys.Rows[rowNum].Cells["Name"].Value = unit.Name;
+                rowNum++;
             }
             tsItemTotal.Text = "Item Total = " + _list.Count.ToString();
         }
@@ -77,14 +77,14 @@ namespace WinClient.Projects
                     refreshGrid();
                     break;
                 case "btnEdit":
-                    projectEdit();
+                    unitEdit();
                     break;
                 case "btnDelete":
                     if (dgAnalys.CurrentRow == null || dgAnalys.CurrentRow.Cells["id"].Value == null) break;
                     // Answering No leaves the unit untouched; only Yes goes on to delete it.
                     if (DialogResult.No == MessageBox.Show("هل انت متاكد من حذف الرحلة", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Warning)) break;
-                    int _id = Convert.ToInt32(dgAnalys.CurrentRow.Cells["id"].Value);
-                    _analys = _fdm.GetById(_id);
+                    int id = Convert.ToInt32(dgAnalys.CurrentRow.Cells["id"].Value);
+                    _analys = _fdm.GetById(id);
                     // The unit may already have been removed elsewhere, so a missing record ends
                     // the delete without persisting.
                     if (_analys == null)break;
@@ -104,7 +104,7 @@ namespace WinClient.Projects
 
         }
 
-        private void projectEdit()
+        private void unitEdit()
         {
             if (dgAnalys.CurrentRow == null || dgAnalys.CurrentRow.Cells["id"].Value == null) return;
             // The item form picks up this id through Helper.Id when it loads, so it has to be set
@@ -121,7 +121,7 @@ namespace WinClient.Projects
 
         private void dgProjects_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            projectEdit();
+            unitEdit();
         }
 
     }

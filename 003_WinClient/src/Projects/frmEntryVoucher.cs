@@ -7,7 +7,6 @@ using Data.VO.Account;
 using Data.VO.Trip;
 using WinClient.BaseForm;
 using XPControls;
-using WinClient.AppCode;
 namespace WinClient.Projects
 {
     public partial class frmEntryVoucher : AppFormBase
@@ -27,7 +26,7 @@ namespace WinClient.Projects
             InitializeComponent();
         }
 
-        #region Initail
+        #region Initial
         /// <summary>
         /// Header fields go first so beginEdit can take _project from the entry. refreshEntryGrid
         /// then loads the saved lines for that same entry if no lines are in memory.
@@ -93,7 +92,7 @@ namespace WinClient.Projects
             _entryDetails = new List<EntryDetailsVO>();
             _entryDetailItem = new EntryDetailsVO();
             // Example: a budget of 100000 with AdvancePercent 0.2 gives an Advance of 20000.
-            decimal Advance = project.Budget * project.AdvancePercent;
+            decimal advance = project.Budget * project.AdvancePercent;
 
             // Without both accounts no lines can be built. The null returned here makes
             // refreshEntryGrid fall back to the lines stored for the entry.
@@ -106,11 +105,11 @@ namespace WinClient.Projects
 
             _entryDetailItem.AIDDebt = project.CustomerAccount.Id;
             _entryDetailItem.AIDCredit = 0;
-            _entryDetailItem.Total =    Advance;
-            _entryDetailItem.Ltotal = Advance;
+            _entryDetailItem.Total =    advance;
+            _entryDetailItem.Ltotal = advance;
             // Mtotal is always the amount divided by 3.6. For example, 20000 gives 5555.555…,
             // which is not rounded here.
-            _entryDetailItem.Mtotal = Advance / 3.6M;
+            _entryDetailItem.Mtotal = advance / 3.6M;
             _entryDetailItem.Ord =  1;
             // EDtype 1 marks a debit line and 2 a credit line, the same coding endEdit uses.
             _entryDetailItem.EDtype = 1;
@@ -122,9 +121,9 @@ namespace WinClient.Projects
             _entryDetailItem = new EntryDetailsVO(); 
             _entryDetailItem.AIDCredit = project.Prepayments.Id;
             _entryDetailItem.AIDDebt = 0;
-            _entryDetailItem.Total =    Advance;
-            _entryDetailItem.Ltotal =    Advance;
-            _entryDetailItem.Mtotal = Advance / 3.6M;            
+            _entryDetailItem.Total =    advance;
+            _entryDetailItem.Ltotal =    advance;
+            _entryDetailItem.Mtotal = advance / 3.6M;            
             _entryDetailItem.Ord = 2;
             _entryDetailItem.EDtype = 2;
             _entryDetailItem.EID = _entry;
@@ -287,8 +286,8 @@ namespace WinClient.Projects
                     if (item.AIDDebt != 0) dgEntry.Rows[i].Cells["Debit"].Value = decimal.Round(item.Total, 2);
                     if (item.AIDCredit != 0) dgEntry.Rows[i].Cells["Credit"].Value = decimal.Round(item.Total, 2);
                     
-                    dgEntry.Rows[i].Cells["AccountName"].Value = getAccuntName(item);
-                    dgEntry.Rows[i].Cells["AccountNumber"].Value = getAccuntNumber(item);
+                    dgEntry.Rows[i].Cells["AccountName"].Value = getAccountName(item);
+                    dgEntry.Rows[i].Cells["AccountNumber"].Value = getAccountNumber(item);
                     dgEntry.Rows[i].Cells["Note"].Value = item.Note;
                     dgEntry.Rows[i].Cells["CostCenter"].Value = item.ProjID;
                     i++;
@@ -300,17 +299,17 @@ namespace WinClient.Projects
         /// The credit account wins when set; otherwise the debit account is used. This mirrors how
         /// endEdit leaves the unused side at 0.
         /// </summary>
-        object getAccuntNumber(EntryDetailsVO re)
+        object getAccountNumber(EntryDetailsVO detail)
         {
-            if (re.AIDCredit != 0)
-                return _fdm.GetAccountById(re.AIDCredit).ANo;
-            else return _fdm.GetAccountById(re.AIDDebt).ANo;
+            if (detail.AIDCredit != 0)
+                return _fdm.GetAccountById(detail.AIDCredit).ANo;
+            else return _fdm.GetAccountById(detail.AIDDebt).ANo;
         }
-        string getAccuntName(EntryDetailsVO re)
+        string getAccountName(EntryDetailsVO detail)
         {
-            if (re.AIDCredit != 0)
-                return _fdm.GetAccountById(re.AIDCredit).Name;
-            else return _fdm.GetAccountById(re.AIDDebt).Name;
+            if (detail.AIDCredit != 0)
+                return _fdm.GetAccountById(detail.AIDCredit).Name;
+            else return _fdm.GetAccountById(detail.AIDDebt).Name;
         }
         #endregion Initial
 
@@ -333,9 +332,9 @@ namespace WinClient.Projects
                         return;
                     break;
                 case "btnPrint":
-                    AppCode.ReportsData CO = new AppCode.ReportsData();
-                    AppCode.ReporterBase.SetData(_entry, CO.ProjectVO);
-                    ShowPrintDialog<Reports.frmReportSelect>(CO);
+                    AppCode.ReportsData data = new AppCode.ReportsData();
+                    AppCode.ReporterBase.SetData(_entry, data.ProjectVO);
+                    ShowPrintDialog<Reports.frmReportSelect>(data);
                     break;
                 case "btnRefresh": refreshEntryGrid(); break;
 

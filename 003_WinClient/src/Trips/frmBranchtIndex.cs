@@ -11,7 +11,7 @@ namespace WinClient.Trips
 {
     public partial class frmBranchtIndex : AppFormBase
     {
-        Data.VO.Account.BranchVO _region = new Data.VO.Account.BranchVO();
+        Data.VO.Account.BranchVO _branch = new Data.VO.Account.BranchVO();
         FormData.Account.BranchFDM _fdm = new FormData.Account.BranchFDM();
         System.Collections.Generic.IList<Data.VO.Account.BranchVO> _list = new System.Collections.Generic.List<Data.VO.Account.BranchVO>();
         FormData.Trip.TripFDM.Search _search = new FormData.Trip.TripFDM.Search();
@@ -67,7 +67,7 @@ namespace WinClient.Trips
         private void tsProjects_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             string name = e.ClickedItem.Name;
-            int Id;
+            int id;
             if (name == "btnExit")
             {
                 Close();
@@ -79,7 +79,7 @@ namespace WinClient.Trips
             }
             else if (name == "btnEdit")
             {
-                projectEdit();
+                branchEdit();
             }
             else if (name == "btnDelete")
             {
@@ -89,15 +89,15 @@ namespace WinClient.Trips
 
                 if (DialogResult.No == MessageBox.Show("هل انت متاكد من حذف الرحلة", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Warning))
                     return;
-                Id = System.Convert.ToInt32(dgProjects.CurrentRow.Cells["id"].Value);
+                id = System.Convert.ToInt32(dgProjects.CurrentRow.Cells["id"].Value);
                 // The branch is loaded again by id before deleting, and the delete stops if that
                 // lookup returns null.
-                _region = _fdm.GetById(Id);
-                if (_region == null)
+                _branch = _fdm.GetById(id);
+                if (_branch == null)
                     return;
                 // Deletion is a state change saved through Persist, not a direct removal.
-                _region.SetState(VOState.Deleted);
-                _fdm.Persist(_region);
+                _branch.SetState(VOState.Deleted);
+                _fdm.Persist(_branch);
                 refreshGrid();
             }
             else if (name == "btnPrint")
@@ -113,7 +113,7 @@ namespace WinClient.Trips
             }
         }
 
-        private void projectEdit()
+        private void branchEdit()
         {
             if (dgProjects.CurrentRow == null || dgProjects.CurrentRow.Cells["id"].Value == null)
                 return;
@@ -132,7 +132,7 @@ namespace WinClient.Trips
 
         private void dgProjects_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            projectEdit();
+            branchEdit();
         }
     }
 }

@@ -87,12 +87,12 @@ namespace WinClient.Trips
             // to match each new row index.
             dgCosts.Rows.Clear();
             int count = 0;
-            foreach (var Proj in _list)
+            foreach (var child in _list)
             {
                 dgCosts.Rows.Add();
-                dgCosts.Rows[count].Cells["id"].Value = Proj.Id;
-                dgCosts.Rows[count].Cells["number"].Value = Proj.CONo;
-                dgCosts.Rows[count].Cells["Name"].Value = Proj.Name;
+                dgCosts.Rows[count].Cells["id"].Value = child.Id;
+                dgCosts.Rows[count].Cells["number"].Value = child.CONo;
+                dgCosts.Rows[count].Cells["Name"].Value = child.Name;
                 count++;
             }
             tsSubCount.Text = "Sub Count : " + _list.Count.ToString();
@@ -112,9 +112,9 @@ namespace WinClient.Trips
                     // item gets that as its parent.
                     if (dgParent.CurrentRow != null && dgParent.CurrentRow.Cells["id"].Value != null)
                     {
-                        int id1 = Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value);
+                        int parentId = Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value);
 
-                        _cost = _fdm.GetById(id1);
+                        _cost = _fdm.GetById(parentId);
                     }
                     // The item form reads AppCode.Helper.Id on load; a leftover id there from an
                     // earlier edit makes this open that record instead of a new one.

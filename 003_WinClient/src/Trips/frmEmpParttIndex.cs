@@ -10,7 +10,7 @@ namespace WinClient.Trips
     {
         FormData.Employee.EmployeePartFDM _fdm = new FormData.Employee.EmployeePartFDM();
         IList<Data.VO.Employee.tblEmpPartsVO> _list = new List<Data.VO.Employee.tblEmpPartsVO>();
-        Data.VO.Employee.tblEmpPartsVO _unit = new Data.VO.Employee.tblEmpPartsVO();
+        Data.VO.Employee.tblEmpPartsVO _part = new Data.VO.Employee.tblEmpPartsVO();
 
         FormData.Trip.TripFDM.Search _search = new  FormData.Trip.TripFDM.Search();
 
@@ -78,7 +78,7 @@ namespace WinClient.Trips
                     this.refreshGrid();
                     break;
                 case "btnEdit":
-                    projectEdit();
+                    partEdit();
                     break;
                 case "btnDelete":
                     // The hidden id cell is the only link from a row back to its record; empty
@@ -86,15 +86,15 @@ namespace WinClient.Trips
                     if (dgDepartement.CurrentRow != null && dgDepartement.CurrentRow.Cells["id"].Value != null)
                     {
                         if (DialogResult.No == MessageBox.Show("هل انت متاكد من حذف الرحلة", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Warning)) return;
-                        int _id = Convert.ToInt32(dgDepartement.CurrentRow.Cells["id"].Value);
-                        _unit = _fdm.GetById(_id);
+                        int id = Convert.ToInt32(dgDepartement.CurrentRow.Cells["id"].Value);
+                        _part = _fdm.GetById(id);
                         // The record may have been removed since the grid was filled; then nothing
                         // is deleted and the grid is not refreshed.
-                        if (_unit == null) return;
+                        if (_part == null) return;
                         // Deletion is done by marking the object's state and persisting it, not by
                         // a separate delete call.
-                        _unit.SetState(Common.VO.VOState.Deleted);
-                        _fdm.Persist(_unit);
+                        _part.SetState(Common.VO.VOState.Deleted);
+                        _fdm.Persist(_part);
                         this.refreshGrid();
                     }
                     break;
@@ -108,7 +108,7 @@ namespace WinClient.Trips
                     break;
             }
         }
-        private void projectEdit()
+        private void partEdit()
         {
             // Needs a selected row with an id; double-clicking a header or blank area lands here
             // and is ignored.
@@ -129,7 +129,7 @@ namespace WinClient.Trips
 
         private void dgProjects_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            projectEdit();   
+            partEdit();   
         }
     }
 }

@@ -245,7 +245,7 @@ namespace WinClient.Trips
         /// <summary>
         /// Up and Down reload the employee grid as the selection moves.
         /// </summary>
-        private void dgParent_KeyDown(object sender, KeyEventArgs e)
+        private void dgParent_KeyUp(object sender, KeyEventArgs e)
         {
             // Wired to KeyUp: the row has changed by then, so CurrentRow is the row entered.
             if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down)

@@ -38,9 +38,9 @@ namespace WinClient.Trips
                     this.Close();
                     break;
                 case "btnPrint":
-                    AppCode.ReportsData _projectData = new ReportsData();
-                    AppCode.ReporterBase.SetData(_matCategory, _projectData.ProjectVO);
-                    this.ShowPrintDialog<Reports.frmReportSelect>(_projectData);
+                    AppCode.ReportsData data = new ReportsData();
+                    AppCode.ReporterBase.SetData(_matCategory, data.ProjectVO);
+                    this.ShowPrintDialog<Reports.frmReportSelect>(data);
                     break;
             }
         }

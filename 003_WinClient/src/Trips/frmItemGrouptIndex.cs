@@ -83,7 +83,7 @@ namespace WinClient.Trips
 
                 case "btnEdit":
 
-                    projectEdit();
+                    groupEdit();
                     break;
 
                 case "btnDelete":
@@ -103,11 +103,11 @@ namespace WinClient.Trips
                     refreshGrid();
                     break;
                 case "btnPrint":
-                    WinClient.AppCode.ReportsData obj = new AppCode.ReportsData();
+                    WinClient.AppCode.ReportsData data = new AppCode.ReportsData();
                     // Hands the loaded list, as last filtered, to the report before the report
                     // picker opens.
-                    ReporterBase.SetData(_list, obj.ProjectVO);
-                    this.ShowPrintDialog<Reports.frmReportSelect>(obj);
+                    ReporterBase.SetData(_list, data.ProjectVO);
+                    this.ShowPrintDialog<Reports.frmReportSelect>(data);
                     break;
 
                 case "btnRefresh":
@@ -119,7 +119,7 @@ namespace WinClient.Trips
             }
         }
 
-        void projectEdit()
+        void groupEdit()
         {
             if (dgProjects.CurrentRow == null || dgProjects.CurrentRow.Cells["id"].Value == null)
                 return;
@@ -140,7 +140,7 @@ namespace WinClient.Trips
 
         private void dgProjects_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            projectEdit();
+            groupEdit();
         }
     }
 }

@@ -74,13 +74,13 @@ namespace WinClient.Trips
 
         private bool validation()
         {
-            Boolean _result = true;
+            Boolean result = true;
             if (_mat.UID == null)
             {
                 BaseForm.PopItUp.Pop(this, BaseForm.PopItUpType.Error, "Enter Unit for Item "  , 2);
-                _result = false;
+                result = false;
             }
-            return _result;
+            return result;
         }
 
         private void stbParent_SelectClick(object sender, EventArgs e)

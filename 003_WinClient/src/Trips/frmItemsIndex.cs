@@ -107,7 +107,7 @@ namespace WinClient.Trips
                     break;
 
                 case "btnEdit":
-                    CostEdit();
+                    itemEdit();
                     break;
 
                 case "btnDelete":
@@ -127,9 +127,9 @@ namespace WinClient.Trips
                     if (dgParent.CurrentRow != null) refreshGrid(Convert.ToInt32(dgParent.CurrentRow.Cells["id"].Value));
                     break;
                 case "btnPrint":
-                    WinClient.AppCode.ReportsData obj = new AppCode.ReportsData();
-                    AppCode.ReporterBase.SetData(_list, obj.ProjectVO);
-                    this.ShowPrintDialog<Reports.frmReportSelect>(obj);
+                    WinClient.AppCode.ReportsData data = new AppCode.ReportsData();
+                    AppCode.ReporterBase.SetData(_list, data.ProjectVO);
+                    this.ShowPrintDialog<Reports.frmReportSelect>(data);
                     break;
 
                 case "btnRefresh":
@@ -142,7 +142,7 @@ namespace WinClient.Trips
         /// Passes the selected item's id to frmItems through the shared Helper.Id rather than
         /// through the constructor, so it must be set before the form is built.
         /// </summary>
-        void CostEdit()
+        void itemEdit()
         {
             if (dgCosts.CurrentRow == null || dgCosts.CurrentRow.Cells["id"].Value == null)
                 return;
@@ -204,7 +204,7 @@ namespace WinClient.Trips
 
         private void dgCost_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            CostEdit();
+            itemEdit();
         }
 
         /// <summary>
@@ -253,9 +253,9 @@ namespace WinClient.Trips
                     refreshParentGrid();
                     break;
                 case "btnPrint":
-                    WinClient.AppCode.ReportsData obj = new AppCode.ReportsData();
-                    AppCode.ReporterBase.SetData(_listParent, obj.ProjectVO);
-                    this.ShowPrintDialog<Reports.frmReportSelect>(obj);
+                    WinClient.AppCode.ReportsData data = new AppCode.ReportsData();
+                    AppCode.ReporterBase.SetData(_listParent, data.ProjectVO);
+                    this.ShowPrintDialog<Reports.frmReportSelect>(data);
                     break;
 
                 case "btnRefresh":
@@ -282,7 +282,7 @@ namespace WinClient.Trips
         /// Arrow keys also switch the item list; wired to KeyUp, which comes after the selection
         /// moved, so the items shown are those of the row entered.
         /// </summary>
-        private void dgParent_KeyDown(object sender, KeyEventArgs e)
+        private void dgParent_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down)
             {

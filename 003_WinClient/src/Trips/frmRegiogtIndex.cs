@@ -76,7 +76,7 @@ namespace WinClient.Trips
                     refreshGrid();
                     break;
                 case "btnEdit":
-                    projectEdit();
+                    regionEdit();
                     break;
                 case "btnDelete":
                     if (dgProjects.CurrentRow == null || dgProjects.CurrentRow.Cells["id"].Value==null)
@@ -108,7 +108,7 @@ namespace WinClient.Trips
                     break;
             }
         }
-        void projectEdit()
+        void regionEdit()
         {
             if (dgProjects.CurrentRow == null || dgProjects.CurrentRow.Cells["id"].Value == null)
                 return;
@@ -126,7 +126,7 @@ namespace WinClient.Trips
 
         private void dgProjects_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            projectEdit();
+            regionEdit();
         }
         #endregion
     }

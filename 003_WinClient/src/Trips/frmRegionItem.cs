@@ -65,7 +65,7 @@ namespace WinClient.Trips
             tbLocalName.Text=_region.ANa;
             tbEnglishName.Text=_region.ENa;
             tbNote.Text=_region.Note;
-            refreshUserGrid();
+            refreshPropertyGrid();
         }
         /// <summary>
         /// Writes the text boxes back onto _region. Nothing is stored until Persist is called.
@@ -107,7 +107,7 @@ namespace WinClient.Trips
                         int n = _region.RegionProperties.Where(o => o.Property.Id == p.Property.Id).ToList().Count;
                         if(n<1)
                             _region.RegionProperties.Add (p);
-                        refreshUserGrid();
+                        refreshPropertyGrid();
                         break;
                     case "btnEdit":
                             
@@ -121,11 +121,11 @@ namespace WinClient.Trips
                         if (DialogResult.No == MessageBox.Show("هل انت متاكد من حذف الرحلة", "Confirm", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation))
                             return;
                         int id = Convert.ToInt32(dgProperties.CurrentRow.Cells["id"].Value);
-                        RegionPropertyVO u = _region.RegionProperties.Where(o => o.Id == id).ToList()[0];
-                        u.SetState(Common.VO.VOState.Delete);
-                        _fdm.Persist(u);
-                        _region.RegionProperties.Remove( u);
-                        refreshUserGrid();
+                        RegionPropertyVO link = _region.RegionProperties.Where(o => o.Id == id).ToList()[0];
+                        link.SetState(Common.VO.VOState.Delete);
+                        _fdm.Persist(link);
+                        _region.RegionProperties.Remove( link);
+                        refreshPropertyGrid();
                         break;
                     case "btnPrint":
                     ReportsData data=new ReportsData();
@@ -133,12 +133,12 @@ namespace WinClient.Trips
                     ShowPrintDialog<Reports.frmReportSelect>(data);
                     break;
                 case "btnRefresh":
-                        refreshUserGrid();
+                        refreshPropertyGrid();
                         break;
                 }
             
         }
-        void refreshUserGrid()
+        void refreshPropertyGrid()
         {
             // Columns are added only while the grid holds at most two, so repeated refreshes do
             // not add them again.

@@ -82,7 +82,7 @@ namespace WinClient.Trips
                     refreshGrid();
                     break;
                 case "btnEdit":
-                    projectEdit();
+                    unitEdit();
                     break;
                 case "btnDelete":
                     // Nothing is done without a selected row carrying an id, which covers an empty
@@ -117,7 +117,7 @@ namespace WinClient.Trips
 
         }
 
-        private void projectEdit()
+        private void unitEdit()
         {
             if (dgUnit.CurrentRow == null || dgUnit.CurrentRow.Cells["id"].Value == null) return;
             // Helper.Id hands the selected unit to the item form, which reads it on load.
@@ -134,7 +134,7 @@ namespace WinClient.Trips
 
         private void dgProjects_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            projectEdit();
+            unitEdit();
         }
 
     }

@@ -14,7 +14,7 @@ namespace WinClient.Trips
         FormData.Admin.UserFDM _fdm = new FormData.Admin.UserFDM();
 
         IList<Data.VO.UserVO> _list = new List<Data.VO.UserVO>();
-        Data.VO.UserVO _unit = new Data.VO.UserVO();
+        Data.VO.UserVO _user = new Data.VO.UserVO();
         FormData.Trip.TripFDM.Search _search = new FormData.Trip.TripFDM.Search();
         public frmUserIndex()
         {
@@ -49,12 +49,12 @@ namespace WinClient.Trips
 
             dgUsers.Rows.Clear();
             int i = 0;
-            foreach (Data.VO.UserVO _vo in _list)
+            foreach (Data.VO.UserVO user in _list)
             {
                 dgUsers.Rows.Add();
-                dgUsers.Rows[i].Cells["id"].Value = _vo.Id;
-                dgUsers.Rows[i].Cells["number"].Value = _vo.Code;
-                dgUsers.Rows[i].Cells["Name"].Value = _vo.Name;
+                dgUsers.Rows[i].Cells["id"].Value = user.Id;
+                dgUsers.Rows[i].Cells["number"].Value = user.Code;
+                dgUsers.Rows[i].Cells["Name"].Value = user.Name;
 
                 i++;
             }
@@ -78,28 +78,28 @@ namespace WinClient.Trips
                     userEdit();
                     break;
                 case "btnDelete":
-                    int val;
+                    int id;
                     if (dgUsers.CurrentRow == null || dgUsers.CurrentRow.Cells["id"].Value == null)
                         return;
                     if (DialogResult.No == MessageBox.Show("هل انت متاكد من حذف الرحلة", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Warning))
                         return;
 
-                    val = Convert.ToInt32(dgUsers.CurrentRow.Cells["id"].Value);
+                    id = Convert.ToInt32(dgUsers.CurrentRow.Cells["id"].Value);
 
-                    _unit = _fdm.GetById(val);
+                    _user = _fdm.GetById(id);
 
-                    if (_unit == null)
+                    if (_user == null)
                         return;
 
-                    _unit.SetState(VOState.Delete);
-                    _fdm.Persist(_unit);
+                    _user.SetState(VOState.Delete);
+                    _fdm.Persist(_user);
                     refreshGrid();
 
                     break;
                 case "btnPrint":
-                    AppCode.ReportsData _projectData = new ReportsData();
-                    AppCode.ReporterBase.SetData(_list, _projectData.ProjectVO);
-                    this.ShowPrintDialog<Reports.frmReportSelect>(_projectData);
+                    AppCode.ReportsData data = new ReportsData();
+                    AppCode.ReporterBase.SetData(_list, data.ProjectVO);
+                    this.ShowPrintDialog<Reports.frmReportSelect>(data);
                     break;
                 case "btnRefresh":
                     refreshGrid();

@@ -43,9 +43,9 @@ namespace WinClient.Trips
                     this.Close();
                     break;
                 case "btnPrint":
-                    AppCode.ReportsData _projectData = new ReportsData();
-                    AppCode.ReporterBase.SetData(_user, _projectData.ProjectVO);
-                    this.ShowPrintDialog<Reports.frmReportSelect>(_projectData);
+                    AppCode.ReportsData data = new ReportsData();
+                    AppCode.ReporterBase.SetData(_user, data.ProjectVO);
+                    this.ShowPrintDialog<Reports.frmReportSelect>(data);
                     break;
             }
         }

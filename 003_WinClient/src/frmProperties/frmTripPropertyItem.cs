@@ -14,7 +14,7 @@ namespace WinClient.frmProperties
         PropertiesVO _property = new PropertiesVO();
         UserVO _user = new UserVO();
 
-        System.Collections.Generic.IList<UserVO> _userList = new System.Collections.Generic.List<UserVO>() as System.Collections.Generic.IList<UserVO>;
+        System.Collections.Generic.IList<UserVO> _userList = new System.Collections.Generic.List<UserVO>();
 
         public frmTripPropertyItem()
         {
@@ -74,7 +74,7 @@ namespace WinClient.frmProperties
             else if (this.tbLocalName.Text == string.Empty)
                 return false;
 
-            else if (!int.TryParse(this.tbStartedNumber.Text, out int startedNumber))
+            else if (!int.TryParse(this.tbStartedNumber.Text, out _))
                 return false;
 
             return true;
@@ -114,8 +114,8 @@ namespace WinClient.frmProperties
 
         private void stbAccountDebit_SelectClick(object sender, EventArgs e)
         {
-            var frmSelect = new frmSelect(WinClient.frmSelect.Kinds.Accounts);
-            frmSelect.ShowDialog();
+            var select = new frmSelect(WinClient.frmSelect.Kinds.Accounts);
+            select.ShowDialog();
             // frmSelect hands back its choice through Helper.Obj. A null value means nothing was
             // picked, and the current value is kept.
             if (Helper.Obj == null)
@@ -128,8 +128,8 @@ namespace WinClient.frmProperties
 
         private void stbPropEntry_SelectClick(object sender, EventArgs e)
         {
-            var frmSelect = new frmSelect(WinClient.frmSelect.Kinds.PropEntry);
-            frmSelect.ShowDialog();
+            var select = new frmSelect(WinClient.frmSelect.Kinds.PropEntry);
+            select.ShowDialog();
             if (Helper.Obj == null)
                 return;
             _property.PropertyEntry = Helper.Obj as PropertyEntryVO;
@@ -139,18 +139,18 @@ namespace WinClient.frmProperties
         }
         void userAdd()
         {
-            var frmSelect = new frmSelect(WinClient.frmSelect.Kinds.Users);
-            frmSelect.ShowDialog();
+            var select = new frmSelect(WinClient.frmSelect.Kinds.Users);
+            select.ShowDialog();
             if (Helper.Obj == null)
                 return;
-            var _pd = new PropertyDetailsVO();
-            _pd.Property = _property;
-            _pd.User = Helper.Obj as UserVO;
+            var detail = new PropertyDetailsVO();
+            detail.Property = _property;
+            detail.User = Helper.Obj as UserVO;
             // A user already linked to this property, matched by Id, is not added twice. Picking
             // the same user again only redraws the grid.
-            int counter = _property.PropertyDetails.Where(o => o.User.Id == _pd.User.Id).ToList().Count;
+            int counter = _property.PropertyDetails.Where(o => o.User.Id == detail.User.Id).ToList().Count;
             if(counter <1)
-            _property.PropertyDetails.Add(_pd);
+            _property.PropertyDetails.Add(detail);
             this.refreshUserGrid();
         }
 
@@ -194,7 +194,7 @@ namespace WinClient.frmProperties
             // Deleting a user link writes the Delete state to storage at once, before Save, and
             // then removes the link from the in-memory list. The grid "id" cell holds
             // PropertyDetailsVO.Id.
-            var pd = _property.PropertyDetails.Where(o => o.Id == id).ToList()[0] as PropertyDetailsVO;
+            var pd = _property.PropertyDetails.Where(o => o.Id == id).ToList()[0];
             pd.SetState(Common.VO.VOState.Delete);
             this._fdm.Persist(pd);
             this._property.PropertyDetails.Remove(pd);

@@ -32,7 +32,7 @@ namespace FormData.Trip
 			public int ToCode { get; set; }
 			public List<int> PropertiesID { get; set; } = new List<int>();
 			public TripVO.InvoicePostStatuses InvoicePostStatus { get; set; } = TripVO.InvoicePostStatuses.All;
-			public TripVO.AccountPostedStatuses IsAccountPosted { get; set; } = TripVO.AccountPostedStatuses.All;
+			public TripVO.AccountPostedStatuses isAccountPosted { get; set; } = TripVO.AccountPostedStatuses.All;
 			public TripVO.OrdersBy OrderBy { get; set; }
 			public TripVO.TripStatuses? TripStatus { get; set; }
 		}
@@ -40,7 +40,7 @@ namespace FormData.Trip
 		public IList<TripVO> GetBy(Search s)
 		{
 			return Dao<TripDAO>().GetBy(s.Code, s.Car, s.Customer, s.Employee, s.Trip, s.From, s.To, s.Project, s.RegionFrom, s.RegionTo,
-				s.Property, s.FromCode, s.ToCode, s.PropertiesID, s.InvoicePostStatus, s.IsAccountPosted, s.TripStatus, s.OrderBy, s.Account);
+				s.Property, s.FromCode, s.ToCode, s.PropertiesID, s.InvoicePostStatus, s.isAccountPosted, s.TripStatus, s.OrderBy, s.Account);
 		}
 
 		public PropertiesVO GetPropertyByCode(string code)
