@@ -28,7 +28,7 @@ namespace WinClient
         private System.Windows.Forms.Button btnExistDB;
         private System.Windows.Forms.Button btnAddDataBase;
 
-        #region CopyFromToolBarControlForm7
+        #region Ribbon
 
         /// <summary>
         /// Set only by CreateRibbonBar. OnDisconnected uses it, and that method is reached only
@@ -66,7 +66,6 @@ namespace WinClient
         {
             System.Threading.Thread.CurrentThread.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("ar-AE");
             System.Globalization.DateTimeFormatInfo info = new System.Globalization.DateTimeFormatInfo();
-            string shortdatepattern = System.Globalization.CultureInfo.CurrentUICulture.DateTimeFormat.ShortDatePattern;
 
             info.LongDatePattern = "dd/MMM/yyyy";
 
@@ -148,15 +147,15 @@ namespace WinClient
             panelConnections.Controls.Clear();
             // Hidden placeholder so that Controls[Count - 1] exists before the first label is
             // placed, even when there are no connections.
-            Button b1 = new Button();
+            Button anchor = new Button();
 
-            b1.Visible = false;
-            panelConnections.Controls.Add(b1);
-            foreach (Connection constring in Config.GetConnections())
+            anchor.Visible = false;
+            panelConnections.Controls.Add(anchor);
+            foreach (Connection connection in Config.GetConnections())
             {
                 LinkLabel label = new LinkLabel();
                 label.AutoSize = true;
-                label.Text = string.Format("{0}. ", i + 1) + constring.ToString();
+                label.Text = string.Format("{0}. ", i + 1) + connection.ToString();
                 label.Name = "lbtnConnection" + i;
                 label.TabStop = true;
                 // Each label goes 25 pixels below the last control in the panel. The hidden button
@@ -164,7 +163,7 @@ namespace WinClient
                 // below.
                 label.Top = panelConnections.Controls[panelConnections.Controls.Count - 1].Top + 25;
                 // Read back by lbtnConnection_Click to open this connection.
-                label.Tag = constring;
+                label.Tag = connection;
                 label.Click += new EventHandler(lbtnConnection_Click);
                 panelConnections.Controls.Add(label);
                 i++;
@@ -177,8 +176,7 @@ namespace WinClient
             // are matched to controls by Id.
             CreateRibbonBar();
             LoadIcons();
-            XtremeCommandBars.StatusBar statusBar = null;
-            statusBar = CommandBars.StatusBar;
+            XtremeCommandBars.StatusBar statusBar = CommandBars.StatusBar;
             statusBar.Visible = true;
             statusBar.AddPane(0);
             statusBar.AddPane(57);
@@ -213,7 +211,7 @@ namespace WinClient
             RibbonGroup group4 = null;
             CommandBarPopup cbpTrips;
             tbRibbonBar = CommandBars.AddRibbonBar("The Ribbon");
-            tbRibbonBar.EnableDocking(XTPToolBarFlags.xtpFlagStretched | XTPToolBarFlags.xtpFlagStretched);
+            tbRibbonBar.EnableDocking(XTPToolBarFlags.xtpFlagStretched);
             CommandBarPopup objCommandBarPopup;
             CommandBarControl systemButton;
             objCommandBarPopup = tbRibbonBar.AddSystemButton();
@@ -249,9 +247,9 @@ namespace WinClient
                 // Each trip property becomes a button whose control Id is the property Id. These
                 // Ids share one space with the fixed command Ids in CommandBars_Execute_1, so a
                 // property whose Id equals a fixed Id runs that command instead.
-                IList<PropertiesVO> ipv = SessionHolder.Create<Data.DAO.PropertiesDAO>().GetBy("", Helper.CurrentUser);
-                foreach (PropertiesVO pv in ipv)
-                    cbpTrips.CommandBar.Controls.Add(XTPControlType.xtpControlButton, pv.Id, pv.Name, false, false);
+                IList<PropertiesVO> properties = SessionHolder.Create<Data.DAO.PropertiesDAO>().GetBy("", Helper.CurrentUser);
+                foreach (PropertiesVO property in properties)
+                    cbpTrips.CommandBar.Controls.Add(XTPControlType.xtpControlButton, property.Id, property.Name, false, false);
             }
             catch (Exception ex)
             {
@@ -267,8 +265,6 @@ namespace WinClient
             if (Helper.RightToLeft) fileTabProject = tbRibbonBar.InsertTab(1, "&مشاريع");
             else fileTabProject = tbRibbonBar.InsertTab(1, "&Projects");
             fileTabProject.Id = 79;
-            group1 = null;
-
             group1 = fileTabProject.Groups.AddGroup("&Projects", 75);
             if (Helper.RightToLeft) group1.Add(XTPControlType.xtpControlButton, 75, "&المشاريع", false, false);
             else group1.Add(XTPControlType.xtpControlButton, 75, "&Projects", false, false);
@@ -276,7 +272,6 @@ namespace WinClient
             if (Helper.RightToLeft) fileTabTool = tbRibbonBar.InsertTab(2, "&أدوات");
             else fileTabTool = tbRibbonBar.InsertTab(2, "&Tools");
             fileTabTool.Id = 63;
-            group3 = null;
             group3 = fileTabTool.Groups.AddGroup("&Tools", 70);
             if (Helper.RightToLeft)
             {
@@ -288,14 +283,12 @@ namespace WinClient
                 group3.Add(XTPControlType.xtpControlButton, 63, "&Setting", false, false);
                 group3.Add(XTPControlType.xtpControlButton, 76, "&Managment Trips", false, false);
             }
-            group4 = null;
             group4 = fileTabTool.Groups.AddGroup("&Language", 73);
             group4.Add(XTPControlType.xtpControlButton, 74, "&Language اللغة", false, false);
 
             if (Helper.RightToLeft) fileTabList = tbRibbonBar.InsertTab(3, "&قوائم");
             else fileTabList = tbRibbonBar.InsertTab(3, "&Lists");
             fileTabList.Id = 81;
-            group4 = null;
             group4 = fileTabList.Groups.AddGroup("&Lists", 82);
             if (Helper.RightToLeft)
             {
@@ -377,8 +370,7 @@ namespace WinClient
             CommandBars.Icons.LoadBitmap(path + "Language.png", 74, XTPImageState.xtpImageNormal);
             CommandBars.Icons.LoadBitmap(path + "Car.png", new int[] { 75 }, XTPImageState.xtpImageNormal);
 
-            ToolTipContext objToolTipContext = null;
-            objToolTipContext = CommandBars.ToolTipContext;
+            ToolTipContext objToolTipContext = CommandBars.ToolTipContext;
             objToolTipContext.Style = XTPToolTipStyle.xtpToolTipOffice;
             objToolTipContext.ShowTitleAndDescription(true, XTPToolTipIcon.xtpToolTipIconNone);
             objToolTipContext.SetMargin(2, 2, 2, 2);
@@ -395,9 +387,9 @@ namespace WinClient
             try
             {
                 // The Tag is the Connection set in UpdateConnectionsPanel.
-                Connection cons = (Connection)((LinkLabel)sender).Tag;
+                Connection connection = (Connection)((LinkLabel)sender).Tag;
                 Hospital.HospitalApplication application = new Hospital.HospitalApplication();
-                application.Application_Start(cons, null);
+                application.Application_Start(connection, null);
                 ShowFormDialog<frmUserLogin>();
                 // An empty user name after the dialog means no login. The ribbon is not built and
                 // the connection string is not stored.
@@ -405,7 +397,7 @@ namespace WinClient
                 toolBarConfig();//إعادة تشكيل إطار عمل العناصر داخل ريبون بار
                 panelSlidBar.Visible = false;
                 // Stored only after login and the ribbon build succeed.
-                Business.BEHelper.Connection = cons.ConnectionString;
+                Business.BEHelper.Connection = connection.ConnectionString;
             }
             catch (Exception ex)
             {
@@ -440,16 +432,16 @@ namespace WinClient
             // what is being iterated.
             foreach (Control form in MdiChildren)
             {
-                Form child_Form = form as Form;
-                if (child_Form != null)
-                    child_Form.Close();
+                Form child = form as Form;
+                if (child != null)
+                    child.Close();
             }
             // Forms hosted directly as controls are closed too.
             foreach (Control form in this.Controls)
             {
-                Form child_Form = form as Form;
-                if (child_Form != null)
-                    child_Form.Close();
+                Form child = form as Form;
+                if (child != null)
+                    child.Close();
             }
         }
 

@@ -27,11 +27,11 @@ namespace WinClient
 
         Kinds _kind;
         /// <summary>With CustomerSupplierAccount the customer list also holds the accounts.</summary>
-        public new WhatShow? Show { get; set; }
+        public WhatShow? WhatToShow { get; set; }
         /// <summary>Project: only the projects of this user (all for a main user).</summary>
         public UserVO User { get; set; }
         /// <summary>Region: only the regions linked to this trip type.</summary>
-        public PropertiesVO Propery { get; set; }
+        public PropertiesVO Property { get; set; }
 
         public frmSelect(Kinds kind)
         {
@@ -63,12 +63,12 @@ namespace WinClient
                 case Kinds.Car: return SessionHolder.Create<tblCostsDAO>().GetAllCars(setting().CostParentCode, code);
                 case Kinds.Customer:
                     IEnumerable<AppNameBaseVO> customers = SessionHolder.Create<tblCustSuppDAO>().GetAllCustomers(code);
-                    if (Show != WhatShow.CustomerSupplierAccount) return customers;
+                    if (WhatToShow != WhatShow.CustomerSupplierAccount) return customers;
                     return customers.Concat(SessionHolder.Create<AccountDAO>().GetBy(code));
                 case Kinds.AllProject: return SessionHolder.Create<ProjectDAO>().GetBy(code);
                 case Kinds.Project: return SessionHolder.Create<ProjectDAO>().GetBy(code, User);
                 case Kinds.AllRegion: return SessionHolder.Create<RegionDAO>().GetBy(code);
-                case Kinds.Region: return SessionHolder.Create<RegionDAO>().GetBy(code, Propery);
+                case Kinds.Region: return SessionHolder.Create<RegionDAO>().GetBy(code, Property);
                 case Kinds.Property: return SessionHolder.Create<PropertiesDAO>().GetProperties(code);
                 case Kinds.Unit: return SessionHolder.Create<UnitDAO>().GetAllUnits(code);
                 case Kinds.Accounts: return SessionHolder.Create<AccountDAO>().GetBy(code);

@@ -43,8 +43,6 @@ namespace WinClient
         {
             CreateToolBarItems();
             xpaneloption3_Click(null, null);
-            _search.From = _search.From.AddDays(0);
-           var culture_info =CultureInfo.CurrentUICulture.DateTimeFormat.ShortDatePattern;
             // The form opens on the last seven days, up to today.
             dtbFrom.Text = DateTime.Now.AddDays(-7).ToShortDateString();
             dtToDate.Text = DateTime.Now.ToShortDateString();
@@ -124,7 +122,7 @@ namespace WinClient
             }
             dgTrips.Rows.Clear();
             int i = 0;
-            decimal TotalBP = 0, TotalTP = 0, TotalDP=0,TotalQ=0;
+            decimal totalBillPrice = 0, totalTripPrice = 0, totalDriverPrice=0,totalQuantity=0;
             foreach (TripVO row in _trips)
             {
                 dgTrips.Rows.Add();
@@ -152,10 +150,10 @@ namespace WinClient
                 dgTrips.Rows[i].Cells["TotalBillPrice"].Value = row.TotalBillPrice;
                 dgTrips.Rows[i].Cells["IsPosted"].Value = row.IsPosted;
                 dgTrips.Rows[i].Cells["Status"].Value = row.TripStatus;
-                TotalTP += row.TripPrice;
-                TotalBP += row.TotalBillPrice;
-                TotalDP += row.DriverPrice;
-                TotalQ += row.Quantity;
+                totalTripPrice += row.TripPrice;
+                totalBillPrice += row.TotalBillPrice;
+                totalDriverPrice += row.DriverPrice;
+                totalQuantity += row.Quantity;
 
                 // Invoiced trips are tinted pink so they stand apart from trips still open for
                 // invoicing.
@@ -166,13 +164,13 @@ namespace WinClient
             }
             // Totals are summed unrounded and rounded only for display, for example 10.125 plus
             // 5.2 gives 15.325, shown as 15.32.
-            tsBillTotal.Text = "Bill Total : " + Decimal.Round(TotalBP, 2).ToString(); 
-            tsDriverPrice.Text = "Driver Price : " + Decimal.Round(TotalDP,  2).ToString();  
-            tsTripPrice.Text = "Trip Price : " + Decimal.Round(TotalTP,  2).ToString();  
+            tsBillTotal.Text = "Bill Total : " + Decimal.Round(totalBillPrice, 2).ToString(); 
+            tsDriverPrice.Text = "Driver Price : " + Decimal.Round(totalDriverPrice,  2).ToString();  
+            tsTripPrice.Text = "Trip Price : " + Decimal.Round(totalTripPrice,  2).ToString();  
             // i counts the rows added, so it equals the number of trips listed.
             tsCount.Text = "Count : " + i.ToString();
             // Quantity keeps three decimals, the money totals two.
-            tsQuantity.Text = "Quantity : " + Decimal.Round(TotalQ, 3).ToString(); 
+            tsQuantity.Text = "Quantity : " + Decimal.Round(totalQuantity, 3).ToString(); 
         }
 
         /// <summary>
@@ -295,18 +293,18 @@ namespace WinClient
                     // driver price and IsWSal go along, possibly so related figures can be
                     // adjusted.
                     _trip.SetState(VOState.Delete);
-                    _fdm.Persist(_trip,(EntryDetailsVO)null,false, _trip.DriverPrice,_trip.IsWSal);
+                    _fdm.Persist(_trip,null,false, _trip.DriverPrice,_trip.IsWSal);
                     refreshGrid();
                     break;
                 case "btnPrint":
-                    AppCode.ReportsData _reportsData = new AppCode.ReportsData();
-                    AppCode.ReporterBase.SetData(_trips, _reportsData.TripVO);
-                    AppCode.ReporterBase.SetData(_search, _reportsData.TripSearchOption);
+                    AppCode.ReportsData reportsData = new AppCode.ReportsData();
+                    AppCode.ReporterBase.SetData(_trips, reportsData.TripVO);
+                    AppCode.ReporterBase.SetData(_search, reportsData.TripSearchOption);
 
-                    this.ShowPrintDialog<WinClient.Reports.frmReportSelect>(_reportsData);
+                    this.ShowPrintDialog<WinClient.Reports.frmReportSelect>(reportsData);
                     break;
                 case "btnRefresh":
-                    // Each checkbox Name holds a property Id (set on line 573). Only checked
+                    // Each checkbox Name holds a property Id (set in xpaneloption3_Click). Only checked
                     // properties are searched.
                     _search.PropertiesID.Clear();
                     foreach (CheckBox c in cbListProperties.CheckedItems)
@@ -316,12 +314,11 @@ namespace WinClient
                     // The tbSearch tool box text is used as the trip code filter.
                     _search.Code = tsTripIndex.Items["tbSearch"].Text;
 
-                    var culture_info = CultureInfo.CurrentUICulture.DateTimeFormat.ShortDatePattern;
                     // An empty From date searches today only. Otherwise both date boxes are parsed
                     // with the current culture.
                     if (dtbFrom.Text == "")
                     {
-                        _search.From = DateTime.Now.AddDays(0);
+                        _search.From = DateTime.Now;
                         _search.To = DateTime.Now;
                     }
                     else
@@ -341,12 +338,12 @@ namespace WinClient
                         break;
                     }
 
-                    // Lines 299 to 301 narrow the _trips field itself, not a copy, so printing or
+                    // The line below narrows the _trips field itself, not a copy, so printing or
                     // WS after this uses the narrowed list until the next refresh.
                     _trips = _trips.Where(o => o.IsPosted != TripVO.InvoicePostStatuses.InvoicePosted).ToList();
                     // Keeps only trips whose MID matches the first remaining trip, so one invoice
                     // run covers a single customer. _trips[0] here is the list already filtered by
-                    // line 299.
+                    // the line above.
                     _trips = _trips.Where(o => o.MID == _trips[0].MID).ToList();
                     // Only trips whose status is still the entry status (Delivered) can be invoiced.
                     _trips = _trips.Where(o => o.TripStatus == TripVO.TripStatuses.Delivered).ToList();
@@ -392,16 +389,16 @@ namespace WinClient
         /// </summary>
         private void Tripsort()
         {
-            IList<TripVO> _sortTrips = new List<TripVO>();
+            IList<TripVO> sortedTrips = new List<TripVO>();
             foreach (DataGridViewRow dr in dgTrips.Rows)
             {
                 if (dr.Cells["ID"].Value == null) continue;
                 // Single throws unless exactly one trip in _trips has the row's ID, so the grid
                 // must still show rows built from the current _trips.
                 _trip = _trips.Single(w => w.Id == Convert.ToInt32(dr.Cells["ID"].Value));
-                _sortTrips.Add(_trip);
+                sortedTrips.Add(_trip);
             }
-            _trips = _sortTrips;
+            _trips = sortedTrips;
         }
         /// <summary>
         /// Builds one pay sheet row per driver from the trips now loaded, with DriverPrice summed
@@ -414,68 +411,68 @@ namespace WinClient
             _trips = _trips.Where(o=>o.EmpID!=null).ToList();
             // Trips are grouped by employee Id and ordered by date. The Employee kept for a row is
             // the one on that driver's latest trip.
-            var _last = _trips.OrderBy(a => a.TripDate).ToList().GroupBy(o => o.EmpID.Id);
-            EmployeeMonAddDelVO _empWS = new EmployeeMonAddDelVO();
+            var tripsByDriver = _trips.OrderBy(a => a.TripDate).ToList().GroupBy(o => o.EmpID.Id);
+            EmployeeMonAddDelVO employeeWS = new EmployeeMonAddDelVO();
             _employeesWS =new List<EmployeeMonAddDelVO>();
             // The months of the loaded date range; only these are replaced.
             var months = new HashSet<int>();
             for (DateTime d = new DateTime(_search.From.Year, _search.From.Month, 1); d <= _search.To && months.Count < 12; d = d.AddMonths(1)) months.Add(d.Month);
-            foreach (var item in _last)
+            foreach (var item in tripsByDriver)
             {
                 // A driver with no existing WS record gets no row and is skipped.
-                _empWS = _fdm.GetEmployeeWS(item.Key);
-                if (_empWS == null)
+                employeeWS = _fdm.GetEmployeeWS(item.Key);
+                if (employeeWS == null)
                     continue;
                 // The loaded months are zeroed before summing, so each save replaces their stored
                 // values rather than adding to them; the other months keep theirs.
-                if (months.Contains(1)) _empWS.Mon1 = Decimal.Zero;
-                if (months.Contains(2)) _empWS.Mon2 = Decimal.Zero;
-                if (months.Contains(3)) _empWS.Mon3 = Decimal.Zero;
-                if (months.Contains(4)) _empWS.Mon4 = Decimal.Zero;
-                if (months.Contains(5)) _empWS.Mon5 = Decimal.Zero;
-                if (months.Contains(6)) _empWS.Mon6 = Decimal.Zero;
-                if (months.Contains(7)) _empWS.Mon7 = Decimal.Zero;
-                if (months.Contains(8)) _empWS.Mon8 = Decimal.Zero;
-                if (months.Contains(9)) _empWS.Mon9 = Decimal.Zero;
-                if (months.Contains(10)) _empWS.Mon10 = Decimal.Zero;
-                if (months.Contains(11)) _empWS.Mon11 = Decimal.Zero;
-                if (months.Contains(12)) _empWS.Mon12 = Decimal.Zero;
+                if (months.Contains(1)) employeeWS.Mon1 = Decimal.Zero;
+                if (months.Contains(2)) employeeWS.Mon2 = Decimal.Zero;
+                if (months.Contains(3)) employeeWS.Mon3 = Decimal.Zero;
+                if (months.Contains(4)) employeeWS.Mon4 = Decimal.Zero;
+                if (months.Contains(5)) employeeWS.Mon5 = Decimal.Zero;
+                if (months.Contains(6)) employeeWS.Mon6 = Decimal.Zero;
+                if (months.Contains(7)) employeeWS.Mon7 = Decimal.Zero;
+                if (months.Contains(8)) employeeWS.Mon8 = Decimal.Zero;
+                if (months.Contains(9)) employeeWS.Mon9 = Decimal.Zero;
+                if (months.Contains(10)) employeeWS.Mon10 = Decimal.Zero;
+                if (months.Contains(11)) employeeWS.Mon11 = Decimal.Zero;
+                if (months.Contains(12)) employeeWS.Mon12 = Decimal.Zero;
                 foreach (var tr in item)
                 {
                     // Only the month is used, not the year. For example, a January 2023 trip at
                     // 100 and a January 2024 trip at 50 put 150 in Mon1 when both are loaded.
                     switch (tr.TripDate.Month)
                     {
-                        case 1: _empWS.Mon1 += tr.DriverPrice;
+                        case 1: employeeWS.Mon1 += tr.DriverPrice;
                             break;
-                        case 2: _empWS.Mon2 += tr.DriverPrice;
+                        case 2: employeeWS.Mon2 += tr.DriverPrice;
                             break;
-                        case 3: _empWS.Mon3 += tr.DriverPrice;
+                        case 3: employeeWS.Mon3 += tr.DriverPrice;
                             break;
-                        case 4: _empWS.Mon4 += tr.DriverPrice;
+                        case 4: employeeWS.Mon4 += tr.DriverPrice;
                             break;
-                        case 5: _empWS.Mon5 += tr.DriverPrice;
+                        case 5: employeeWS.Mon5 += tr.DriverPrice;
                             break;
-                        case 6: _empWS.Mon6 += tr.DriverPrice;
+                        case 6: employeeWS.Mon6 += tr.DriverPrice;
                             break;
-                        case 7: _empWS.Mon7 += tr.DriverPrice;
+                        case 7: employeeWS.Mon7 += tr.DriverPrice;
                             break;
-                        case 8: _empWS.Mon8 += tr.DriverPrice;
+                        case 8: employeeWS.Mon8 += tr.DriverPrice;
                             break;
-                        case 9: _empWS.Mon9 += tr.DriverPrice;
+                        case 9: employeeWS.Mon9 += tr.DriverPrice;
                             break;
-                        case 10: _empWS.Mon10 += tr.DriverPrice;
+                        case 10: employeeWS.Mon10 += tr.DriverPrice;
                             break;
-                        case 11: _empWS.Mon11 += tr.DriverPrice;
+                        case 11: employeeWS.Mon11 += tr.DriverPrice;
                             break;
-                        case 12: _empWS.Mon12 += tr.DriverPrice;
+                        case 12: employeeWS.Mon12 += tr.DriverPrice;
                             break;
                     }
-                    _empWS.Employee = tr.EmpID;
+                    employeeWS.Employee = tr.EmpID;
                 }
                 // Edit state makes Persist update the existing WS record.
-                _empWS.SetState(VOState.Edit);
-                _employeesWS.Add(_empWS);
+                employeeWS.SetState(VOState.Edit);
+                _employeesWS.Add(employeeWS);
             }
             // The trip columns are replaced by pay sheet columns. Any later trip refresh rebuilds
             // its own columns.
@@ -572,7 +569,7 @@ namespace WinClient
             
             AppCode.Helper.Code = tbCustomer.Text;
             frmSelect frm = new frmSelect(frmSelect.Kinds.Customer);
-            frm.Show = frmSelect.WhatShow.CustomerSupplierAccount;
+            frm.WhatToShow = frmSelect.WhatShow.CustomerSupplierAccount;
             frm.ShowDialog();
             if (AppCode.Helper.Obj == null) return;
             // This selector can return a customer or an account. Only one of Customer and Account

@@ -88,9 +88,9 @@ namespace WinClient
                     refreshGrid();
                     break;
                 case "btnPrint":
-                    ReportsData r = new ReportsData();
-                    ReporterBase.SetData(_list, r.TripInvoiceVO);
-                    ShowPrintDialog<Reports.frmReportSelect>(r);
+                    ReportsData reportsData = new ReportsData();
+                    ReporterBase.SetData(_list, reportsData.TripInvoiceVO);
+                    ShowPrintDialog<Reports.frmReportSelect>(reportsData);
                     break;
                 case "btnRefresh":
                     refreshGrid();

@@ -42,17 +42,17 @@ namespace WinClient
                     Close();
                     break;
                 case "btnPrint":
-                    ReportsData dsData = new ReportsData();
-                    ReporterBase.SetData(_tripInvoice, dsData.TripInvoiceVO);
-                    ReporterBase.SetData(_tripInvoice.TripInvoiceDetails, dsData.TripInvoiceDetailsVO);
-                    ShowPrintDialog<frmReportSelect>(dsData);
+                    ReportsData reportsData = new ReportsData();
+                    ReporterBase.SetData(_tripInvoice, reportsData.TripInvoiceVO);
+                    ReporterBase.SetData(_tripInvoice.TripInvoiceDetails, reportsData.TripInvoiceDetailsVO);
+                    ShowPrintDialog<frmReportSelect>(reportsData);
                     break;
             }
         }
 
         private void endEdit()
         {
-            PropInvoiceVO _propInv = new PropInvoiceVO();
+            PropInvoiceVO propInvoice = new PropInvoiceVO();
             // Only a new invoice asks for a pro-forma invoice. An existing one is persisted with
             // the empty PropInvoiceVO made above.
             if (_tripInvoice.State == VOState.New)
@@ -62,16 +62,16 @@ namespace WinClient
                 // If the selection dialog leaves Helper.Obj null, nothing is written and Persist
                 // is skipped; the save handler then keeps the form open.
                 if (Helper.Obj == null) return;
-                _propInv = Helper.Obj as PropInvoiceVO;
+                propInvoice = Helper.Obj as PropInvoiceVO;
             }
             _tripInvoice.InvoiceDate = dtInvoiceDate.Value;
             _tripInvoice.Code = tbCode.Text;
             _tripInvoice.Note = tbNote.Text;
-            foreach (var i in _tripInvoice.TripInvoiceDetails)
+            foreach (var detail in _tripInvoice.TripInvoiceDetails)
             {
-                i.Trip.MatMovesNote = tbMatMovesNote.Text;
+                detail.Trip.MatMovesNote = tbMatMovesNote.Text;
             }
-            _fdm.Persist(_tripInvoice,_propInv);
+            _fdm.Persist(_tripInvoice,propInvoice);
         }
 
     #region Events
@@ -111,42 +111,42 @@ namespace WinClient
             {
                 // The list of trips for a new invoice is handed over through Helper.Obj. It is
                 // cast to List<TripVO>, so any other type there yields null here.
-                IList<TripVO> lstTrip = Helper.Obj as List<TripVO>;
-                // An empty list leaves the invoice with no details and skips refreshFrid, so the
+                IList<TripVO> trips = Helper.Obj as List<TripVO>;
+                // An empty list leaves the invoice with no details and skips refreshGrid, so the
                 // grid keeps no columns and the status labels keep their designer text.
-                if (lstTrip.Count == 0) return;
-                TripInvoiceDetailsVO _tripInvoiceDetails = new TripInvoiceDetailsVO();
+                if (trips.Count == 0) return;
+                TripInvoiceDetailsVO detail = new TripInvoiceDetailsVO();
 
                 tbNote.Text = "فاتورة رقم  : " + _fdm.GetLastNumber();
 
                 // The customer is taken from the first trip alone. Either that trip's Account or
                 // the account of its MID is used, and every trip in the list is assumed to share
                 // it.
-                if (lstTrip[0].Account != null)
+                if (trips[0].Account != null)
                 {
-                    _tripInvoice.Account = lstTrip[0].Account;
-                    tbCustomer.Text = lstTrip[0].Account.ANo + " : " + lstTrip[0].Account.Name;
+                    _tripInvoice.Account = trips[0].Account;
+                    tbCustomer.Text = trips[0].Account.ANo + " : " + trips[0].Account.Name;
                 }  
                 else
                 {
                     // The textbox shows the MID's code and name, while the invoice stores MID.AID
                     // as its account.
-                    _tripInvoice.Account = lstTrip[0].MID.AID;
-                    tbCustomer.Text = lstTrip[0].MID.Code + " : " + lstTrip[0].MID.Name;
+                    _tripInvoice.Account = trips[0].MID.AID;
+                    tbCustomer.Text = trips[0].MID.Code + " : " + trips[0].MID.Name;
                 }
                 
-                foreach (var item in lstTrip)
+                foreach (var item in trips)
                 {
-                    _tripInvoiceDetails = new TripInvoiceDetailsVO();
-                    _tripInvoiceDetails.Trip = item;
+                    detail = new TripInvoiceDetailsVO();
+                    detail.Trip = item;
                     // Each detail holds a back-reference to this same invoice object, so a later
                     // GetById or Persist sees one invoice graph.
-                    _tripInvoiceDetails.TripInvoice = _tripInvoice;
-                    _tripInvoice.TripInvoiceDetails.Add(_tripInvoiceDetails);
+                    detail.TripInvoice = _tripInvoice;
+                    _tripInvoice.TripInvoiceDetails.Add(detail);
                     
                 }
             }
-            refreshFrid();
+            refreshGrid();
 
             // This runs after either branch. If the first trip has no note yet, the box shows the
             // generated text, and that text is saved to all trips on save.
@@ -155,7 +155,7 @@ namespace WinClient
                
         }
 
-        private void refreshFrid()
+        private void refreshGrid()
         {
             // The columns are cleared first, so the count check below is always true and the
             // columns are rebuilt on every call.
@@ -200,7 +200,7 @@ namespace WinClient
             dgTripsInvoiceItem.Rows.Clear();
             int i = 0;
 
-            decimal totalBill = 0, totalTrip = 0, totalPrice = 0;
+            decimal totalBill = 0, totalTrip = 0, totalDriverPrice = 0;
             foreach (var item in _tripInvoice.TripInvoiceDetails)
             {
                 // Row i is the row just added, because Rows is cleared above and i counts the
@@ -231,7 +231,7 @@ namespace WinClient
                 totalTrip += item.Trip.TripPrice;
                 // The driver-price total is shown in the status bar even though the grid has no
                 // driver-price column.
-                totalPrice += item.Trip.DriverPrice;
+                totalDriverPrice += item.Trip.DriverPrice;
                 totalBill += item.Trip.TotalBillPrice;
             }
 
@@ -239,7 +239,7 @@ namespace WinClient
             // 10.00, because Decimal.Round rounds half to even.
             tsSumBill.Text = "SumBill : " + Decimal.Round(totalBill,2);
             tsSumTrip.Text = "SumTrip : " + Decimal.Round(totalTrip, 2);
-            tsSumDriverPrice.Text = "DriverSum : " + Decimal.Round(totalPrice, 2);
+            tsSumDriverPrice.Text = "DriverSum : " + Decimal.Round(totalDriverPrice, 2);
             tsCount.Text = "Count : " + i;
         }
 

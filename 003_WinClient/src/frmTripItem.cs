@@ -99,7 +99,7 @@ namespace WinClient
             WinClient.AppCode.Helper.Code = this.tbCustomer.Text;
 
             frmSelect frm = new frmSelect(frmSelect.Kinds.Customer);
-            frm.Show = frmSelect.WhatShow.CustomerSupplierAccount;
+            frm.WhatToShow = frmSelect.WhatShow.CustomerSupplierAccount;
             frm.ShowDialog();
             if (_object == null) return;
             _trip.MID = _object as Data.VO.Trip.tblCustSuppVO;
@@ -242,7 +242,6 @@ namespace WinClient
             tbTripPrice.Text = _trip.TripPrice.ToString();
             tbDriverPrice.Text = _trip.DriverPrice.ToString();
             tbTotalBillPrice.Text = _trip.TotalBillPrice.ToString();
-            string ss = System.Globalization.CultureInfo.CurrentUICulture.DateTimeFormat.ShortDatePattern;
             dtbDateTrip.Text = _trip.TripDate.ToShortDateString();
             dtLoadFromTimeIn.Value = _trip.LoadFromTimeIn != null ? (DateTime)_trip.LoadFromTimeIn : DateTime.Now;
             dtLoadFromTimeOut.Value = _trip.LoadFromTimeOut != null ? (DateTime)_trip.LoadFromTimeOut : DateTime.Now;
@@ -251,14 +250,14 @@ namespace WinClient
             dtLoadToTimeOut.Value = _trip.LoadToTimeOut != null ? (DateTime)_trip.LoadToTimeOut : DateTime.Now;
 
 
-            if (_trip.IsPosted != 0) tbInvoiceNumber.Text = _trip.InvoiceNumber;
+            if (_trip.IsPosted != TripVO.InvoicePostStatuses.InvoiceUNPosted) tbInvoiceNumber.Text = _trip.InvoiceNumber;
             else tbInvoiceNumber.Text = _fdm.GetSaleInvoiceInum(_trip);
 
             // Voucher
             if (_trip.Entry != null)
             {
-                IList<Data.VO.Account.EntryDetailsVO> lvEntrydetails = _fdm.GetTripEntryDetails(_trip.Entry);
-                foreach (Data.VO.Account.EntryDetailsVO item in lvEntrydetails)
+                IList<Data.VO.Account.EntryDetailsVO> entryDetails = _fdm.GetTripEntryDetails(_trip.Entry);
+                foreach (Data.VO.Account.EntryDetailsVO item in entryDetails)
                 {
                     if (item.EDtype == 1)
                     {
@@ -291,21 +290,21 @@ namespace WinClient
         /// </summary>
         private void BeginEditNew()
         {
-            TripVO _tripHelper = _trip;
+            TripVO savedTrip = _trip;
             _trip = _fdm.GetNewTrip(_property);
-            _trip.DriverPrice = _tripHelper.DriverPrice;
-            _trip.MaterialId = _tripHelper.MaterialId;
-            _trip.MID = _tripHelper.MID;
-            _trip.Account = _tripHelper.Account;
+            _trip.DriverPrice = savedTrip.DriverPrice;
+            _trip.MaterialId = savedTrip.MaterialId;
+            _trip.MID = savedTrip.MID;
+            _trip.Account = savedTrip.Account;
 
-            _trip.Project = _tripHelper.Project;
-            _trip.Quantity = _tripHelper.Quantity;
-            _trip.TripPrice = _tripHelper.TripPrice;
-            _trip.RegionFrom = _tripHelper.RegionFrom;
-            _trip.RegionTo = _tripHelper.RegionTo;
-            _trip.TotalBillPrice = _tripHelper.TotalBillPrice;
-            _trip.UID = _tripHelper.UID;
-            _trip.Property = _tripHelper.Property;
+            _trip.Project = savedTrip.Project;
+            _trip.Quantity = savedTrip.Quantity;
+            _trip.TripPrice = savedTrip.TripPrice;
+            _trip.RegionFrom = savedTrip.RegionFrom;
+            _trip.RegionTo = savedTrip.RegionTo;
+            _trip.TotalBillPrice = savedTrip.TotalBillPrice;
+            _trip.UID = savedTrip.UID;
+            _trip.Property = savedTrip.Property;
 
 
 
@@ -456,9 +455,9 @@ namespace WinClient
                     break;
 
                 case "btnPrint":
-                   WinClient.AppCode.ReportsData rd = new AppCode.ReportsData();
-                   WinClient.AppCode.ReporterBase.SetData(_trip, rd.TripVO);
-                    this.ShowPrintDialog<frmReportSelect>(rd);
+                   WinClient.AppCode.ReportsData reportsData = new AppCode.ReportsData();
+                   WinClient.AppCode.ReporterBase.SetData(_trip, reportsData.TripVO);
+                    this.ShowPrintDialog<frmReportSelect>(reportsData);
                     break;
             }
         }
@@ -538,7 +537,7 @@ namespace WinClient
         {
             WinClient.AppCode.Helper.Code = this.stbRegionFrom.Text;
             frmSelect frm = new frmSelect(frmSelect.Kinds.Region);
-            frm.Propery = _property;
+            frm.Property = _property;
             frm.ShowDialog();
             if (WinClient.AppCode.Helper.Obj == null) return;
             _trip.RegionFrom = WinClient.AppCode.Helper.Obj as RegionVO;
@@ -550,7 +549,7 @@ namespace WinClient
         {
             WinClient.AppCode.Helper.Code = this.stbRegionTo.Text;
             frmSelect frm = new frmSelect(frmSelect.Kinds.Region);
-            frm.Propery = _property;
+            frm.Property = _property;
             frm.ShowDialog();
             if (WinClient.AppCode.Helper.Obj == null) return;
             _trip.RegionTo = WinClient.AppCode.Helper.Obj as RegionVO;

@@ -112,7 +112,7 @@ namespace WinClient.AppCode
         /// Returns the last ToolStrip directly in the collection, or null if there is none; nested
         /// containers are not searched.
         /// </summary>
-        public static ToolStrip GetToolStripItm(Control.ControlCollection controlCollection)
+        public static ToolStrip GetToolStrip(Control.ControlCollection controlCollection)
         {
             ToolStrip toolStrip=null;
             foreach (Control control in controlCollection)
@@ -159,16 +159,16 @@ namespace WinClient.AppCode
                 }
                 else if (control is ToolStrip)
                 {
-                    foreach (ToolStripItem toolStat in (control as ToolStrip).Items)
+                    foreach (ToolStripItem toolItem in (control as ToolStrip).Items)
                     {
                         // Unnamed items are skipped because setLabels matches toolbar items by
                         // Name.
-                        if (toolStat.Name == string.Empty)
+                        if (toolItem.Name == string.Empty)
                             continue;
                         trans = new TranslationVO();
-                        trans.ControlID = (toolStat as ToolStripItem).Name;
-                        trans.ANa = (toolStat as ToolStripItem).Text;
-                        trans.ENa = (toolStat as ToolStripItem).Text;
+                        trans.ControlID = toolItem.Name;
+                        trans.ANa = toolItem.Text;
+                        trans.ENa = toolItem.Text;
 
                         controls.Add(trans);
                     }
@@ -224,26 +224,25 @@ namespace WinClient.AppCode
         /// </summary>
         public static void setLabels(Control.ControlCollection controlCollection, string formID)
         {
-            IList<Data.VO.TranslationVO> controls = new List<Data.VO.TranslationVO>();
-            controls = SessionHolder.Create<TranslationDAO>().GetByFormID(formID);
+            IList<Data.VO.TranslationVO> translations = SessionHolder.Create<TranslationDAO>().GetByFormID(formID);
             // Without stored rows for this form, every label keeps its designer text.
-            if (controls.Count==0)
+            if (translations.Count==0)
             return;
 
-            foreach (Data.VO.TranslationVO tra in controls)
+            foreach (Data.VO.TranslationVO translation in translations)
             {
                 // Searches child controls recursively; a name that matches no control or more than
                 // one control is skipped.
-                Control[] ctrl = controlCollection.Find(tra.ControlID, true);
-                if (ctrl.Length == 1 && ctrl[0] is XPControls.XpComboBox)
+                Control[] matches = controlCollection.Find(translation.ControlID, true);
+                if (matches.Length == 1 && matches[0] is XPControls.XpComboBox)
                 {
-                    (ctrl[0] as XPControls.XpComboBox).LabelArabic = tra.ANa;
-                    (ctrl[0] as XPControls.XpComboBox).Label = tra.ENa;
+                    (matches[0] as XPControls.XpComboBox).LabelArabic = translation.ANa;
+                    (matches[0] as XPControls.XpComboBox).Label = translation.ENa;
                 }
-                else if (ctrl.Length == 1)
+                else if (matches.Length == 1)
                 {
-                    (ctrl[0] as XPControls.XpTextBox).LabelArabic = tra.ANa;
-                    (ctrl[0] as XPControls.XpTextBox).Label = tra.ENa;
+                    (matches[0] as XPControls.XpTextBox).LabelArabic = translation.ANa;
+                    (matches[0] as XPControls.XpTextBox).Label = translation.ENa;
                 }
                
             }
@@ -253,18 +252,18 @@ namespace WinClient.AppCode
             {
                 if (control is ToolStrip)
                 {
-                    foreach (Data.VO.TranslationVO tra in controls)
+                    foreach (Data.VO.TranslationVO translation in translations)
                     {
-                        foreach (ToolStripItem toolStat in (control as ToolStrip).Items)
+                        foreach (ToolStripItem toolItem in (control as ToolStrip).Items)
                         {
-                            if ((toolStat as ToolStripItem).Name == tra.ControlID)
+                            if (toolItem.Name == translation.ControlID)
                             {
                                         // RightToLeft chooses which stored caption is shown: ANa
                                         // when true, ENa when false.
                                         if (_rightToLeft)
-                                            (toolStat as ToolStripItem).Text = tra.ANa;
+                                            toolItem.Text = translation.ANa;
                                         else
-                                            (toolStat as ToolStripItem).Text = tra.ENa;
+                                            toolItem.Text = translation.ENa;
                                 
                             }
 
@@ -275,15 +274,15 @@ namespace WinClient.AppCode
 
             // Only rows flagged as grid columns are kept for header text, so toolbar and text box
             // rows cannot rename a column with the same name.
-            controls = controls.Where(o => o.IsGridColumn).ToList();
+            translations = translations.Where(o => o.IsGridColumn).ToList();
             foreach (Control control in controlCollection)
             {
                 if (control is DataGridView)
                 {
-                    foreach (Data.VO.TranslationVO tra in controls)
+                    foreach (Data.VO.TranslationVO translation in translations)
                     {
-                        if ((control as DataGridView).Columns[tra.ControlID] != null)
-                            (control as DataGridView).Columns[tra.ControlID].HeaderText = tra.Name;
+                        if ((control as DataGridView).Columns[translation.ControlID] != null)
+                            (control as DataGridView).Columns[translation.ControlID].HeaderText = translation.Name;
 
                     }
                 }

@@ -19,11 +19,11 @@ namespace Hospital
         /// </summary>
         public void Application_Start(object sender, EventArgs e)
         {
-            Connection cons = (Connection)sender;
+            Connection connection = (Connection)sender;
             Configuration cfg = new Configuration();
-            cfg.SetProperty(NHibernate.Cfg.Environment.Dialect, cons.Dialect);
-            cfg.SetProperty(NHibernate.Cfg.Environment.ConnectionDriver, cons.Driver);
-            cfg.SetProperty(NHibernate.Cfg.Environment.ConnectionString, cons.ConnectionString);
+            cfg.SetProperty(NHibernate.Cfg.Environment.Dialect, connection.Dialect);
+            cfg.SetProperty(NHibernate.Cfg.Environment.ConnectionDriver, connection.Driver);
+            cfg.SetProperty(NHibernate.Cfg.Environment.ConnectionString, connection.ConnectionString);
             cfg.AddXml(MappingSerializer.Serialize(typeof(UnitVO).Assembly));
             AppServer.Current = new AppServer(cfg);
             AppServer.Current.OpenSession();

@@ -95,7 +95,7 @@ namespace WinClient.AppCode
                         dr = table.Rows[0];
                     SetRow(dataObject, table, dr);
                 }
-            PocessFunctions(table);
+            ProcessFunctions(table);
         }
 
         /// <summary>
@@ -135,18 +135,18 @@ namespace WinClient.AppCode
         /// A column name such as "words(Total)" is computed from another column; names without "("
         /// are ordinary data columns.
         /// </summary>
-        private static void PocessFunctions(DataTable table)
+        private static void ProcessFunctions(DataTable table)
         {
             foreach (DataColumn dc in table.Columns)
             {
                 if (dc.ColumnName.IndexOf("(") < 0)//Then normal column
                     continue;
                 string functionName = dc.ColumnName.Substring(0, dc.ColumnName.IndexOf("("));
-                PocessFunction(table, functionName, dc.ColumnName);
+                ProcessFunction(table, functionName, dc.ColumnName);
             }
         }
 
-        private static void PocessFunction(DataTable table, string functionName, string columnName)
+        private static void ProcessFunction(DataTable table, string functionName, string columnName)
         {
             // Takes the text between the first "(" and the next ")": "words(Total)" gives the
             // source column "Total".
@@ -157,12 +157,12 @@ namespace WinClient.AppCode
             switch (functionName.ToLower())
             {
                 case "words":
-                    PocessFunctionWords(table, columnName, sourceColumn);
+                    ProcessFunctionWords(table, columnName, sourceColumn);
                     break;
             }
         }
 
-        private static void PocessFunctionWords(DataTable table, string columnName, string sourceColumn)
+        private static void ProcessFunctionWords(DataTable table, string columnName, string sourceColumn)
         {
             foreach (DataRow dr in table.Rows)
             {

@@ -27,26 +27,26 @@ namespace WinClient.BaseForm
                     return null;
                 }
             }
-            Form ff = new T();
-            if (Helper.RightToLeft) ff.RightToLeft = RightToLeft.Yes;
+            Form form = new T();
+            if (Helper.RightToLeft) form.RightToLeft = RightToLeft.Yes;
             // The parent is whichever form is active application-wide at call time, not
             // necessarily this form.
-            ff.MdiParent = ActiveForm;
-            ff.StartPosition = FormStartPosition.CenterScreen;
-            ff.Show();
-             return ff;
+            form.MdiParent = ActiveForm;
+            form.StartPosition = FormStartPosition.CenterScreen;
+            form.Show();
+             return form;
         }
         /// <summary>
         /// Modal. The form is returned after it has closed, so callers can read results from it.
         /// </summary>
         public Form ShowFormDialog<T>() where T : Form, new()
         {
-            Form ff = new T();
-            if (Helper.RightToLeft) ff.RightToLeft = RightToLeft.Yes;
-            ff.StartPosition = FormStartPosition.CenterScreen;
-            ff.Activate();
-            ff.ShowDialog();
-            return ff;
+            Form form = new T();
+            if (Helper.RightToLeft) form.RightToLeft = RightToLeft.Yes;
+            form.StartPosition = FormStartPosition.CenterScreen;
+            form.Activate();
+            form.ShowDialog();
+            return form;
         }
         public Form ShowPrintDialog<T>(ReportsData ds) where T : Form, new()
         {
@@ -54,17 +54,17 @@ namespace WinClient.BaseForm
             // while the options dialog is open. A report is shown only if the name is still
             // non-null after the dialog closes.
             Helper.ReportName = SessionHolder.Create<PrintingOptionDAO>().GetReportName(Name);
-            Form ff = new T();
-            if (Helper.RightToLeft) ff.RightToLeft = RightToLeft.Yes;
-            ff.StartPosition = FormStartPosition.CenterScreen;
-            ff.ShowDialog();
+            Form form = new T();
+            if (Helper.RightToLeft) form.RightToLeft = RightToLeft.Yes;
+            form.StartPosition = FormStartPosition.CenterScreen;
+            form.ShowDialog();
             if (Helper.ReportName != null)
             {
                 ReporterBase.ShowReport(Helper.ReportName, ds,Name);
             }
             // Always cleared, so a later print call never reuses this name.
             Helper.ReportName = null;
-            return ff;
+            return form;
         }
 
         /// <summary>
@@ -79,8 +79,8 @@ namespace WinClient.BaseForm
             // remains. Top-level and dialog forms never close it.
             if ((sender as Form).ParentForm != null)
             {
-                int mn = (sender as Form).ParentForm.MdiChildren.Length;
-                if (mn <= 1)
+                int childCount = (sender as Form).ParentForm.MdiChildren.Length;
+                if (childCount <= 1)
                 {
                     AppServer.Current.CloseSession();
                 }
@@ -97,7 +97,7 @@ namespace WinClient.BaseForm
             base.OnLoad(e);
             // base.OnLoad has already raised Load, so controls added by Load handlers also get key
             // handling.
-            SetOnKeDownRecursive(this);
+            SetOnKeyDownRecursive(this);
             // A failure loading labels or opening the session does not stop the form from loading.
             try
             {
@@ -121,7 +121,7 @@ namespace WinClient.BaseForm
         /// Attaches the function-key handler to every nested control so keys work whichever control
         /// has focus. XPanderPanelList controls and their children are skipped.
         /// </summary>
-        private void SetOnKeDownRecursive(Control control)
+        private void SetOnKeyDownRecursive(Control control)
         {
 
             foreach (Control c in control.Controls)
@@ -129,7 +129,7 @@ namespace WinClient.BaseForm
                     if (!(c is BSE.Windows.Forms.XPanderPanelList))
                     {
                         c.KeyDown += control_KeyDown;
-                        if (c.Controls.Count > 0) SetOnKeDownRecursive(c);
+                        if (c.Controls.Count > 0) SetOnKeyDownRecursive(c);
                     }
                     if (c is ToolStrip)
                     {
@@ -144,7 +144,7 @@ namespace WinClient.BaseForm
                     {
                         if ((c as ToolStrip).Items["btnTranslation"].Name == ("btnTranslation"))
                         {
-                            c.Click += new System.EventHandler(this.c_Click);
+                            c.Click += new System.EventHandler(this.toolStrip_Click);
                         }
                         
                     }
@@ -155,14 +155,14 @@ namespace WinClient.BaseForm
         /// Opens the translation editor only if the translation button is pressed at the time of
         /// the click.
         /// </summary>
-        void c_Click(object sender, EventArgs e)
+        void toolStrip_Click(object sender, EventArgs e)
         {
 
             if ((sender as ToolStrip).Items["btnTranslation"].Pressed )
             {
-                frmTranslat fTra = new frmTranslat(this);
-                fTra.StartPosition = FormStartPosition.CenterScreen;
-                fTra.ShowDialog();
+                frmTranslat translator = new frmTranslat(this);
+                translator.StartPosition = FormStartPosition.CenterScreen;
+                translator.ShowDialog();
             }
         }
         
@@ -175,7 +175,7 @@ namespace WinClient.BaseForm
             
             if (e.KeyCode == Keys.Escape) Close();
        
-                ToolStrip ts = AppCode.Helper.GetToolStripItm(Controls);
+                ToolStrip ts = AppCode.Helper.GetToolStrip(Controls);
                 // Forms without a toolbar get only Escape. A button that does not exist makes its
                 // key do nothing.
                 if (ts == null) return;
@@ -187,44 +187,44 @@ namespace WinClient.BaseForm
                 
                 else if (e.KeyCode == Keys.F9)
                 {
-                    if (!((ToolStrip)ts).Items.ContainsKey("btnSave")) return;
-                    ((ToolStrip)ts).Items["btnSave"].PerformClick();
+                    if (!ts.Items.ContainsKey("btnSave")) return;
+                    ts.Items["btnSave"].PerformClick();
                 }
                 else if (e.KeyCode == Keys.F3)
                 {
-                    if (!((ToolStrip)ts).Items.ContainsKey("btnAdd")) return;
+                    if (!ts.Items.ContainsKey("btnAdd")) return;
 
-                    ((ToolStrip)ts).Items["btnAdd"].PerformClick();
+                    ts.Items["btnAdd"].PerformClick();
                 }
                 else if (e.KeyCode == Keys.F4)
                 {
-                    if (!((ToolStrip)ts).Items.ContainsKey("btnEdit")) return;
-                    ((ToolStrip)ts).Items["btnEdit"].PerformClick();
+                    if (!ts.Items.ContainsKey("btnEdit")) return;
+                    ts.Items["btnEdit"].PerformClick();
                 }
                 else if (e.KeyCode == Keys.F5)
                 {
-                    if (!((ToolStrip)ts).Items.ContainsKey("btnPrint")) return;
+                    if (!ts.Items.ContainsKey("btnPrint")) return;
 
-                    ((ToolStrip)ts).Items["btnPrint"].PerformClick();
+                    ts.Items["btnPrint"].PerformClick();
                 }
                 else if (e.KeyCode == Keys.F6)
                 {
-                    if (!((ToolStrip)ts).Items.ContainsKey("btnRefresh")) return;
-                    ((ToolStrip)ts).Items["btnRefresh"].PerformClick();
+                    if (!ts.Items.ContainsKey("btnRefresh")) return;
+                    ts.Items["btnRefresh"].PerformClick();
                 }
                 else if (e.KeyCode == Keys.Delete)
                 {
-                    if (!((ToolStrip)ts).Items.ContainsKey("btnDelete")) return;
-                    ((ToolStrip)ts).Items["btnDelete"].PerformClick();
+                    if (!ts.Items.ContainsKey("btnDelete")) return;
+                    ts.Items["btnDelete"].PerformClick();
 
                 }
                 else if (e.Control && e.KeyCode == Keys.F11)
                 {
                     // A translation button hidden from the user (IsMain 0) keeps the editor closed.
-                    if (!((ToolStrip)ts).Items.ContainsKey("btnTranslation") || !((ToolStrip)ts).Items["btnTranslation"].Available) return;
-                    frmTranslat frmTranslat = new frmTranslat(this);
-                    frmTranslat.StartPosition = FormStartPosition.CenterScreen;
-                    frmTranslat.ShowDialog();
+                    if (!ts.Items.ContainsKey("btnTranslation") || !ts.Items["btnTranslation"].Available) return;
+                    frmTranslat translator = new frmTranslat(this);
+                    translator.StartPosition = FormStartPosition.CenterScreen;
+                    translator.ShowDialog();
                 }
         
         }

@@ -68,10 +68,8 @@ namespace WinClient.BaseForm
         /// </summary>
         private void selectDate()
         {
-            String sysLocalDateTime = System.Globalization.CultureInfo.CurrentUICulture.DateTimeFormat.ShortDatePattern;
             
-            String newDatetime = monthCalendar1.SelectionRange.Start.ToShortDateString();
-            _selectedDate = Convert.ToDateTime(monthCalendar1.SelectionRange.Start);
+            _selectedDate = monthCalendar1.SelectionRange.Start;
             // Formatted with the current culture's short date pattern.
             _shortDate = monthCalendar1.SelectionRange.Start.ToShortDateString();
             // Records when the selection was made, not a time the user picked.

@@ -44,10 +44,10 @@ namespace WinClient.BaseForm
             switch (cbDBType.SelectedIndex)
             {
                 case 0:
-                    OracelConfig();
+                    OracleConfig();
                     break;
                 case 1:
-                    SQlServerConfig();
+                    SqlServerConfig();
                     break;
                 case 2:
                     PostgreSQLConfig();
@@ -354,7 +354,7 @@ namespace WinClient.BaseForm
         /// This is the only builder that reads the integrated-security box. It and the MySQL one
         /// are the builders that store the result in the application's configuration.
         /// </summary>
-        private void SQlServerConfig()
+        private void SqlServerConfig()
         {
             _connection = new Connection();
             Connection con = _connection;
@@ -421,7 +421,7 @@ namespace WinClient.BaseForm
             }
         }
 
-        private void OracelConfig()
+        private void OracleConfig()
         {
             _connection = new Connection();
             Connection con = _connection;
