@@ -123,7 +123,7 @@ namespace WinClient.Trips
         #region Vouchers
         void refreshVouchers()
         {
-            // Despite its name, this overload returns every entry of the project.
+            // Every entry of the project, advances and vouchers alike.
             IList<EntryVO> entries = SessionHolder.Create<EntryDAO>().GetByProject("", _project);
             if (dgVouchers.Columns.Count <= 2)
             {
